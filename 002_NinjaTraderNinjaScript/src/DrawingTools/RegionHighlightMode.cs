@@ -1,0 +1,8 @@
+namespace NinjaTrader.NinjaScript.DrawingTools
+{
+	internal enum RegionHighlightMode
+	{
+		Time,
+		Price
+	}
+}

@@ -1,0 +1,287 @@
+#pragma warning disable 1591, 0612, 3021, 8981
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace Historical2 {
+
+  /// <summary>Holder for reflection information generated from historical_2.proto</summary>
+  public static partial class Historical2Reflection {
+    #region Descriptor
+    /// <summary>File descriptor for historical_2.proto</summary>
+    public static pbr::FileDescriptor Descriptor {
+      // Reading this property is what triggers the static constructor, so the first read also
+      // builds the descriptors of the three imported files. Every later read returns the same
+      // instance.
+      get { return descriptor; }
+    }
+    /// <summary>
+    /// Assigned only in the static constructor below. After type initialization succeeds it is
+    /// never null. If initialization throws, the CLR rethrows a TypeInitializationException on
+    /// every later access for the life of the AppDomain, so no partly built descriptor is ever
+    /// visible.
+    /// </summary>
+    private static pbr::FileDescriptor descriptor;
+
+    /// <summary>
+    /// The CLR runs this static constructor exactly once, on first use of the type, and blocks
+    /// other threads until it finishes. Descriptor construction therefore needs no locking of its
+    /// own. A bad entry in the data or the type table below makes the whole class unusable, not
+    /// just one message.
+    /// </summary>
+    static Historical2Reflection() {
+      // The serialized descriptor for historical_2.proto, Base64 encoded and split into chunks
+      // purely to keep literals short. Concat rejoins the chunks before decoding, so chunk
+      // boundaries do not matter but every character does. Dropping or altering a character makes
+      // Convert.FromBase64String throw a FormatException or makes the decoded bytes fail to parse.
+      // The bytes must also stay in step with the type table passed to FromGeneratedCode. Schema
+      // changes therefore belong in the .proto file, followed by regenerating this whole file
+      // rather than editing either part by hand.
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "ChJoaXN0b3JpY2FsXzIucHJvdG8SDGhpc3RvcmljYWxfMhoTbWFya2V0X2Rh",
+            "dGFfMi5wcm90bxoUY29tbW9uL2RlY2ltYWwucHJvdG8aFWNvbW1vbi9zaGFy",
+            "ZWRfMS5wcm90byLmAQoWVGltZUFuZFNhbGVzUGFyYW1ldGVycxITCgtjb250",
+            "cmFjdF9pZBgBIAIoDRINCgVsZXZlbBgCIAIoDRIVCg1mcm9tX3V0Y190aW1l",
+            "GAMgAigSEhMKC3RvX3V0Y190aW1lGAQgASgSEiEKGWluY2x1ZGVfb2ZmX21h",
+            "cmtldF90cmFkZXMYBSABKAgSIAoYaW5jbHVkZV90cmFkZV9hdHRyaWJ1dGVz",
+            "GAYgASgIIjcKBUxldmVsEhAKDExFVkVMX1RSQURFUxABEhwKGExFVkVMX1RS",
+            "QURFU19CQkFfVk9MVU1FUxADIsQBChNUaW1lQW5kU2FsZXNSZXF1ZXN0EhIK",
+            "CnJlcXVlc3RfaWQYASACKA0SRwoZdGltZV9hbmRfc2FsZXNfcGFyYW1ldGVy",
+            "cxgCIAEoCzIkLmhpc3RvcmljYWxfMi5UaW1lQW5kU2FsZXNQYXJhbWV0ZXJz",
+            "EhQKDHJlcXVlc3RfdHlwZRgDIAEoDSI6CgtSZXF1ZXN0VHlwZRIUChBSRVFV",
+            "RVNUX1RZUEVfR0VUEAESFQoRUkVRVUVTVF9UWVBFX0RST1AQAyLUBQoSVGlt",
+            "ZUFuZFNhbGVzUmVwb3J0EhIKCnJlcXVlc3RfaWQYASACKA0SEwoLcmVzdWx0",
+            "X2NvZGUYAiACKA0SJAoGcXVvdGVzGAMgAygLMhQubWFya2V0X2RhdGFfMi5R",
+            "dW90ZRIpCgtjb3JyZWN0aW9ucxgKIAMoCzIULm1hcmtldF9kYXRhXzIuUXVv",
+            "dGUSFgoOdXBfdG9fdXRjX3RpbWUYBCABKAMSIAoSaXNfcmVwb3J0X2NvbXBs",
+            "ZXRlGAUgASgIOgR0cnVlEhgKDHRleHRfbWVzc2FnZRgGIAEoCUICGAESHwoH",
+            "ZGV0YWlscxgLIAEoCzIOLnNoYXJlZF8xLlRleHQSEQoJdHJ1bmNhdGVkGAcg",
+            "ASgIEiIKGm9mZl9tYXJrZXRfdHJhZGVzX2luY2x1ZGVkGAggASgIEiEKGXRy",
+            "YWRlX2F0dHJpYnV0ZXNfaW5jbHVkZWQYCSABKAgi9AIKClJlc3VsdENvZGUS",
+            "FwoTUkVTVUxUX0NPREVfU1VDQ0VTUxAAEhcKE1JFU1VMVF9DT0RFX0RST1BQ",
+            "RUQQAhIcChhSRVNVTFRfQ09ERV9ESVNDT05ORUNURUQQBBIXChNSRVNVTFRf",
+            "Q09ERV9GQUlMVVJFEGUSHQoZUkVTVUxUX0NPREVfQUNDRVNTX0RFTklFRBBn",
+            "EhkKFVJFU1VMVF9DT0RFX05PVF9GT1VORBBoEiUKIVJFU1VMVF9DT0RFX09V",
+            "VFNJREVfQUxMT1dFRF9SQU5HRRBpEi8KK1JFU1VMVF9DT0RFX0FDVElWRV9S",
+            "RVFVRVNUU19MSU1JVF9WSU9MQVRJT04QahIsCihSRVNVTFRfQ09ERV9SRVFV",
+            "RVNUX1JBVEVfTElNSVRfVklPTEFUSU9OEGsSHQoZUkVTVUxUX0NPREVfTk9U",
+            "X1NVUFBPUlRFRBBuEh4KGlJFU1VMVF9DT0RFX0lOVkFMSURfUEFSQU1TEG8i",
+            "ngEKFkNvbnRpbnVhdGlvblBhcmFtZXRlcnMSGQoRY29udGludWF0aW9uX3R5",
+            "cGUYASACKA0SFwoIZXF1YWxpemUYAiABKAg6BWZhbHNlIlAKEENvbnRpbnVh",
+            "dGlvblR5cGUSHAoYQ09OVElOVUFUSU9OX1RZUEVfQUNUSVZFEAESHgoaQ09O",
+            "VElOVUFUSU9OX1RZUEVfU1RBTkRBUkQQAiK7AgoRVGltZUJhclBhcmFtZXRl",
+            "cnMSEwoLY29udHJhY3RfaWQYASACKA0SEAoIYmFyX3VuaXQYAiACKA0SEwoL",
+            "dW5pdF9udW1iZXIYAyABKA0SFQoNZnJvbV91dGNfdGltZRgEIAIoEhITCgt0",
+            "b191dGNfdGltZRgFIAEoEhItCiFkZXByZWNhdGVkX2Nsb3NlX3ByaWNlX3By",
+            "ZWZlcmVuY2UYCiABKA1CAhgBEhUKDWNsb3NlX3NvdXJjZXMYCyADKA0SRQoX",
+            "Y29udGludWF0aW9uX3BhcmFtZXRlcnMYByABKAsyJC5oaXN0b3JpY2FsXzIu",
+            "Q29udGludWF0aW9uUGFyYW1ldGVycxISCgp0aWNrX3R5cGVzGAggAygNEhcK",
+            "D3VwZGF0ZV9pbnRlcnZhbBgJIAEoDUoECAYQByLQAQoOVGltZUJhclJlcXVl",
+            "c3QSEgoKcmVxdWVzdF9pZBgBIAIoDRI8ChN0aW1lX2Jhcl9wYXJhbWV0ZXJz",
+            "GAIgASgLMh8uaGlzdG9yaWNhbF8yLlRpbWVCYXJQYXJhbWV0ZXJzEhQKDHJl",
+            "cXVlc3RfdHlwZRgDIAEoDSJWCgtSZXF1ZXN0VHlwZRIUChBSRVFVRVNUX1RZ",
+            "UEVfR0VUEAESGgoWUkVRVUVTVF9UWVBFX1NVQlNDUklCRRACEhUKEVJFUVVF",
+            "U1RfVFlQRV9EUk9QEAMiZgoTQ29udGludWF0aW9uU2VnbWVudBIhChljcWdf",
+            "c2hvcnRfY29udHJhY3Rfc3ltYm9sGAEgASgJEhMKC2NvbnRyYWN0X2lkGAIg",
+            "ASgNEhcKD2NvbnRyYWN0X3N5bWJvbBgDIAEoCSKCBQoHVGltZUJhchIUCgxi",
+            "YXJfdXRjX3RpbWUYASACKBISGQoRc2NhbGVkX29wZW5fcHJpY2UYAiABKBIS",
+            "GQoRc2NhbGVkX2hpZ2hfcHJpY2UYAyABKBISGAoQc2NhbGVkX2xvd19wcmlj",
+            "ZRgEIAEoEhIaChJzY2FsZWRfY2xvc2VfcHJpY2UYBSABKBISGQoNc2NhbGVk",
+            "X3ZvbHVtZRgGIAEoBEICGAESHAoGdm9sdW1lGA8gASgLMgwuY3FnLkRlY2lt",
+            "YWwSEgoKdHJhZGVfZGF0ZRgHIAEoEhIjChdzY2FsZWRfY29tbW9kaXR5X3Zv",
+            "bHVtZRgIIAEoBEICGAESJgoQY29tbW9kaXR5X3ZvbHVtZRgQIAEoCzIMLmNx",
+            "Zy5EZWNpbWFsEiAKFHNjYWxlZF9vcGVuX2ludGVyZXN0GAkgASgEQgIYARIj",
+            "Cg1vcGVuX2ludGVyZXN0GBEgASgLMgwuY3FnLkRlY2ltYWwSKgoec2NhbGVk",
+            "X2NvbW1vZGl0eV9vcGVuX2ludGVyZXN0GAogASgEQgIYARItChdjb21tb2Rp",
+            "dHlfb3Blbl9pbnRlcmVzdBgSIAEoCzIMLmNxZy5EZWNpbWFsEh8KF3NjYWxl",
+            "ZF9zZXR0bGVtZW50X3ByaWNlGAsgASgSEiMKG3NjYWxlZF9leGNoYW5nZV9j",
+            "bG9zZV9wcmljZRgTIAEoEhITCgt0aWNrX3ZvbHVtZRgMIAEoBBIdChVjb21t",
+            "b2RpdHlfdGlja192b2x1bWUYDSABKAQSPwoUY29udGludWF0aW9uX3NlZ21l",
+            "bnQYDiABKAsyIS5oaXN0b3JpY2FsXzIuQ29udGludWF0aW9uU2VnbWVudCKJ",
+            "AgoNVGltZUJhclJlcG9ydBISCgpyZXF1ZXN0X2lkGAEgAigNEhMKC3N0YXR1",
+            "c19jb2RlGAIgAigNEigKCXRpbWVfYmFycxgDIAMoCzIVLmhpc3RvcmljYWxf",
+            "Mi5UaW1lQmFyEhYKDnVwX3RvX3V0Y190aW1lGAQgASgDEiAKEmlzX3JlcG9y",
+            "dF9jb21wbGV0ZRgFIAEoCDoEdHJ1ZRIYCgx0ZXh0X21lc3NhZ2UYBiABKAlC",
+            "AhgBEhEKCXRydW5jYXRlZBgHIAEoCBIfCgdkZXRhaWxzGAggASgLMg4uc2hh",
+            "cmVkXzEuVGV4dBIdChVyZWFjaGVkX3N0YXJ0X29mX2RhdGEYCSABKAgigAEK",
+            "CEJhclJhbmdlEhAKCHV0Y190aW1lGAEgASgSEg0KBWNvdW50GAIgAigNEg0K",
+            "BWluZGV4GAMgASgREhYKDnRpbWVfZGlyZWN0aW9uGAQgASgNIiwKDVRpbWVE",
+            "aXJlY3Rpb24SGwoXVElNRV9ESVJFQ1RJT05fQkFDS1dBUkQQASKPBQoSTm9u",
+            "VGltZWRCYXJSZXF1ZXN0EhIKCnJlcXVlc3RfaWQYASACKA0SFAoMcmVxdWVz",
+            "dF90eXBlGAIgASgNEkUKF2NvbnRpbnVhdGlvbl9wYXJhbWV0ZXJzGAMgASgL",
+            "MiQuaGlzdG9yaWNhbF8yLkNvbnRpbnVhdGlvblBhcmFtZXRlcnMSEwoLY29u",
+            "dHJhY3RfaWQYBCABKA0SKQoJYmFyX3JhbmdlGAUgASgLMhYuaGlzdG9yaWNh",
+            "bF8yLkJhclJhbmdlEhIKCnRpY2tfdHlwZXMYCiADKA0SUQoeY29uc3RhbnRf",
+            "dm9sdW1lX2Jhcl9wYXJhbWV0ZXJzGAYgASgLMikuaGlzdG9yaWNhbF8yLkNv",
+            "bnN0YW50Vm9sdW1lQmFyUGFyYW1ldGVycxJLChtwb2ludF9hbmRfZmlndXJl",
+            "X3BhcmFtZXRlcnMYByABKAsyJi5oaXN0b3JpY2FsXzIuUG9pbnRBbmRGaWd1",
+            "cmVQYXJhbWV0ZXJzEj4KFHJlbmtvX2Jhcl9wYXJhbWV0ZXJzGAggASgLMiAu",
+            "aGlzdG9yaWNhbF8yLlJlbmtvQmFyUGFyYW1ldGVycxI+ChRyYW5nZV9iYXJf",
+            "cGFyYW1ldGVycxgJIAEoCzIgLmhpc3RvcmljYWxfMi5SYW5nZUJhclBhcmFt",
+            "ZXRlcnMSPAoTdGlja19iYXJfcGFyYW1ldGVycxgLIAEoCzIfLmhpc3Rvcmlj",
+            "YWxfMi5UaWNrQmFyUGFyYW1ldGVycyJWCgtSZXF1ZXN0VHlwZRIUChBSRVFV",
+            "RVNUX1RZUEVfR0VUEAESGgoWUkVRVUVTVF9UWVBFX1NVQlNDUklCRRACEhUK",
+            "EVJFUVVFU1RfVFlQRV9EUk9QEAMiqgEKElJlbmtvQmFyUGFyYW1ldGVycxIS",
+            "Cgpicmlja19zaXplGAEgAigNEhcKD21heF9udWxsX2JyaWNrcxgCIAEoDRIT",
+            "CgtzdGFydF9wb2ludBgDIAEoDSJSCgpTdGFydFBvaW50EhcKE1NUQVJUX1BP",
+            "SU5UX1NFU1NJT04QABIUChBTVEFSVF9QT0lOVF9XRUVLEAESFQoRU1RBUlRf",
+            "UE9JTlRfTU9OVEgQAiKXAQoSUmFuZ2VCYXJQYXJhbWV0ZXJzEhIKCnJhbmdl",
+            "X3NpemUYASACKA0SEwoLc3RhcnRfcG9pbnQYAyABKA0iUgoKU3RhcnRQb2lu",
+            "dBIXChNTVEFSVF9QT0lOVF9TRVNTSU9OEAASFAoQU1RBUlRfUE9JTlRfV0VF",
+            "SxABEhUKEVNUQVJUX1BPSU5UX01PTlRIEAJKBAgCEAMiKwoRVGlja0JhclBh",
+            "cmFtZXRlcnMSFgoOdXNlX2ZsYXRfdGlja3MYASABKAgimwQKEU5vblRpbWVk",
+            "QmFyUmVwb3J0EhIKCnJlcXVlc3RfaWQYASACKA0SEwoLc3RhdHVzX2NvZGUY",
+            "AiACKA0SHwoHZGV0YWlscxgDIAEoCzIOLnNoYXJlZF8xLlRleHQSIQoZaW52",
+            "YWxpZGF0ZWRfZnJvbV91dGNfdGltZRgEIAEoEhIfChdpbnZhbGlkYXRlZF90",
+            "b191dGNfdGltZRgFIAEoEhIWCg51cF90b191dGNfdGltZRgGIAEoAxIeChZ0",
+            "cnVuY2F0ZWRfYnlfYmFyX2NvdW50GAcgASgIEiAKEmlzX3JlcG9ydF9jb21w",
+            "bGV0ZRgIIAEoCDoEdHJ1ZRIdChVyZWFjaGVkX3N0YXJ0X29mX2RhdGEYDiAB",
+            "KAgSPQoUY29uc3RhbnRfdm9sdW1lX2JhcnMYCSADKAsyHy5oaXN0b3JpY2Fs",
+            "XzIuQ29uc3RhbnRWb2x1bWVCYXISPgoVcG9pbnRfYW5kX2ZpZ3VyZV9iYXJz",
+            "GAogAygLMh8uaGlzdG9yaWNhbF8yLlBvaW50QW5kRmlndXJlQmFyEioKCnJl",
+            "bmtvX2JhcnMYCyADKAsyFi5oaXN0b3JpY2FsXzIuUmVua29CYXISKgoKcmFu",
+            "Z2VfYmFycxgMIAMoCzIWLmhpc3RvcmljYWxfMi5SYW5nZUJhchIoCgl0aWNr",
+            "X2JhcnMYDSADKAsyFS5oaXN0b3JpY2FsXzIuVGlja0JhciKVAQobQ29uc3Rh",
+            "bnRWb2x1bWVCYXJQYXJhbWV0ZXJzEiEKFW9ic29sZXRlX3ZvbHVtZV9sZXZl",
+            "bBgBIAEoDUICGAESIgoMdm9sdW1lX2xldmVsGAQgASgLMgwuY3FnLkRlY2lt",
+            "YWwSFwoPdXNlX3RpY2tfdm9sdW1lGAIgASgIEhYKDnVzZV9mbGF0X3RpY2tz",
+            "GAMgASgIIj4KGFBvaW50QW5kRmlndXJlUGFyYW1ldGVycxIQCghib3hfc2l6",
+            "ZRgBIAIoDRIQCghyZXZlcnNhbBgCIAIoDSLHAgoRQ29uc3RhbnRWb2x1bWVC",
+            "YXISFAoMYmFyX3V0Y190aW1lGAEgASgSEg0KBWluZGV4GAIgASgREhIKCnRy",
+            "YWRlX2RhdGUYAyABKBISGQoRc2NhbGVkX29wZW5fcHJpY2UYBCABKBISGQoR",
+            "c2NhbGVkX2hpZ2hfcHJpY2UYBSABKBISGAoQc2NhbGVkX2xvd19wcmljZRgG",
+            "IAEoEhIaChJzY2FsZWRfY2xvc2VfcHJpY2UYByABKBISGQoNc2NhbGVkX3Zv",
+            "bHVtZRgIIAEoBEICGAESHAoGdm9sdW1lGAsgASgLMgwuY3FnLkRlY2ltYWwS",
+            "EwoLdGlja192b2x1bWUYCSABKAQSPwoUY29udGludWF0aW9uX3NlZ21lbnQY",
+            "CiABKAsyIS5oaXN0b3JpY2FsXzIuQ29udGludWF0aW9uU2VnbWVudCKUAwoR",
+            "UG9pbnRBbmRGaWd1cmVCYXISFAoMYmFyX3V0Y190aW1lGAEgASgSEg0KBWlu",
+            "ZGV4GAIgASgREhIKCnRyYWRlX2RhdGUYAyABKBISHAoUcGZfc2NhbGVkX29w",
+            "ZW5fcHJpY2UYBCABKBISHAoUcGZfc2NhbGVkX2hpZ2hfcHJpY2UYBSABKBIS",
+            "GwoTcGZfc2NhbGVkX2xvd19wcmljZRgGIAEoEhIdChVwZl9zY2FsZWRfY2xv",
+            "c2VfcHJpY2UYByABKBISGQoRc2NhbGVkX2hpZ2hfcHJpY2UYCCABKBISGAoQ",
+            "c2NhbGVkX2xvd19wcmljZRgJIAEoEhIZCg1zY2FsZWRfdm9sdW1lGAogASgE",
+            "QgIYARIcCgZ2b2x1bWUYDiABKAsyDC5jcWcuRGVjaW1hbBITCgt0aWNrX3Zv",
+            "bHVtZRgLIAEoBBIKCgJ1cBgMIAEoCBI/ChRjb250aW51YXRpb25fc2VnbWVu",
+            "dBgNIAEoCzIhLmhpc3RvcmljYWxfMi5Db250aW51YXRpb25TZWdtZW50IrAD",
+            "CghSZW5rb0JhchIUCgxiYXJfdXRjX3RpbWUYASABKBISDQoFaW5kZXgYAiAB",
+            "KBESEgoKdHJhZGVfZGF0ZRgDIAEoEhIZChFzY2FsZWRfb3Blbl9wcmljZRgE",
+            "IAEoEhIZChFzY2FsZWRfaGlnaF9wcmljZRgFIAEoEhIYChBzY2FsZWRfbG93",
+            "X3ByaWNlGAYgASgSEhoKEnNjYWxlZF9jbG9zZV9wcmljZRgHIAEoEhIfChdz",
+            "Y2FsZWRfcmVua29faGlnaF9wcmljZRgIIAEoEhIeChZzY2FsZWRfcmVua29f",
+            "bG93X3ByaWNlGAkgASgSEgoKAnVwGAogASgIEhkKDXNjYWxlZF92b2x1bWUY",
+            "CyABKARCAhgBEhwKBnZvbHVtZRgPIAEoCzIMLmNxZy5EZWNpbWFsEhMKC3Rp",
+            "Y2tfdm9sdW1lGAwgASgEEiMKG2ZpcnN0X2Jhcl9hZnRlcl9zdGFydF9wb2lu",
+            "dBgNIAEoCBI/ChRjb250aW51YXRpb25fc2VnbWVudBgOIAEoCzIhLmhpc3Rv",
+            "cmljYWxfMi5Db250aW51YXRpb25TZWdtZW50Ir4CCghSYW5nZUJhchIUCgxi",
+            "YXJfdXRjX3RpbWUYASABKBISDQoFaW5kZXgYAiABKBESEgoKdHJhZGVfZGF0",
+            "ZRgDIAEoEhIZChFzY2FsZWRfb3Blbl9wcmljZRgEIAEoEhIZChFzY2FsZWRf",
+            "aGlnaF9wcmljZRgFIAEoEhIYChBzY2FsZWRfbG93X3ByaWNlGAYgASgSEhoK",
+            "EnNjYWxlZF9jbG9zZV9wcmljZRgHIAEoEhIZCg1zY2FsZWRfdm9sdW1lGAgg",
+            "ASgEQgIYARIcCgZ2b2x1bWUYCyABKAsyDC5jcWcuRGVjaW1hbBITCgt0aWNr",
+            "X3ZvbHVtZRgJIAEoBBI/ChRjb250aW51YXRpb25fc2VnbWVudBgKIAEoCzIh",
+            "Lmhpc3RvcmljYWxfMi5Db250aW51YXRpb25TZWdtZW50ItgBCgdUaWNrQmFy",
+            "EhQKDGJhcl91dGNfdGltZRgBIAEoEhINCgVpbmRleBgCIAEoERISCgp0cmFk",
+            "ZV9kYXRlGAMgASgSEhoKEnNjYWxlZF9jbG9zZV9wcmljZRgEIAEoEhIZCg1z",
+            "Y2FsZWRfdm9sdW1lGAUgASgEQgIYARIcCgZ2b2x1bWUYByABKAsyDC5jcWcu",
+            "RGVjaW1hbBI/ChRjb250aW51YXRpb25fc2VnbWVudBgGIAEoCzIhLmhpc3Rv",
+            "cmljYWxfMi5Db250aW51YXRpb25TZWdtZW50IsYBChRWb2x1bWVQcm9maWxl",
+            "UmVxdWVzdBISCgpyZXF1ZXN0X2lkGAEgAigNEkgKGXZvbHVtZV9wcm9maWxl",
+            "X3BhcmFtZXRlcnMYAiABKAsyJS5oaXN0b3JpY2FsXzIuVm9sdW1lUHJvZmls",
+            "ZVBhcmFtZXRlcnMSFAoMcmVxdWVzdF90eXBlGAMgASgNIjoKC1JlcXVlc3RU",
+            "eXBlEhQKEFJFUVVFU1RfVFlQRV9HRVQQARIVChFSRVFVRVNUX1RZUEVfRFJP",
+            "UBADIlwKF1ZvbHVtZVByb2ZpbGVQYXJhbWV0ZXJzEhMKC2NvbnRyYWN0X2lk",
+            "GAEgAigNEhYKDnN0YXJ0X3V0Y190aW1lGAIgASgSEhQKDGVuZF91dGNfdGlt",
+            "ZRgDIAEoEiK0BQoTVm9sdW1lUHJvZmlsZVJlcG9ydBISCgpyZXF1ZXN0X2lk",
+            "GAEgAigNEhMKC3Jlc3VsdF9jb2RlGAIgAigNEj0KFHZvbHVtZV9wcm9maWxl",
+            "X2l0ZW1zGAMgAygLMh8uaGlzdG9yaWNhbF8yLlZvbHVtZVByb2ZpbGVJdGVt",
+            "EmQKIWxhc3RfcXVvdGVzX2N1bXVsYXRpdmVfc3RhdGlzdGljcxgIIAEoCzI5",
+            "Lmhpc3RvcmljYWxfMi5Wb2x1bWVQcm9maWxlTGFzdFF1b3Rlc0N1bXVsYXRp",
+            "dmVTdGF0aXN0aWNzEhYKDnVwX3RvX3V0Y190aW1lGAQgASgDEhgKDHRleHRf",
+            "bWVzc2FnZRgFIAEoCUICGAESHwoHZGV0YWlscxgJIAEoCzIOLnNoYXJlZF8x",
+            "LlRleHQSEQoJdHJ1bmNhdGVkGAYgASgIEiAKEmlzX3JlcG9ydF9jb21wbGV0",
+            "ZRgHIAEoCDoEdHJ1ZSLGAgoKUmVzdWx0Q29kZRIXChNSRVNVTFRfQ09ERV9T",
+            "VUNDRVNTEAASFwoTUkVTVUxUX0NPREVfRFJPUFBFRBACEhwKGFJFU1VMVF9D",
+            "T0RFX0RJU0NPTk5FQ1RFRBAEEhcKE1JFU1VMVF9DT0RFX0ZBSUxVUkUQZRId",
+            "ChlSRVNVTFRfQ09ERV9BQ0NFU1NfREVOSUVEEGcSGQoVUkVTVUxUX0NPREVf",
+            "Tk9UX0ZPVU5EEGgSJQohUkVTVUxUX0NPREVfT1VUU0lERV9BTExPV0VEX1JB",
+            "TkdFEGkSLworUkVTVUxUX0NPREVfQUNUSVZFX1JFUVVFU1RTX0xJTUlUX1ZJ",
+            "T0xBVElPThBqEh0KGVJFU1VMVF9DT0RFX05PVF9TVVBQT1JURUQQbhIeChpS",
+            "RVNVTFRfQ09ERV9JTlZBTElEX1BBUkFNUxBvIukBCitWb2x1bWVQcm9maWxl",
+            "TGFzdFF1b3Rlc0N1bXVsYXRpdmVTdGF0aXN0aWNzEh0KFXNjYWxlZF9sYXN0",
+            "X2Fza19wcmljZRgBIAEoEhIdChVzY2FsZWRfbGFzdF9iaWRfcHJpY2UYAiAB",
+            "KBISIwoXc2NhbGVkX2Fza190cmFkZV92b2x1bWUYAyABKAFCAhgBEhgKEGFz",
+            "a190cmFkZV92b2x1bWUYBSABKAESIwoXc2NhbGVkX2JpZF90cmFkZV92b2x1",
+            "bWUYBCABKAFCAhgBEhgKEGJpZF90cmFkZV92b2x1bWUYBiABKAEiiQIKEVZv",
+            "bHVtZVByb2ZpbGVJdGVtEhQKDHNjYWxlZF9wcmljZRgBIAIoEhIZCg1zY2Fs",
+            "ZWRfdm9sdW1lGAIgASgEQgIYARIcCgZ2b2x1bWUYAyABKAsyDC5jcWcuRGVj",
+            "aW1hbBIgCgphc2tfdm9sdW1lGAQgASgLMgwuY3FnLkRlY2ltYWwSIAoKYmlk",
+            "X3ZvbHVtZRgFIAEoCzIMLmNxZy5EZWNpbWFsEhMKC3RpY2tfdm9sdW1lGAYg",
+            "ASgNEiUKD2Fza190aWNrX3ZvbHVtZRgHIAEoCzIMLmNxZy5EZWNpbWFsEiUK",
+            "D2JpZF90aWNrX3ZvbHVtZRgIIAEoCzIMLmNxZy5EZWNpbWFsKp4BChNCYXJC",
+            "dWlsZGluZ1RpY2tUeXBlEh4KGkJBUl9CVUlMRElOR19USUNLX1RZUEVfQklE",
+            "EAESHgoaQkFSX0JVSUxESU5HX1RJQ0tfVFlQRV9BU0sQAhIgChxCQVJfQlVJ",
+            "TERJTkdfVElDS19UWVBFX1RSQURFEAMSJQohQkFSX0JVSUxESU5HX1RJQ0tf",
+            "VFlQRV9TRVRUTEVNRU5UEAQqqgEKB0JhclVuaXQSEQoNQkFSX1VOSVRfWUVB",
+            "UhABEhgKFEJBUl9VTklUX1NFTUlfQU5OVUFMEAISFAoQQkFSX1VOSVRfUVVB",
+            "UlRFUhADEhIKDkJBUl9VTklUX01PTlRIEAQSEQoNQkFSX1VOSVRfV0VFSxAF",
+            "EhAKDEJBUl9VTklUX0RBWRAGEhEKDUJBUl9VTklUX0hPVVIQBxIQCgxCQVJf",
+            "VU5JVF9NSU4QCCrjBQoTQmFyUmVwb3J0U3RhdHVzQ29kZRIiCh5CQVJfUkVQ",
+            "T1JUX1NUQVRVU19DT0RFX1NVQ0NFU1MQABIlCiFCQVJfUkVQT1JUX1NUQVRV",
+            "U19DT0RFX1NVQlNDUklCRUQQARIiCh5CQVJfUkVQT1JUX1NUQVRVU19DT0RF",
+            "X0RST1BQRUQQAhIhCh1CQVJfUkVQT1JUX1NUQVRVU19DT0RFX1VQREFURRAD",
+            "EicKI0JBUl9SRVBPUlRfU1RBVFVTX0NPREVfRElTQ09OTkVDVEVEEAQSJgoi",
+            "QkFSX1JFUE9SVF9TVEFUVVNfQ09ERV9JTlZBTElEQVRFRBAFEiIKHkJBUl9S",
+            "RVBPUlRfU1RBVFVTX0NPREVfRkFJTFVSRRBlEigKJEJBUl9SRVBPUlRfU1RB",
+            "VFVTX0NPREVfQUNDRVNTX0RFTklFRBBnEiQKIEJBUl9SRVBPUlRfU1RBVFVT",
+            "X0NPREVfTk9UX0ZPVU5EEGgSMAosQkFSX1JFUE9SVF9TVEFUVVNfQ09ERV9P",
+            "VVRTSURFX0FMTE9XRURfUkFOR0UQaRIpCiVCQVJfUkVQT1JUX1NUQVRVU19D",
+            "T0RFX0lOVkFMSURfUEFSQU1TEGoSOgo2QkFSX1JFUE9SVF9TVEFUVVNfQ09E",
+            "RV9BQ1RJVkVfUkVRVUVTVFNfTElNSVRfVklPTEFUSU9OEGsSNwozQkFSX1JF",
+            "UE9SVF9TVEFUVVNfQ09ERV9TVUJTQ1JJUFRJT05fTElNSVRfVklPTEFUSU9O",
+            "EGwSNwozQkFSX1JFUE9SVF9TVEFUVVNfQ09ERV9SRVFVRVNUX1JBVEVfTElN",
+            "SVRfVklPTEFUSU9OEG0SKAokQkFSX1JFUE9SVF9TVEFUVVNfQ09ERV9OT1Rf",
+            "U1VQUE9SVEVEEG4SQAo8QkFSX1JFUE9SVF9TVEFUVVNfQ09ERV9VUERBVEVf",
+            "SU5URVJWQUxfT1VUU0lERV9BTExPV0VEX1JBTkdFEG8="));
+      // Builds the file descriptor from the decoded bytes and links it to the C# types declared in
+      // this namespace.
+      descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
+          new pbr::FileDescriptor[] { global::MarketData2.MarketData2Reflection.Descriptor, global::Cqg.DecimalReflection.Descriptor, global::Shared1.Shared1Reflection.Descriptor, },
+          new pbr::GeneratedClrTypeInfo(new[] {typeof(global::Historical2.BarBuildingTickType), typeof(global::Historical2.BarUnit), typeof(global::Historical2.BarReportStatusCode), }, null, new pbr::GeneratedClrTypeInfo[] {
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TimeAndSalesParameters), global::Historical2.TimeAndSalesParameters.Parser, new[]{ "ContractId", "Level", "FromUtcTime", "ToUtcTime", "IncludeOffMarketTrades", "IncludeTradeAttributes" }, null, new[]{ typeof(global::Historical2.TimeAndSalesParameters.Types.Level) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TimeAndSalesRequest), global::Historical2.TimeAndSalesRequest.Parser, new[]{ "RequestId", "TimeAndSalesParameters", "RequestType" }, null, new[]{ typeof(global::Historical2.TimeAndSalesRequest.Types.RequestType) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TimeAndSalesReport), global::Historical2.TimeAndSalesReport.Parser, new[]{ "RequestId", "ResultCode", "Quotes", "Corrections", "UpToUtcTime", "IsReportComplete", "TextMessage", "Details", "Truncated", "OffMarketTradesIncluded", "TradeAttributesIncluded" }, null, new[]{ typeof(global::Historical2.TimeAndSalesReport.Types.ResultCode) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.ContinuationParameters), global::Historical2.ContinuationParameters.Parser, new[]{ "ContinuationType", "Equalize" }, null, new[]{ typeof(global::Historical2.ContinuationParameters.Types.ContinuationType) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TimeBarParameters), global::Historical2.TimeBarParameters.Parser, new[]{ "ContractId", "BarUnit", "UnitNumber", "FromUtcTime", "ToUtcTime", "DeprecatedClosePricePreference", "CloseSources", "ContinuationParameters", "TickTypes", "UpdateInterval" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TimeBarRequest), global::Historical2.TimeBarRequest.Parser, new[]{ "RequestId", "TimeBarParameters", "RequestType" }, null, new[]{ typeof(global::Historical2.TimeBarRequest.Types.RequestType) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.ContinuationSegment), global::Historical2.ContinuationSegment.Parser, new[]{ "CqgShortContractSymbol", "ContractId", "ContractSymbol" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TimeBar), global::Historical2.TimeBar.Parser, new[]{ "BarUtcTime", "ScaledOpenPrice", "ScaledHighPrice", "ScaledLowPrice", "ScaledClosePrice", "ScaledVolume", "Volume", "TradeDate", "ScaledCommodityVolume", "CommodityVolume", "ScaledOpenInterest", "OpenInterest", "ScaledCommodityOpenInterest", "CommodityOpenInterest", "ScaledSettlementPrice", "ScaledExchangeClosePrice", "TickVolume", "CommodityTickVolume", "ContinuationSegment" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TimeBarReport), global::Historical2.TimeBarReport.Parser, new[]{ "RequestId", "StatusCode", "TimeBars", "UpToUtcTime", "IsReportComplete", "TextMessage", "Truncated", "Details", "ReachedStartOfData" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.BarRange), global::Historical2.BarRange.Parser, new[]{ "UtcTime", "Count", "Index", "TimeDirection" }, null, new[]{ typeof(global::Historical2.BarRange.Types.TimeDirection) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.NonTimedBarRequest), global::Historical2.NonTimedBarRequest.Parser, new[]{ "RequestId", "RequestType", "ContinuationParameters", "ContractId", "BarRange", "TickTypes", "ConstantVolumeBarParameters", "PointAndFigureParameters", "RenkoBarParameters", "RangeBarParameters", "TickBarParameters" }, null, new[]{ typeof(global::Historical2.NonTimedBarRequest.Types.RequestType) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.RenkoBarParameters), global::Historical2.RenkoBarParameters.Parser, new[]{ "BrickSize", "MaxNullBricks", "StartPoint" }, null, new[]{ typeof(global::Historical2.RenkoBarParameters.Types.StartPoint) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.RangeBarParameters), global::Historical2.RangeBarParameters.Parser, new[]{ "RangeSize", "StartPoint" }, null, new[]{ typeof(global::Historical2.RangeBarParameters.Types.StartPoint) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TickBarParameters), global::Historical2.TickBarParameters.Parser, new[]{ "UseFlatTicks" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.NonTimedBarReport), global::Historical2.NonTimedBarReport.Parser, new[]{ "RequestId", "StatusCode", "Details", "InvalidatedFromUtcTime", "InvalidatedToUtcTime", "UpToUtcTime", "TruncatedByBarCount", "IsReportComplete", "ReachedStartOfData", "ConstantVolumeBars", "PointAndFigureBars", "RenkoBars", "RangeBars", "TickBars" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.ConstantVolumeBarParameters), global::Historical2.ConstantVolumeBarParameters.Parser, new[]{ "ObsoleteVolumeLevel", "VolumeLevel", "UseTickVolume", "UseFlatTicks" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.PointAndFigureParameters), global::Historical2.PointAndFigureParameters.Parser, new[]{ "BoxSize", "Reversal" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.ConstantVolumeBar), global::Historical2.ConstantVolumeBar.Parser, new[]{ "BarUtcTime", "Index", "TradeDate", "ScaledOpenPrice", "ScaledHighPrice", "ScaledLowPrice", "ScaledClosePrice", "ScaledVolume", "Volume", "TickVolume", "ContinuationSegment" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.PointAndFigureBar), global::Historical2.PointAndFigureBar.Parser, new[]{ "BarUtcTime", "Index", "TradeDate", "PfScaledOpenPrice", "PfScaledHighPrice", "PfScaledLowPrice", "PfScaledClosePrice", "ScaledHighPrice", "ScaledLowPrice", "ScaledVolume", "Volume", "TickVolume", "Up", "ContinuationSegment" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.RenkoBar), global::Historical2.RenkoBar.Parser, new[]{ "BarUtcTime", "Index", "TradeDate", "ScaledOpenPrice", "ScaledHighPrice", "ScaledLowPrice", "ScaledClosePrice", "ScaledRenkoHighPrice", "ScaledRenkoLowPrice", "Up", "ScaledVolume", "Volume", "TickVolume", "FirstBarAfterStartPoint", "ContinuationSegment" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.RangeBar), global::Historical2.RangeBar.Parser, new[]{ "BarUtcTime", "Index", "TradeDate", "ScaledOpenPrice", "ScaledHighPrice", "ScaledLowPrice", "ScaledClosePrice", "ScaledVolume", "Volume", "TickVolume", "ContinuationSegment" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.TickBar), global::Historical2.TickBar.Parser, new[]{ "BarUtcTime", "Index", "TradeDate", "ScaledClosePrice", "ScaledVolume", "Volume", "ContinuationSegment" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.VolumeProfileRequest), global::Historical2.VolumeProfileRequest.Parser, new[]{ "RequestId", "VolumeProfileParameters", "RequestType" }, null, new[]{ typeof(global::Historical2.VolumeProfileRequest.Types.RequestType) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.VolumeProfileParameters), global::Historical2.VolumeProfileParameters.Parser, new[]{ "ContractId", "StartUtcTime", "EndUtcTime" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.VolumeProfileReport), global::Historical2.VolumeProfileReport.Parser, new[]{ "RequestId", "ResultCode", "VolumeProfileItems", "LastQuotesCumulativeStatistics", "UpToUtcTime", "TextMessage", "Details", "Truncated", "IsReportComplete" }, null, new[]{ typeof(global::Historical2.VolumeProfileReport.Types.ResultCode) }, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.VolumeProfileLastQuotesCumulativeStatistics), global::Historical2.VolumeProfileLastQuotesCumulativeStatistics.Parser, new[]{ "ScaledLastAskPrice", "ScaledLastBidPrice", "ScaledAskTradeVolume", "AskTradeVolume", "ScaledBidTradeVolume", "BidTradeVolume" }, null, null, null, null),
+            new pbr::GeneratedClrTypeInfo(typeof(global::Historical2.VolumeProfileItem), global::Historical2.VolumeProfileItem.Parser, new[]{ "ScaledPrice", "ScaledVolume", "Volume", "AskVolume", "BidVolume", "TickVolume", "AskTickVolume", "BidTickVolume" }, null, null, null, null)
+          }));
+    }
+    #endregion
+
+  }
+}
+
+#endregion Designer generated code

@@ -1,0 +1,5 @@
+using GarvaNor;
+
+namespace LantaNo
+{
+}
