@@ -411,7 +411,7 @@ namespace GarvaNor
         /// ".ctor" gives "MyNs.Foo.ctor". A method with no DeclaringType throws, and that is
         /// swallowed, so nothing is logged.
         /// </summary>
-        public void Exception(System.Reflection.MethodBase AMethod, Exception AException)
+        public void Exception(System.Reflection.MethodBase AMethod, Exception AException, string ADetail = "")
         {
             try
             {
@@ -429,7 +429,7 @@ namespace GarvaNor
             {}
         }        
 
-        public void Error(System.Reflection.MethodBase AMethod, string AMessage)
+        public void Error(System.Reflection.MethodBase AMethod, string AMessage, string ADetail = "")
         {
             try
             {
@@ -447,7 +447,7 @@ namespace GarvaNor
             {}
         }
 
-        public void Info(System.Reflection.MethodBase AMethod, string AMessage)
+        public void Info(System.Reflection.MethodBase AMethod, string AMessage, string ADetail = "")
         {
             try
             {
