@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Sockets;
 using GarvaNor;
-using GarvaNor.SSLibrary;
+using static GarvaNor.SSLibrary;
 
 namespace SSLogListener.Listener
 {

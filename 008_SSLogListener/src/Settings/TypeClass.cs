@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using GarvaNor.SSLibrary;
+using static GarvaNor.SSLibrary;
 using SSLogListener;
 
 namespace SSLogListener.Settings
