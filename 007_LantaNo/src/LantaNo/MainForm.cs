@@ -36,7 +36,7 @@ namespace LantaNo
         /// </summary>
         public static NumberFormatInfo us_format = new NumberFormatInfo();
 
-        public static SSLogForm Log { get; private set; } = null;
+        public static SSLog Log { get; private set; } = null;
         public static SSUdpClient LogSender { get; private set; } = null;
         public static SSUdpClient _usdSender { get; private set; } = null;
 
@@ -292,7 +292,7 @@ namespace LantaNo
                 LogSender.AddResave("127.0.0.1", "4444", "LantaNo");
                 LogSender.Initialize();
 
-                Log = new SSLogForm("LantaNo", LogSender);
+                Log = new SSLog("LantaNo", LogSender);
                 Log.Owner = this;
 
                 Log.Info(MethodBase.GetCurrentMethod(), "Ready", "");

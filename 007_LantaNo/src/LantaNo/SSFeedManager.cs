@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GarvaNor;
-using LantaNo.Vendors.TDAmeritrade;
+using LantaNo.TDAmeritrade;
 
 
 namespace LantaNo
@@ -117,13 +117,13 @@ namespace LantaNo
                     // The Cannon class also serves Ironbeam below. The enum passed in is what
                     // tells the two apart in GetVendorInterface.
                     case SSEnums.Vendors.Cannon: vi = new Vendors.Cannon.SSCannonClass(SSEnums.Vendors.Cannon); ActiveVendors.Add(vi); break;
-                    case SSEnums.Vendors.Gain: vi = new Vendors.Gain.SSGainClass(); ActiveVendors.Add(vi); break;
-                    case SSEnums.Vendors.IG: vi = new Vendors.IG.SSIGClass(); ActiveVendors.Add(vi); break;
+                    case SSEnums.Vendors.Gain: vi = new Gain.SSGainClass(MainForm.QueueFeed, MainForm.QueueSoftware, MainForm.Log); ActiveVendors.Add(vi); break;
+                    case SSEnums.Vendors.IG: vi = new IG.SSIGClass(MainForm.QueueFeed, MainForm.Log); ActiveVendors.Add(vi); break;
                     case SSEnums.Vendors.Schwab: vi = new Vendors.Schwab.SSSchwabClass(); ActiveVendors.Add(vi); break;
-                    case SSEnums.Vendors.Ameritrade: vi = new Vendors.TDAmeritrade.SSTDAmeritradeClass(); ActiveVendors.Add(vi); break;
+                    case SSEnums.Vendors.Ameritrade: vi = new TDAmeritrade.SSTDAmeritradeClass(); ActiveVendors.Add(vi); break;
                     case SSEnums.Vendors.UK: vi = new Vendors.UK.SSUKClass(); ActiveVendors.Add(vi); break;
                     case SSEnums.Vendors.TraderBytes: vi = new Vendors.TraderBytes.SSTraderBytesClass(); ActiveVendors.Add(vi); break;
-                    case SSEnums.Vendors.Tradovate: vi = new Vendors.Tradovate.SSTradovateClass(); ActiveVendors.Add(vi); break;
+                    case SSEnums.Vendors.Tradovate: vi = new Tradovate.SSTradovateClass(MainForm.QueueFeed, MainForm.QueueSoftware); ActiveVendors.Add(vi); break;
                     case SSEnums.Vendors.Ironbeam: vi = new Vendors.Cannon.SSCannonClass(SSEnums.Vendors.Ironbeam); ActiveVendors.Add(vi); break;
                     case SSEnums.Vendors.Polygon: vi = new Vendors.Polygon.SSPolygonClass(); ActiveVendors.Add(vi); break;
                     case SSEnums.Vendors.InteractiveBrokers: vi = new Vendors.InteractiveBrokers.SSInteractiveBrokers();ActiveVendors.Add(vi); break;

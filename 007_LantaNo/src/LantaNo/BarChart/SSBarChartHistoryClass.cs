@@ -205,7 +205,7 @@ namespace LantaNo.BarChart
         // send the request for historical data with valid parameters to api
         private void DownloadData()
         {
-            MainForm.InitRegionSettings();
+            MainForm.InitializeRegionSettings();
 
             WebClient client3 = new WebClient();
             string url = _sb.ToString();
@@ -298,7 +298,7 @@ namespace LantaNo.BarChart
 
                 // open the file for writing
                 StreamWriter writer = new StreamWriter(filename);
-                MainForm.InitRegionSettings();
+                MainForm.InitializeRegionSettings();
 
                 // one line per bar, fields separated by '|'
                 //

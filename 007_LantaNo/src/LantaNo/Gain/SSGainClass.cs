@@ -5,7 +5,6 @@ using GF.Api.Contracts.Lookup;
 using GF.Api.Impl;
 using GF.Api.Threading;
 using GarvaNor;
-using LantaNo.Comm.Transmit;
 using System;
 
 namespace LantaNo.Gain
@@ -15,8 +14,9 @@ namespace LantaNo.Gain
     /// _state, and ticks go to _queueFeed as strings. Every handler catches and logs its own
     /// exceptions, so a failure never propagates to the caller or the client's event thread.
     /// </summary>
-    public class SSGainClass : ISSVenderInterface, IDisposable
+    public class SSGainClass : Vendors.IVendorInterface, IDisposable
     {
+        public SSEnums.Vendors Vendor { get; protected set; } = SSEnums.Vendors.Gain;
         public string Name { get; private set; } = "SSGainClass";
         private IGFClient _client { get; set; } = null;
         private GFClientRunner _runner { get; set; } = null;

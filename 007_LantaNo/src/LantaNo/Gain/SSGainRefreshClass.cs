@@ -20,7 +20,7 @@ namespace LantaNo.Gain
         private SSLog _log = null;
         private SSQueue _queue = null;
         IGFClient _client = null;
-        Vendors _feed = Vendors.Gain;
+        SSEnums.Vendors _feed = SSEnums.Vendors.Gain;
 
         private string _symbol { get; set; } = string.Empty;
         private string _interval { get; set; } = string.Empty;
@@ -140,7 +140,7 @@ namespace LantaNo.Gain
                     Directory.CreateDirectory(_directory);
                 }
 
-                MainForm.InitRegionSettings();
+                MainForm.InitializeRegionSettings();
 
                 if (_total > 0)
                 {

@@ -15,8 +15,9 @@ using LantaNo.IGHistoryClass;
 
 namespace LantaNo.IG
 {
-    class SSIGClass: ISSVenderInterface, IDisposable
+    class SSIGClass: Vendors.IVendorInterface, IDisposable
     {
+        public SSEnums.Vendors Vendor { get; protected set; } = SSEnums.Vendors.IG;
         #region Locals
         GarvaNor.SSQueue _queueFeed;
         GarvaNor.SSLog _log = null;
@@ -222,6 +223,10 @@ namespace LantaNo.IG
         }
 
         public void Unsubscribe(string ASymbol)
+        {
+        }
+
+        public void GetQuotes()
         {
         }
 

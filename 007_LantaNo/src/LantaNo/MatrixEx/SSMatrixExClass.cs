@@ -9,8 +9,9 @@ namespace LantaNo.MatrixEx
     // matrix connects to the configured host and port
     // not much to do here since we are simply passing data from matrix to the queue
     //
-	public class SSMatrixExClass : ISSVenderInterface, IDisposable
+	public class SSMatrixExClass : Vendors.IVendorInterface, IDisposable
     {
+        public SSEnums.Vendors Vendor { get; } = SSEnums.Vendors.Matrix;
         //
         // private variables
         //

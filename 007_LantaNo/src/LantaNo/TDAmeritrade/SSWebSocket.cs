@@ -1,5 +1,4 @@
 using System;
-using csmscl;
 using GarvaNor;
 using WebSocketSharp;
 

@@ -20,8 +20,9 @@ namespace LantaNo.Tradovate
     /// Gets an access token over HTTPS, then opens, authorizes and keeps alive the market-data
     /// socket. It hands "md" events to the quote worker and "chart" events to the history worker.
     /// </summary>
-    public class SSTradovateClass : ISSVenderInterface, IDisposable
+    public class SSTradovateClass : Vendors.IVendorInterface, IDisposable
     {
+        public SSEnums.Vendors Vendor { get; } = SSEnums.Vendors.Tradovate;
         // QUEUES 
         private SSQueue QueueFeed { get; set; } = null;
         private SSQueue QueueSoftware { get; set; } = null;

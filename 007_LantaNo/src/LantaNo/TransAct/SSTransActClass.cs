@@ -10,8 +10,9 @@ using Newtonsoft.Json;
 
 namespace LantaNo.TransAct
 {
-	public class SSTransActClass : ISSVenderInterface, IDisposable
+	public class SSTransActClass : Vendors.IVendorInterface, IDisposable
 	{
+		public SSEnums.Vendors Vendor { get; } = SSEnums.Vendors.TransAct;
 		/// <summary>
 		/// This is the decode alphabet used by GetPricePacketFromBase64. A character's position in
 		/// this string is its 6-bit value, so reordering the string changes every decoded price.

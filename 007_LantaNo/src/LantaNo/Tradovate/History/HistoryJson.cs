@@ -182,7 +182,7 @@ namespace LantaNo.Tradovate.History
 
                 System.IO.File.WriteAllText(fullPath, sb.ToString());
 
-                var history = new Objects.SSHistoryClass();
+                var history = new SSHistoryClass();
                 history.Feed = SSEnums.Vendors.TransAct.ToString();
                 history.Symbol = symbol;
                 history.Interval = interval;
