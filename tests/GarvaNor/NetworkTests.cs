@@ -84,8 +84,7 @@ namespace Tests.GarvaNor
                     writer.WriteLine("{\"Account\":\"A1\",\"Command\":\"Login\"}");
                     writer.WriteLine("{\"Account\":\"B2\"}");
                     client.Client.Shutdown(SocketShutdown.Send);
-                    System.Threading.Tasks.Task process = connection.Process(queue);
-                    Assert.True(WaitFor(() => process.IsCompleted));
+                    Assert.True(System.Threading.Tasks.Task.Run(() => connection.Process(queue)).Wait(5000));
 
                     JObject first = JObject.Parse(queue.Dequeue());
                     Assert.Equal("Login", (string)first["Command"]);
