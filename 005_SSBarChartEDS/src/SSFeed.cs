@@ -137,7 +137,7 @@ namespace SSBarChartEDS
         private void _client_NewMessage(object sender, Client.NewMessageEventArgs e)
         {
             // This event delivers protocol-specific message bytes.
-            string s = string.Format("{0}|M={1}", SSPacket.PacketHeader(SSPacket._packetType.Message), e.Message.ToString());
+            string s = string.Format("{0}|M={1}", SSPacket.PacketHeader(SSPacket._packetType.Message), System.Text.Encoding.UTF8.GetString(e.Message));
             _log.Enqueue(s);
         }
 

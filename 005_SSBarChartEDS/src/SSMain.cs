@@ -142,7 +142,7 @@ namespace SSBarChartEDS
       // Update Caption
       this.Text = s.Trim();
       // Any caption containing "BarChart" switches the type; otherwise it stays "TraderBytes".
-      if (s == "EDS" || (s.IndexOf("BarChart") >= 0)) { _EDSType = "BarChart"; }
+      if (s.Trim() == "EDS" || (s.IndexOf("BarChart") >= 0)) { _EDSType = "BarChart"; }
     }
 
     protected override void WndProc(ref Message m)
@@ -291,11 +291,11 @@ namespace SSBarChartEDS
     private void SendData()
     {
       // Get Meta Data
-      int iMax = _feedQueue.Max();
+      int iMax = _feedQueue.Max;
       // Only the items counted here are sent, so data arriving during the loop waits for the next
       // tick.
       int iCount = _feedQueue.Count();
-      int iTotal = _feedQueue.Total();
+      int iTotal = _feedQueue.Total;
 
       // Update Queue Display
       txtQueue.Text = String.Format("Time: {0}     Count: {1}     Max: {2}     Total: {3:N0}", DateTime.Now.ToString("F"), iCount, iMax, iTotal);

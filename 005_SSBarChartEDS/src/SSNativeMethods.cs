@@ -90,6 +90,8 @@ namespace SSBarChartEDS
             return true;
         }
 
+        public delegate bool IECallback(int hWnd, int lParam);
+
         public const int WM_COPYDATA = 0x004A;
 
         public static void Send(string APacket)
