@@ -35,6 +35,7 @@ namespace Ensign
             new Thread(() => Print(udp)) { IsBackground = true }.Start();
             Assembly eds = typeof(SSMain).Assembly;
             new Thread(() => Deliver(eds)) { IsBackground = true }.Start();
+            // SSBarChartEDS's Main, on this thread, until its form closes; then packets still on the way are printed.
             eds.EntryPoint.Invoke(null, null);
             Thread.Sleep(500);
         }
