@@ -813,9 +813,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                                 quoteData.PrevAskSize = quoteData.AskSize;
                                 FormatedQuote.AppendFormat("a={0}", quoteData.AskSize).AppendLine();
                             }
-                            // 12-hour format with no AM/PM marker, so morning and afternoon times
-                            // print alike.
-                            FormatedQuote.AppendFormat("Z={0}", e.Time.ToString("hh:mm:ss.ff")).AppendLine();
+                            FormatedQuote.AppendFormat("Z={0}", e.Time.ToString("HH:mm:ss.ff")).AppendLine();
                             FormatedQuote.AppendFormat("F={0}", flags).AppendLine();
                             Log("OnMarketData", FormatedQuote.ToString());
                             SendToEnsign(FormatedQuote.ToString());

@@ -44,9 +44,7 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
                 string b64Msg = Convert.ToBase64String(enMsg);
 
                 SB.Append("{");
-                // "hh" is the 12-hour clock with no AM/PM marker, so 1 AM and 1 PM give the same
-                // timestamp.
-                SB.AppendFormat("\"Time\":\"{0}\",", DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss.FFF"));
+                SB.AppendFormat("\"Time\":\"{0}\",", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.FFF"));
                 SB.AppendFormat("\"Type\":{0},", (int)AType);
                 SB.AppendFormat("\"Sender\":\"{0}\",", ASender);
                 SB.AppendFormat("\"Message\":\"{0}\",", b64Msg);
@@ -74,7 +72,7 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
                 // entry is dropped.
                 AMsg = AMsg.Replace('\0', ' ');
                 DateTime ObjTime = DateTime.Now;
-                string Line = string.Format("{0} -- [{1}] {2}: {3}", ObjTime.ToString("yyyy-MM-dd hh:mm:ss.fff"), AType, ASender, AMsg);
+                string Line = string.Format("{0} -- [{1}] {2}: {3}", ObjTime.ToString("yyyy-MM-dd HH:mm:ss.fff"), AType, ASender, AMsg);
                 Output.Process(Line, PrintTo.OutputTab1);
 
                 SendToLogListener(AType, ASender, AMsg);

@@ -14,9 +14,8 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
     using System.Reflection;
     using System.Windows.Media.Animation;
 
-    public class SSSymbol : IDisposable
+    public partial class SSSymbol : IDisposable
     {
-        int _id = -1;
         string _type = "";
         const int SendMinuteTrigger = 60;
         long _bidCount = 0;
@@ -24,8 +23,6 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
         long _lastCount = 0;
         DateTime LastRecapSent = DateTime.MinValue;
         DateTime LastUpdateTime = System.DateTime.MinValue;
-        string _symbol;
-        public string Symbol { get { return this._symbol; } }
         int _goodPacketCount = 0;
         int _badPacketCount = 0;
         private string HistoryPath;
@@ -35,50 +32,10 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
         private SSQuote Bid;
         private SSQuote Ask;
         private SSQuote Last;
-        private SSLog Log;
         private Timer SymbolTimer;
-        private SSUdpClient Client;
         private BarsRequest DayBars;
         private BarsRequest MinuteBars;
-        SSEnsignDataServer Eds;
         int TimerCount = 0;
-
-        public SSSymbol(string ASymbol, SSUdpClient AClient, SSLog ALog, SSEnsignDataServer AEds, int AId)
-        {
-            try
-            {
-                this.Log = ALog;
-                this.Eds = AEds;
-                this.Client = AClient;
-                this._id = AId;
-                this._symbol = ASymbol;
-                Log.Info(MethodBase.GetCurrentMethod(), "Symbol: " + this.Symbol);
-                Initialize();
-            }
-            catch (Exception error)
-            {
-                Log.Exception(MethodBase.GetCurrentMethod(), error);
-            }
-        }
-
-        private void Initialize()
-        {
-            try
-            {
-                Log.Info(MethodBase.GetCurrentMethod(), "Initializing");
-                this.SymbolTimer = new Timer(1000);
-                this.SymbolTimer.Elapsed += SymbolTimer_Elapsed;
-                this.SymbolTimer.Enabled = true;
-
-                this.Bid = new SSQuote(Log);
-                this.Ask = new SSQuote(Log);
-                this.Last = new SSQuote(Log);
-            }
-            catch (Exception error)
-            {
-                Log.Exception(MethodBase.GetCurrentMethod(), error);
-            }
-        }
 
         private void LogConnectionData()
         {
@@ -245,48 +202,6 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
             }
         }
 
-        public void Dispose()
-        {
-            try
-            {
-                Log.Info(MethodBase.GetCurrentMethod(), Symbol + ": *Cough Cough* ... I'm dying!!");
-
-                if (SymbolTimer != null)
-                {
-                    SymbolTimer.Enabled = false;
-                    SymbolTimer.Elapsed -= SymbolTimer_Elapsed;
-                    ((IDisposable)SymbolTimer).Dispose();
-                    SymbolTimer = null;
-                }
-
-                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Freeing _instrument object");
-
-                if (_instrument != null)
-                {
-                    _instrument.MarketData.Update -= OnMarketData;
-                    Unsubscribe();
-                }
-
-                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Freeing DayBars");
-                if (DayBars != null)
-                    DayBars.Dispose();
-
-                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Freeing MinuteBars");
-                if (MinuteBars != null)
-                    MinuteBars.Dispose();
-
-                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Disposing Last, Bid, Ask");
-
-                Last.Dispose();
-                Bid.Dispose();
-                Ask.Dispose();
-            }
-            catch (Exception error)
-            {
-                Log.Exception(MethodBase.GetCurrentMethod(), error);
-            }
-        }
-
         private void LogInstrument(Instrument AInstrument)
         {
             try
@@ -377,69 +292,6 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
             }
 
             return tocal;
-        }
-
-        public void Subscribe()
-        {
-            try
-            {
-                this._instrument = Instrument.GetInstrument(Symbol, false);
-
-                LogInstrument(this._instrument);
-
-                if (this._instrument == null)
-                {
-                    Log.Error(MethodBase.GetCurrentMethod(), "Instrument is null");
-                    return;
-                }
-
-                if (_instrument != null)
-                {
-                    this._instrument.MarketData.Update += OnMarketData;
-                    Log.Info(MethodBase.GetCurrentMethod(), "Subscribed to OnMarketData Event: " + this._instrument.FullName);
-                }
-
-                SymbolTimer.Enabled = true;
-
-                DayBars = DoBarsRequest(_instrument, BarsPeriodType.Day, 300);
-                MinuteBars = DoBarsRequest(_instrument, BarsPeriodType.Minute, 300);
-
-                Log.Info(MethodBase.GetCurrentMethod(), "Market Data Subscribe Complete for " + Symbol );
-            }
-            catch (Exception error)
-            {
-                Log.Exception(MethodBase.GetCurrentMethod(), error);
-            }
-        }
-
-        public void Unsubscribe()
-        {
-            try
-            {
-                if (this._instrument != null)
-                {
-                    this._instrument.MarketData.Update -= OnMarketData;
-                    this._instrument = null;
-                }
-
-                if (MinuteBars != null)
-                {
-                    MinuteBars.Dispose();
-                    MinuteBars = null;
-                }
-
-                if (DayBars != null)
-                {
-                    DayBars.Dispose();
-                    DayBars = null;
-                }
-
-                Log.Info(MethodBase.GetCurrentMethod(), "Market Data Unsubscribe Complete for " + Symbol);
-            }
-            catch (Exception error)
-            {
-                Log.Exception(MethodBase.GetCurrentMethod(), error);
-            }
         }
 
         private void WriteToFile(string AFilename, StringBuilder ABuilder)
@@ -577,75 +429,6 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
             }
         }
 
-        public void History(string[] AList)
-        {
-            try
-            {
-                HistoryPath = SSLibrary.GetValue("path", AList).Replace(@"\\", "\\");
-
-                Log.Debug(MethodBase.GetCurrentMethod(), "HistoryPath: " + HistoryPath );
-                foreach (var item in AList)
-                {
-                    Log.Debug(MethodBase.GetCurrentMethod(), "--->" + item);
-                }
-
-                if (HistoryPath == null)
-                {
-                    Log.Error(MethodBase.GetCurrentMethod(), "HistoryPath is null");
-                    return;
-
-                }
-
-                if (DayBars == null)
-                {
-                    Log.Error(MethodBase.GetCurrentMethod(), "DayBars is null");
-                    return;
-
-                }
-
-                if (MinuteBars == null)
-                {
-                    Log.Error(MethodBase.GetCurrentMethod(), "MinuteBars is null");
-                    return;
-                }
-
-                var sym = SSLibrary.GetValue("symbol", AList);
-                var barCC = SSLibrary.GetValue("count", AList);
-                int barCount = SSLibrary.StrToInt(barCC, 300);
-                Log.Debug(MethodBase.GetCurrentMethod(), "barCountStr: " + barCC );
-                Log.Debug(MethodBase.GetCurrentMethod(), "barCount: " + barCount.ToString());
-
-                if (sym != Symbol)
-                {
-                    Log.Error(MethodBase.GetCurrentMethod(), "symbol != SSSymbol.Symbol");
-                    return;
-                }
-
-                var intv = SSLibrary.GetValue("interval", AList).ToUpper().Trim();
-                Log.Info(MethodBase.GetCurrentMethod(), "Chart: " + sym + "." + intv);
-
-
-                if (intv == "1")
-                {
-                    Log.Info(MethodBase.GetCurrentMethod(), "Inverval == 1: " + intv);
-                    ProcessHistory(MinuteBars.Bars, BarsPeriodType.Minute, barCount);
-                }  
-                else if (intv == "D")
-                {
-                    Log.Info(MethodBase.GetCurrentMethod(), "Inverval == D: " + intv);
-                    ProcessHistory(DayBars.Bars, BarsPeriodType.Day, barCount);
-                }
-                else
-                {
-                    Log.Error(MethodBase.GetCurrentMethod(),"Invalid interval: " + intv);
-                }
-            }
-            catch (Exception error)
-            {
-                Log.Exception(MethodBase.GetCurrentMethod(), error);
-            }
-        }
-
         private void SendPricePacket(MarketDataEventArgs e)
         {
             try
@@ -695,7 +478,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
 
 
                 builder.AppendFormat("Z={0}  ",e.Time.ToString("HH:mm:ss.fffffff"));
-                builder.AppendFormat("[ID={0}]  ", _id);
+                builder.AppendFormat("[ID={0}]  ", id);
                 builder.AppendFormat("[LC={0}]  ", _lastCount);
                 builder.AppendFormat("[BC={0}]  ", _bidCount);
                 builder.AppendFormat("[AC={0}]  ", _askCount);
@@ -725,7 +508,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                 builder.AppendLine("X=8");
                 builder.AppendLine("S=" + Symbol);
                 builder.AppendFormat("{0}={1}", AField, e.Price).AppendLine();
-                builder.AppendFormat("Z={0} [Recap]", e.Time.ToString("hh:mm:ss.ff")).AppendLine();
+                builder.AppendFormat("Z={0} [Recap]", e.Time.ToString("HH:mm:ss.ff")).AppendLine();
                 builder.AppendFormat("F=").AppendLine();
                 Client.Send(builder.ToString());
 

@@ -1,9 +1,11 @@
 using NinjaTrader.Cbi;
 using NinjaTrader.Core;
+using NinjaTrader.Data;
 using NinjaTrader.NinjaScript;
 using NinjaTrader.NinjaScript.DrawingTools;
 using System;
 using System.Reflection;
+using System.Timers;
 using NinjaTrader.NinjaScript.AddOns.GarvaNor;
 using NinjaTrader.NinjaScript.AddOns.SSClient;
 
@@ -12,7 +14,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
     /// <summary>
     /// One subscription. Symbol and id are included in every packet this class builds.
     /// </summary>
-    public class SSSymbol : IDisposable
+    public partial class SSSymbol : IDisposable
     {
         #region Fields
         public string Symbol;
@@ -51,6 +53,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                 Client = AClient;
                 Eds = AEds;
                 id = AId;
+                Log.Info(MethodBase.GetCurrentMethod(), "Symbol: " + this.Symbol);
 
                 Initialize();
             }
@@ -64,7 +67,37 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
         {
             try
             {
+                Log.Info(MethodBase.GetCurrentMethod(), Symbol + ": *Cough Cough* ... I'm dying!!");
 
+                if (SymbolTimer != null)
+                {
+                    SymbolTimer.Enabled = false;
+                    SymbolTimer.Elapsed -= SymbolTimer_Elapsed;
+                    ((IDisposable)SymbolTimer).Dispose();
+                    SymbolTimer = null;
+                }
+
+                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Freeing _instrument object");
+
+                if (_instrument != null)
+                {
+                    _instrument.MarketData.Update -= OnMarketData;
+                    Unsubscribe();
+                }
+
+                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Freeing DayBars");
+                if (DayBars != null)
+                    DayBars.Dispose();
+
+                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Freeing MinuteBars");
+                if (MinuteBars != null)
+                    MinuteBars.Dispose();
+
+                Log.Info(MethodBase.GetCurrentMethod(), Symbol + "Disposing Last, Bid, Ask");
+
+                Last.Dispose();
+                Bid.Dispose();
+                Ask.Dispose();
             }
             catch (Exception e)
             {
@@ -76,7 +109,14 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
         {
             try
             {
+                Log.Info(MethodBase.GetCurrentMethod(), "Initializing");
+                this.SymbolTimer = new Timer(1000);
+                this.SymbolTimer.Elapsed += SymbolTimer_Elapsed;
+                this.SymbolTimer.Enabled = true;
 
+                this.Bid = new SSQuote(Log);
+                this.Ask = new SSQuote(Log);
+                this.Last = new SSQuote(Log);
             }
             catch (Exception e)
             {
@@ -109,6 +149,29 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                               "G=" + id.ToString() + "\r\n"; 
 
                 SendLine(line);
+
+                this._instrument = Instrument.GetInstrument(Symbol, false);
+
+                LogInstrument(this._instrument);
+
+                if (this._instrument == null)
+                {
+                    Log.Error(MethodBase.GetCurrentMethod(), "Instrument is null");
+                    return;
+                }
+
+                if (_instrument != null)
+                {
+                    this._instrument.MarketData.Update += OnMarketData;
+                    Log.Info(MethodBase.GetCurrentMethod(), "Subscribed to OnMarketData Event: " + this._instrument.FullName);
+                }
+
+                SymbolTimer.Enabled = true;
+
+                DayBars = DoBarsRequest(_instrument, BarsPeriodType.Day, 300);
+                MinuteBars = DoBarsRequest(_instrument, BarsPeriodType.Minute, 300);
+
+                Log.Info(MethodBase.GetCurrentMethod(), "Market Data Subscribe Complete for " + Symbol );
             }
             catch (Exception e)
             {
@@ -125,6 +188,26 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                               "G=" + id.ToString() + "\r\n";
 
                 SendLine(line);
+
+                if (this._instrument != null)
+                {
+                    this._instrument.MarketData.Update -= OnMarketData;
+                    this._instrument = null;
+                }
+
+                if (MinuteBars != null)
+                {
+                    MinuteBars.Dispose();
+                    MinuteBars = null;
+                }
+
+                if (DayBars != null)
+                {
+                    DayBars.Dispose();
+                    DayBars = null;
+                }
+
+                Log.Info(MethodBase.GetCurrentMethod(), "Market Data Unsubscribe Complete for " + Symbol);
             }
             catch (Exception e)
             {
@@ -160,6 +243,65 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                               "L=" + daily + "\r\n";
 
                 SendLine(line);
+
+                HistoryPath = SSLibrary.GetValue("path", AList).Replace(@"\\", "\\");
+
+                Log.Debug(MethodBase.GetCurrentMethod(), "HistoryPath: " + HistoryPath );
+                foreach (var item in AList)
+                {
+                    Log.Debug(MethodBase.GetCurrentMethod(), "--->" + item);
+                }
+
+                if (HistoryPath == null)
+                {
+                    Log.Error(MethodBase.GetCurrentMethod(), "HistoryPath is null");
+                    return;
+
+                }
+
+                if (DayBars == null)
+                {
+                    Log.Error(MethodBase.GetCurrentMethod(), "DayBars is null");
+                    return;
+
+                }
+
+                if (MinuteBars == null)
+                {
+                    Log.Error(MethodBase.GetCurrentMethod(), "MinuteBars is null");
+                    return;
+                }
+
+                var sym = SSLibrary.GetValue("symbol", AList);
+                var barCC = SSLibrary.GetValue("count", AList);
+                int barCount = SSLibrary.StrToInt(barCC, 300);
+                Log.Debug(MethodBase.GetCurrentMethod(), "barCountStr: " + barCC );
+                Log.Debug(MethodBase.GetCurrentMethod(), "barCount: " + barCount.ToString());
+
+                if (sym != Symbol)
+                {
+                    Log.Error(MethodBase.GetCurrentMethod(), "symbol != SSSymbol.Symbol");
+                    return;
+                }
+
+                var intv = SSLibrary.GetValue("interval", AList).ToUpper().Trim();
+                Log.Info(MethodBase.GetCurrentMethod(), "Chart: " + sym + "." + intv);
+
+
+                if (intv == "1")
+                {
+                    Log.Info(MethodBase.GetCurrentMethod(), "Inverval == 1: " + intv);
+                    ProcessHistory(MinuteBars.Bars, BarsPeriodType.Minute, barCount);
+                }  
+                else if (intv == "D")
+                {
+                    Log.Info(MethodBase.GetCurrentMethod(), "Inverval == D: " + intv);
+                    ProcessHistory(DayBars.Bars, BarsPeriodType.Day, barCount);
+                }
+                else
+                {
+                    Log.Error(MethodBase.GetCurrentMethod(),"Invalid interval: " + intv);
+                }
             }
             catch (Exception e)
             {
