@@ -243,7 +243,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
             try
             {
                 // A null path is stored as is when the key is missing. Connecting also drops all
-                // subscriptions without sending any unsubscribe.
+                // subscriptions, as Disconnect does.
                 _path = SSLibrary.GetValue("path", AList);
                 Disconnect();
             }
@@ -257,8 +257,8 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
         {
             try
             {
-                // Disposes the symbols but sends nothing, so the charting program is not told
-                // about the dropped subscriptions.
+                // Disposing a symbol that has its instrument also sends its unsubscribe, so the
+                // charting program is told about the dropped subscriptions.
                 foreach (SSSymbol item in Symbols)
                 {
                     item.Dispose();
