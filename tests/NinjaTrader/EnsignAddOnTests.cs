@@ -23,6 +23,8 @@ namespace Tests.NinjaTrader
         public EnsignAddOnTests()
         {
             addOn.SetState(State.SetDefaults);
+            // The listener binds 7915 on its own thread; the first heartbeat shows it is up.
+            charting.Next("J=Heartbeat");
         }
 
         public void Dispose()

@@ -141,15 +141,6 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
         {
             try
             {
-                // Packet layout: the X line gives the command code (4 for subscribe, 5 for
-                // unsubscribe, 2 for history, 8 for ping and heartbeat). The remaining lines are
-                // single-letter keys, each ending in CRLF.
-                string line = "X=4" + "\r\n" +
-                              "S=" + Symbol + "\r\n" +
-                              "G=" + id.ToString() + "\r\n"; 
-
-                SendLine(line);
-
                 this._instrument = Instrument.GetInstrument(Symbol, false);
 
                 LogInstrument(this._instrument);
@@ -172,6 +163,15 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                 MinuteBars = DoBarsRequest(_instrument, BarsPeriodType.Minute, 300);
 
                 Log.Info(MethodBase.GetCurrentMethod(), "Market Data Subscribe Complete for " + Symbol );
+
+                // Packet layout: the X line gives the command code (4 for subscribe, 5 for
+                // unsubscribe, 2 for history, 8 for ping and heartbeat). The remaining lines are
+                // single-letter keys, each ending in CRLF.
+                string line = "X=4" + "\r\n" +
+                              "S=" + Symbol + "\r\n" +
+                              "G=" + id.ToString() + "\r\n"; 
+
+                SendLine(line);
             }
             catch (Exception e)
             {
@@ -183,12 +183,6 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
         {
             try
             {
-                string line = "X=5" + "\r\n" +
-                              "S=" + Symbol + "\r\n" +
-                              "G=" + id.ToString() + "\r\n";
-
-                SendLine(line);
-
                 if (this._instrument != null)
                 {
                     this._instrument.MarketData.Update -= OnMarketData;
@@ -208,6 +202,12 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                 }
 
                 Log.Info(MethodBase.GetCurrentMethod(), "Market Data Unsubscribe Complete for " + Symbol);
+
+                string line = "X=5" + "\r\n" +
+                              "S=" + Symbol + "\r\n" +
+                              "G=" + id.ToString() + "\r\n";
+
+                SendLine(line);
             }
             catch (Exception e)
             {
