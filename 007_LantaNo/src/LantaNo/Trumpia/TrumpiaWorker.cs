@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Text;
 using System.Reflection;
+using System.Threading.Tasks;
 using GarvaNor;
 
 namespace LantaNo.Trumpia
@@ -16,14 +17,14 @@ namespace LantaNo.Trumpia
   {
     /// <summary>
     /// AList is a key/value list read through SSLibrary.GetValue, and both calls use its "apikey"
-    /// and "url" entries. Both calls are async void, so Process returns without waiting for either
-    /// reply. Their exceptions are caught and logged inside them.
+    /// and "url" entries. CheckResponse starts once SendText's reply has set RequestID; Process
+    /// returns without waiting for either reply. Their exceptions are caught and logged inside them.
     /// </summary>
-    public void Process(string[] AList)
+    public async void Process(string[] AList)
     {
       try
       {
-        SendText(AList);
+        await SendText(AList);
         CheckResponse(AList);
       }
       catch (Exception ex)
@@ -112,7 +113,7 @@ namespace LantaNo.Trumpia
     /// Sends a GET to the "url" entry and parses the reply as a JSON object, keeping its requestID
     /// and message fields. A reply that is not a JSON object throws in JObject.Parse and is logged.
     /// </summary>
-    private async void SendText(string[] AList)
+    private async Task SendText(string[] AList)
     {
       try
       {

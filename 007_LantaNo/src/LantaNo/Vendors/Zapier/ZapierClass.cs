@@ -1,13 +1,16 @@
+using LantaNo.Trumpia;
+
 namespace LantaNo.Vendors.Zapier
 {
     /// <summary>
-    /// Handles the ZAPIER command. Declaration; its issue fills it in.
+    /// Handles the ZAPIER command: the request (apikey, url) goes on to the SMS worker, which sends
+    /// the message and then checks the response to that request. The worker logs its own errors.
     /// </summary>
     public class ZapierClass
     {
         public static void ProcessRequest(string[] AList)
         {
-            MainForm.Log.Info(System.Reflection.MethodBase.GetCurrentMethod(), "Not implemented");
+            new TrumpiaWorker().Process(AList);
         }
     }
 }
