@@ -40,6 +40,30 @@ namespace Matrix
             wYear = (ushort)dateTime.Year;
         }
 
+        internal BlobTimeStamp(MATRIX._blob_timestamp timestamp)
+        {
+            dwNanoseconds = timestamp.dwNanoseconds;
+            wDay = timestamp.wDay;
+            wHour = timestamp.wHour;
+            wMinute = timestamp.wMinute;
+            wMonth = timestamp.wMonth;
+            wSecond = timestamp.wSecond;
+            wYear = timestamp.wYear;
+        }
+
+        /// <summary>
+        /// The local time now, as the native library reads it.
+        /// </summary>
+        public static unsafe BlobTimeStamp CurrentBlobTime
+        {
+            get
+            {
+                MATRIX._blob_timestamp now;
+                Blob.BlobCheck(Module1.BlobTimeSetNow(&now));
+                return new BlobTimeStamp(now);
+            }
+        }
+
         public BlobTimeStamp()
         {
         }

@@ -8,6 +8,17 @@ namespace Matrix
     /// </summary>
     public class CertificateInfo : EventArgs
     {
+        public unsafe CertificateInfo(MATRIX._certificate_info* info)
+        {
+            m_SerialNumber = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)info->SerialNumber);
+            m_Issuer = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)info->Issuer);
+            m_Subject = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)info->Subject);
+            m_Error = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)info->Error);
+            m_Token = info->Token;
+            m_ValidFromDate = new BlobTimeStamp(info->ValidFrom);
+            m_ValidTillDate = new BlobTimeStamp(info->ValidTill);
+        }
+
         /// <summary>
         /// Standard .NET constructor.
         /// </summary>

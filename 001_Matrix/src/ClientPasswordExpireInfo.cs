@@ -8,6 +8,12 @@ namespace Matrix
     /// </summary>
     public class ClientPasswordExpireInfo : EventArgs
     {
+        public unsafe ClientPasswordExpireInfo(MATRIX._password_expire_info* info)
+        {
+            m_bIsExpired = info->IsExpired != 0;
+            m_ExpireDate = new BlobTimeStamp(info->ExpireDate);
+        }
+
         /// <summary>
         /// Standard .NET constructor.
         /// </summary>

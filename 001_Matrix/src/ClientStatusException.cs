@@ -2,12 +2,14 @@ using System;
 
 namespace Matrix
 {
-    /// <summary>
-    /// Status is read-only here, and no constructor shown sets it.
-    /// </summary>
     public class ClientStatusException : System.ApplicationException
     {
         private ClientStatus m_Status;
+
+        public ClientStatusException(ClientStatus status) : base(string.Format("Client error {0}", status))
+        {
+            m_Status = status;
+        }
 
         public ClientStatus Status
         {

@@ -26,6 +26,19 @@ namespace Matrix
 
         #endregion
 
+        public unsafe ClientWatchSubscription(MATRIX._csclient_watch_subscription* watchSubscription)
+        {
+            m_ServiceId = watchSubscription->ServiceId;
+            m_RefCount = watchSubscription->RefCount;
+            m_Subscribe = watchSubscription->Subscribe != 0;
+            m_Subscription = System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)watchSubscription->Subscription);
+            m_SourceAddress = ClientWatchService.NewAddress(watchSubscription->SourceAddress);
+            m_UserId = watchSubscription->UserId;
+            m_SubType = (SubscriptionType)watchSubscription->SubType;
+            m_StartTime = new BlobTimeStamp(watchSubscription->StartTime);
+            m_InitialWatch = watchSubscription->InitialWatch != 0;
+        }
+
         /// <summary>
         /// Copy constructor; a null argument throws NullReferenceException. Every field is
         /// read-only afterwards, so the copy keeps the source's values.

@@ -1,0 +1,97 @@
+// Stand-in declarations for the MSVC C++/CLI runtime and STL internals that Module1.cs (the
+// compiler's glue in the wrapper) names: std.*, c.*, the gcroot handle slots jd..jx and km, and
+// Module1's C runtime state. Nothing in the wrapper's public API reaches them; they only let
+// Module1.cs compile. Functions are declared the way Module1 declares its own native-only ones.
+using System;
+using System.Runtime.CompilerServices;
+
+namespace std
+{
+    public struct _Container_base12 { }
+    public struct _Iterator_base12 { }
+    public struct _Nil { }
+    public struct ci { }
+    public struct cj { }
+    public struct ck { }
+    public struct co { }
+    public struct cp { public struct _Bxty { } }
+    public struct cq { }
+    public struct dr { }
+    public struct exception_ptr { }
+    public struct gj { }
+    public struct gv { }
+    public struct gw { }
+}
+
+namespace c
+{
+    public struct LanguageSupport { }
+    public enum Progress { NotStarted, Started, Finished }
+    internal class ThisModule { }
+    public class ModuleLoadException : Exception
+    {
+        public ModuleLoadException(string message) : base(message) { }
+        public ModuleLoadException(string message, Exception innerException) : base(message, innerException) { }
+    }
+    public class ModuleLoadExceptionHandlerException : ModuleLoadException
+    {
+        public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException) { NestedException = nestedException; }
+        public Exception NestedException { get; }
+    }
+    internal class ModuleUninitializer
+    {
+        internal static readonly ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
+        internal void AddHandler(EventHandler handler) => AppDomain.CurrentDomain.DomainUnload += handler;
+    }
+}
+
+public struct jd { }
+public struct je { }
+public struct jf { }
+public struct jg { }
+public struct jh { }
+public struct ji { }
+public struct jj { }
+public struct jk { }
+public struct jl { }
+public struct jm { }
+public struct jn { }
+public struct jo { }
+public struct jp { }
+public struct jq { }
+public struct jr { }
+public struct js { }
+public struct jt { }
+public struct ju { }
+public struct jv { }
+public struct jw { }
+public struct jx { }
+public struct km { }
+public struct _s__ThrowInfo { }
+public struct __std_exception_data { }
+public struct _EXCEPTION_POINTERS { }
+internal enum __scrt_native_startup_state { uninitialized, initializing, initialized }
+
+internal partial class Module1
+{
+    internal static bool afm, afo, afr, afu;
+    internal static int afp;
+    internal static unsafe delegate*<void>* ahv, ahz;
+    internal static ulong ahw;
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+    internal static uint __scrt_native_dllmain_reason;
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void ajw(std.dr* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void* alf(ulong p0, ulong p1, bool p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void alg(void* p0, ulong p1, ulong p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool asv();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool asw();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void asz();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void atn(c.LanguageSupport* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void atq();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aud(object p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern object aue();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void auf();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _app_exit_callback();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _exit_callback();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void __ehvec_dtor(void* p0, ulong p1, ulong p2, delegate*<void*, void> p3);
+}
