@@ -203,61 +203,69 @@ int BlobFindField(blob *b, const char *name, uint64_t *index, bool ignore_case)
     return BLOB_OK;
 }
 
-/* Numbers cross as long double, which holds every int64, uint64 and double exactly; a numeric
-   setter or getter works on any numeric or bool field and converts to or from its type. */
-static int set_num(blob *b, uint64_t i, long double x)
+/* A number in flight: signed, unsigned or floating. A numeric setter or getter works on any
+   numeric or bool field and converts to or from its type. */
+typedef struct { int kind; int64_t i; uint64_t u; double d; } num;
+#define SIGNED(x) ((num){ 0, .i = (x) })
+#define UNSIGNED(x) ((num){ 1, .u = (x) })
+#define FLOATING(x) ((num){ 2, .d = (x) })
+static int64_t as_i(num n) { return n.kind == 0 ? n.i : n.kind == 1 ? (int64_t)n.u : (int64_t)n.d; }
+static uint64_t as_u(num n) { return n.kind == 0 ? (uint64_t)n.i : n.kind == 1 ? n.u : (uint64_t)n.d; }
+static double as_d(num n) { return n.kind == 0 ? (double)n.i : n.kind == 1 ? (double)n.u : n.d; }
+
+static int set_num(blob *b, uint64_t i, num x)
 {
     AT(b, i);
     switch (f->type) {
-    case T_I16: f->v.i = (int16_t)x; break;
-    case T_U16: f->v.u = (uint16_t)x; break;
-    case T_I32: f->v.i = (int32_t)x; break;
-    case T_U32: f->v.u = (uint32_t)x; break;
-    case T_I64: f->v.i = (int64_t)x; break;
-    case T_U64: f->v.u = (uint64_t)x; break;
-    case T_FLOAT: f->v.d = (float)x; break;
-    case T_DOUBLE: f->v.d = (double)x; break;
-    case T_BOOL: f->v.i = x != 0; break;
+    case T_I16: f->v.i = (int16_t)as_i(x); break;
+    case T_U16: f->v.u = (uint16_t)as_u(x); break;
+    case T_I32: f->v.i = (int32_t)as_i(x); break;
+    case T_U32: f->v.u = (uint32_t)as_u(x); break;
+    case T_I64: f->v.i = as_i(x); break;
+    case T_U64: f->v.u = as_u(x); break;
+    case T_FLOAT: f->v.d = (float)as_d(x); break;
+    case T_DOUBLE: f->v.d = as_d(x); break;
+    case T_BOOL: f->v.i = as_d(x) != 0; break;
     default: return BLOB_TYPE_MISMATCH;
     }
     return BLOB_OK;
 }
 
-static int get_num(blob *b, uint64_t i, long double *x)
+static int get_num(blob *b, uint64_t i, num *x)
 {
     AT(b, i);
     switch (f->type) {
-    case T_I16: case T_I32: case T_I64: case T_BOOL: *x = f->v.i; break;
-    case T_U16: case T_U32: case T_U64: *x = f->v.u; break;
-    case T_FLOAT: case T_DOUBLE: *x = f->v.d; break;
+    case T_I16: case T_I32: case T_I64: case T_BOOL: *x = SIGNED(f->v.i); break;
+    case T_U16: case T_U32: case T_U64: *x = UNSIGNED(f->v.u); break;
+    case T_FLOAT: case T_DOUBLE: *x = FLOATING(f->v.d); break;
     default: return BLOB_TYPE_MISMATCH;
     }
     return BLOB_OK;
 }
 
-int BlobSetDoubleAt(blob *b, uint64_t i, double v) { return set_num(b, i, v); }
-int BlobSetFloatAt(blob *b, uint64_t i, float v) { return set_num(b, i, v); }
-int BlobSetUInt64At(blob *b, uint64_t i, uint64_t v) { return set_num(b, i, v); }
-int BlobSetUInt32At(blob *b, uint64_t i, uint32_t v) { return set_num(b, i, v); }
-int BlobSetUInt16At(blob *b, uint64_t i, uint16_t v) { return set_num(b, i, v); }
-int BlobSetInt64At(blob *b, uint64_t i, int64_t v) { return set_num(b, i, v); }
-int BlobSetInt32At(blob *b, uint64_t i, int32_t v) { return set_num(b, i, v); }
-int BlobSetInt16At(blob *b, uint64_t i, int16_t v) { return set_num(b, i, v); }
-int BlobSetBoolAt(blob *b, uint64_t i, uint8_t v) { return set_num(b, i, v != 0); }
+int BlobSetDoubleAt(blob *b, uint64_t i, double v) { return set_num(b, i, FLOATING(v)); }
+int BlobSetFloatAt(blob *b, uint64_t i, float v) { return set_num(b, i, FLOATING(v)); }
+int BlobSetUInt64At(blob *b, uint64_t i, uint64_t v) { return set_num(b, i, UNSIGNED(v)); }
+int BlobSetUInt32At(blob *b, uint64_t i, uint32_t v) { return set_num(b, i, UNSIGNED(v)); }
+int BlobSetUInt16At(blob *b, uint64_t i, uint16_t v) { return set_num(b, i, UNSIGNED(v)); }
+int BlobSetInt64At(blob *b, uint64_t i, int64_t v) { return set_num(b, i, SIGNED(v)); }
+int BlobSetInt32At(blob *b, uint64_t i, int32_t v) { return set_num(b, i, SIGNED(v)); }
+int BlobSetInt16At(blob *b, uint64_t i, int16_t v) { return set_num(b, i, SIGNED(v)); }
+int BlobSetBoolAt(blob *b, uint64_t i, uint8_t v) { return set_num(b, i, SIGNED(v != 0)); }
 
 int BlobGetDoubleAt(blob *b, uint64_t i, double *v)
 {
-    long double x;
+    num x;
     int rc = get_num(b, i, &x);
-    if (rc == BLOB_OK) *v = (double)x;
+    if (rc == BLOB_OK) *v = as_d(x);
     return rc;
 }
 
 int BlobGetInt32At(blob *b, uint64_t i, int32_t *v)
 {
-    long double x;
+    num x;
     int rc = get_num(b, i, &x);
-    if (rc == BLOB_OK) *v = (int32_t)x;
+    if (rc == BLOB_OK) *v = (int32_t)as_i(x);
     return rc;
 }
 
@@ -365,24 +373,24 @@ uint64_t BlobGetSize(blob *b)
 
 /* ---- comparison: 0 when equal, else the sign of the first difference ---- */
 
-static int sign(long double d) { return d < 0 ? -1 : d > 0; }
+#define CMP(x, y) (((x) > (y)) - ((x) < (y)))
 static int compare_values(blob *a, blob *b, blob_compare *c);
 
 static int compare_field(const field *x, const field *y, blob_compare *c)
 {
-    if (x->type != y->type) return sign(x->type - y->type);
+    if (x->type != y->type) return CMP(x->type, y->type);
     switch (x->type) {
     case T_STRING: {
         int r = memcmp(x->s, y->s, x->len < y->len ? x->len : y->len);
-        return r ? sign(r) : sign((long double)x->len - y->len);
+        return r ? CMP(r, 0) : CMP(x->len, y->len);
     }
     case T_BLOB: return compare_values(x->b, y->b, c);
     case T_FLOAT: case T_DOUBLE: {
         double d = x->v.d - y->v.d, eps = x->type == T_FLOAT ? c->float_precision : c->double_precision;
         return d > eps ? 1 : d < -eps ? -1 : 0;
     }
-    case T_U16: case T_U32: case T_U64: return x->v.u < y->v.u ? -1 : x->v.u > y->v.u;
-    default: return x->v.i < y->v.i ? -1 : x->v.i > y->v.i;
+    case T_U16: case T_U32: case T_U64: return CMP(x->v.u, y->v.u);
+    default: return CMP(x->v.i, y->v.i);
     }
 }
 
@@ -391,15 +399,15 @@ static int compare_values(blob *a, blob *b, blob_compare *c)
 {
     for (size_t i = 0; i < a->n && i < b->n; i++) {
         int r = strcmp(a->f[i].name, b->f[i].name);
-        if (r || (r = compare_field(&a->f[i], &b->f[i], c))) return sign(r);
+        if (r || (r = compare_field(&a->f[i], &b->f[i], c))) return CMP(r, 0);
     }
-    return sign((long double)a->n - b->n);
+    return CMP(a->n, b->n);
 }
 
 /* By field name, in any order; with log set each difference is written to stderr. */
 static int compare_by_name(blob *a, blob *b, blob_compare *c, bool log)
 {
-    int rc = sign((long double)a->n - b->n);
+    int rc = CMP(a->n, b->n);
     if (rc && log) fprintf(stderr, "blob compare: %zu fields against %zu\n", a->n, b->n);
     for (size_t i = 0; i < a->n; i++) {
         long j = find(b, a->f[i].name, false);
@@ -410,14 +418,14 @@ static int compare_by_name(blob *a, blob *b, blob_compare *c, bool log)
     return rc;
 }
 
-int BlobCompareValues(blob *a, blob *b, blob_compare *c) { return a && b ? compare_values(a, b, c) : sign((long double)(a != NULL) - (b != NULL)); }
-int BlobCompareFields(blob *a, blob *b, blob_compare *c) { return a && b ? compare_by_name(a, b, c, false) : sign((long double)(a != NULL) - (b != NULL)); }
-int BlobCompareEx(blob *a, blob *b, blob_compare *c, bool log) { return a && b ? compare_by_name(a, b, c, log) : sign((long double)(a != NULL) - (b != NULL)); }
+int BlobCompareValues(blob *a, blob *b, blob_compare *c) { return a && b ? compare_values(a, b, c) : CMP(a != NULL, b != NULL); }
+int BlobCompareFields(blob *a, blob *b, blob_compare *c) { return a && b ? compare_by_name(a, b, c, false) : CMP(a != NULL, b != NULL); }
+int BlobCompareEx(blob *a, blob *b, blob_compare *c, bool log) { return a && b ? compare_by_name(a, b, c, log) : CMP(a != NULL, b != NULL); }
 
 int BlobCompareField(blob *a, blob *b, const char *name, blob_compare *c)
 {
     long i = a && name ? find(a, name, false) : -1, j = b && name ? find(b, name, false) : -1;
-    if (i < 0 || j < 0) return sign((long double)(i >= 0) - (j >= 0));
+    if (i < 0 || j < 0) return CMP(i >= 0, j >= 0);
     return compare_field(&a->f[i], &b->f[j], c);
 }
 
