@@ -33,6 +33,11 @@ namespace Matrix
             }
         }
 
+        ~Blob()
+        {
+            Dispose(false);
+        }
+
         private void FreeBlob()
         {
             _BLOB_INFO* bi = m_blob;

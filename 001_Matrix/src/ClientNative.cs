@@ -228,6 +228,11 @@ namespace Matrix
 
     public unsafe partial class ClientSession
     {
+        ~ClientSession()
+        {
+            Dispose(false);
+        }
+
         /// <summary>When set, a dropped connection is made again, with its subscriptions, and Reconnect is raised.</summary>
         public bool AutoReconnect
         {

@@ -647,7 +647,8 @@ static bool session_has_name(session *s, const char *name)
     return false;
 }
 
-#define EACH_CLIENT(s, c) for (client *c = (s)->clients; c; c = c->next)
+/* The next client is read first, so an event may detach the client it is raised on. */
+#define EACH_CLIENT(s, c) for (client *c = (s)->clients, *n_; c && ((n_ = c->next), 1); c = n_)
 
 static void notify_error(session *s, int status, const char *text)
 {

@@ -17,6 +17,7 @@ namespace MatrixServer
     {
         private readonly TcpListener m_Listener;
         private readonly List<TcpClient> m_Connections = new List<TcpClient>();
+        private bool m_Stopped;
         // Subscribed connections by name; also the lock that orders relays.
         private readonly Dictionary<string, HashSet<Stream>> m_Subscribers = new Dictionary<string, HashSet<Stream>>();
 
@@ -38,7 +39,14 @@ namespace MatrixServer
                 {
                     TcpClient connection = m_Listener.AcceptTcpClient();
                     lock (m_Connections)
+                    {
+                        if (m_Stopped)
+                        {
+                            connection.Close();
+                            return;
+                        }
                         m_Connections.Add(connection);
+                    }
                     new Thread(() => Serve(connection)) { IsBackground = true }.Start();
                 }
             }
@@ -101,10 +109,13 @@ namespace MatrixServer
         /// <summary>Stops listening and drops every connection.</summary>
         public void Dispose()
         {
-            m_Listener.Stop();
             lock (m_Connections)
+            {
+                m_Stopped = true;
                 foreach (TcpClient connection in m_Connections)
                     connection.Close();
+            }
+            m_Listener.Stop();
         }
 
         public static void Main(string[] args)
