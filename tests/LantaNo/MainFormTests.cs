@@ -75,7 +75,7 @@ namespace Tests.LantaNo
             using (Peer peer = new Peer(47013))
             {
                 _lanta.Command("type=handshake", "name=Twice", "port=47013");
-                _lanta.Command("type=connect", "feed=Tradovate", "name=Twice", "port=47013");
+                _lanta.Command("type=connect", "feed=Tradovate", "name=Twice", "port=47013", "tokenurl=http://127.0.0.1:47299/v1/auth/accesstokenrequest", "mdurl=ws://127.0.0.1:47299/v1/websocket");
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate", "Type=State"));
                 _lanta.Command("type=connect", "feed=Tradovate", "name=Twice", "port=47013");
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected|Body=Already Connected. Not doing anything."));

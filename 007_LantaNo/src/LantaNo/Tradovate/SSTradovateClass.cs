@@ -114,6 +114,9 @@ namespace LantaNo.Tradovate
                 // selects the live host. With a debugger attached the host gains "-d", so "demo"
                 // becomes "demo-d".
                 string url = mode == "DEMO" ? $"https://demo{type}.tradovateapi.com/v1/auth/accesstokenrequest" : $"https://live{type}.tradovateapi.com/v1/auth/accesstokenrequest";
+                // A "tokenurl" field in the request takes the place of the fixed address.
+                string setting = SSLibrary.GetValue("tokenurl", AList).Trim();
+                url = setting.Length > 0 ? setting : url;
 
                 // Cleared first so that a failed request leaves no token from an earlier session.
                 AccessResponse = null;
@@ -381,27 +384,32 @@ namespace LantaNo.Tradovate
         {
             try
             {
-                dynamic json = JToken.Parse(AJson);
-                
-                // The event kind is read from the third character of the packet, which is the
-                // first letter of the first key. For {"e":"md",...} index 0 is '{', 1 is '"' and 2
-                // is 'e'. This relies on the server putting a one-letter key first.
-                string type = AJson.Substring(2, 1);
-                switch (type)
+                // A frame may carry several messages, "{...},{...}": each is handled in turn.
+                foreach (JToken item in JArray.Parse($"[{AJson}]"))
                 {
-                    case "e":
-                        ProcessServerEventMessage(json);
-                        break;
-                    case "i":
-                        ProcessResponseMessage(json);
-                        break;
-                    case "s":
-                        // Subscription replies go to the quote worker.
-                        QuoteWorker.ProcessSubscriptionMessage(json);
-                        break;
-                    default:
-                        MainForm.Log.Error(MethodInfo.GetCurrentMethod(), $"Undefined Event Type: {AJson}");
-                        break;
+                    dynamic json = item;
+                    string message = item.ToString(Formatting.None);
+
+                    // The event kind is read from the third character of the message, which is the
+                    // first letter of the first key. For {"e":"md",...} index 0 is '{', 1 is '"' and 2
+                    // is 'e'. This relies on the server putting a one-letter key first.
+                    string type = message.Substring(2, 1);
+                    switch (type)
+                    {
+                        case "e":
+                            ProcessServerEventMessage(json);
+                            break;
+                        case "i":
+                            ProcessResponseMessage(json);
+                            break;
+                        case "s":
+                            // Subscription replies go to the quote worker.
+                            QuoteWorker.ProcessSubscriptionMessage(json);
+                            break;
+                        default:
+                            MainForm.Log.Error(MethodInfo.GetCurrentMethod(), $"Undefined Event Type: {message}");
+                            break;
+                    }
                 }
             }
             catch (Exception ex)
@@ -531,6 +539,9 @@ namespace LantaNo.Tradovate
                 // Unlike the token request, the market-data host does not depend on whether a
                 // debugger is attached.
                 string uri =  mode == "DEMO" ? "wss://md-d.tradovateapi.com/v1/websocket" : "wss://md.tradovateapi.com/v1/websocket";
+                // An "mdurl" field in the request takes the place of the fixed address.
+                string setting = SSLibrary.GetValue("mdurl", AList).Trim();
+                uri = setting.Length > 0 ? setting : uri;
 
                 //
                 // CONNECT TO "MARKET DATA" WEB SOCKET

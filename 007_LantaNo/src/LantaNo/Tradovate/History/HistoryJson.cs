@@ -70,6 +70,8 @@ namespace LantaNo.Tradovate.History
     {
         private SSTradovateClass Parent { get; set; } = null;
         private WebSocket4Net.WebSocket FeedSocket { get; set; } = null;
+        // The symbol of the last history request, which names the file of the bars that come back.
+        private string Symbol { get; set; } = string.Empty;
         
         public HistoryWorker(SSTradovateClass AParent, WebSocket4Net.WebSocket AFeedSocket)
         {
@@ -101,11 +103,12 @@ namespace LantaNo.Tradovate.History
             {
                 HistoryRequestClass json = new HistoryRequestClass();
                 
-                // Post-increment: this request takes the current counter value and the parent
-                // keeps the next one.
-                int reqId = Parent.RequestId++;
+                // The shared counter is advanced first, as for a subscribe, so the id is not one
+                // already used.
+                int reqId = ++Parent.RequestId;
 
-                json.symbol = "ESZ2";
+                Symbol = SSLibrary.GetValue("symbol", AList);
+                json.symbol = Symbol;
 
                 json.chartDescription.underlyingType = "MinuteBar";
                 json.chartDescription.elementSize = 1;
@@ -148,7 +151,7 @@ namespace LantaNo.Tradovate.History
 
                 int num = 0;
 
-                string symbol = "ESZ2";
+                string symbol = Symbol;
 
                 string interval = "1";
 
@@ -183,7 +186,7 @@ namespace LantaNo.Tradovate.History
                 System.IO.File.WriteAllText(fullPath, sb.ToString());
 
                 var history = new SSHistoryClass();
-                history.Feed = SSEnums.Vendors.TransAct.ToString();
+                history.Feed = SSEnums.Vendors.Tradovate.ToString();
                 history.Symbol = symbol;
                 history.Interval = interval;
                 history.Filename = fullPath;

@@ -383,9 +383,9 @@ namespace LantaNo.Tradovate.Quotes
                     MainForm.Log.Info(MethodBase.GetCurrentMethod(), "Already subscribed to " + ASymbol);
                     return;
                 }
-                // The post-increment reads the shared counter and then advances it. With a counter
-                // at 5, this request uses 5 and the parent moves to 6.
-                int RequestId = Parent.RequestId++;
+                // The shared counter is advanced first and its new value used, so this request
+                // never reuses the id of the one before (authorize takes 1).
+                int RequestId = ++Parent.RequestId;
                 MainForm.Log.Info(MethodBase.GetCurrentMethod(), "Subscribe to " + ASymbol);
                 AddSymbol(ASymbol, RequestId);
 

@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using LantaNo;
+using Stubs.Tradovate;
+using Tests.GarvaNor;
+using Xunit;
+
+namespace Tests.LantaNo
+{
+    /// <summary>
+    /// The Tradovate feed through LantaNo, against the stand-in server on 127.0.0.1.
+    /// </summary>
+    [Collection("LantaNo")]
+    public class TradovateTests
+    {
+        private readonly LantaNoFixture _lanta;
+
+        public TradovateTests(LantaNoFixture ALanta)
+        {
+            _lanta = ALanta;
+        }
+
+        private void Connect(int AServerPort, int APeerPort, string APassword)
+        {
+            // Ends a connection that a failed test left behind.
+            _lanta.Command("type=disconnect", "feed=Tradovate");
+            _lanta.Command("type=connect", "feed=Tradovate", "name=Tv" + APeerPort, "port=" + APeerPort, "username=demo", "password=" + APassword,
+                $"tokenurl=http://127.0.0.1:{AServerPort}/v1/auth/accesstokenrequest", $"mdurl=ws://127.0.0.1:{AServerPort}/v1/websocket");
+        }
+
+        private void Disconnect()
+        {
+            _lanta.Command("type=disconnect", "feed=Tradovate");
+            Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
+        }
+
+        [Fact]
+        public void ConnectGetsATokenAndAuthorizesTheSocket()
+        {
+            using (TradovateServer server = new TradovateServer(47210, "demo", "secret"))
+            using (Peer peer = new Peer(47201))
+            {
+                Connect(47210, 47201, "secret");
+                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connecting"));
+                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                Assert.True(NetworkTests.WaitFor(() => server.Requests.Contains("authorize 1")));
+                Disconnect();
+            }
+        }
+
+        [Fact]
+        public void SubscribeSendsTheQuotesOfTheFedPrices()
+        {
+            using (TradovateServer server = new TradovateServer(47211, "demo", "secret"))
+            using (Peer peer = new Peer(47202))
+            {
+                server.Feed("ESZ4", 5000.25, 2, 5000, 5000.5, DateTime.UtcNow);
+                Connect(47211, 47202, "secret");
+                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                _lanta.Command("type=subscribe", "feed=Tradovate", "symbol=ESZ4");
+                Assert.NotNull(peer.WaitFor(5000, "Type=Feed", "Symbol=ESZ4|Open=5000.25|High=5000.25|Low=5000.25|Last=5000.25|Bid=5000|Ask=5000.5|LastSize=2|Volume=2"));
+                server.Feed("ESZ4", 5001, 3, 5000.75, 5001.25, DateTime.UtcNow);
+                Assert.NotNull(peer.WaitFor(5000, "Symbol=ESZ4|High=5001|Last=5001|Bid=5000.75|Ask=5001.25|LastSize=3|Volume=5"));
+                Assert.Equal(new[] { "authorize 1", "md/subscribeQuote 2" }, server.Requests);
+                Disconnect();
+            }
+        }
+
+        [Fact]
+        public void HistoryWritesTheBarsOfTheSymbolAsked()
+        {
+            using (TradovateServer server = new TradovateServer(47212, "demo", "secret"))
+            using (Peer peer = new Peer(47203))
+            {
+                DateTime minute = DateTime.UtcNow.AddMinutes(-90);
+                minute = minute.AddTicks(-(minute.Ticks % TimeSpan.TicksPerMinute));
+                server.Feed("NQZ4", 20000, 1, 19999, 20001, minute);
+                server.Feed("NQZ4", 20010, 2, 20009, 20011, minute.AddSeconds(30));
+                server.Feed("NQZ4", 20005, 4, 20004, 20006, minute.AddMinutes(1));
+                Connect(47212, 47203, "secret");
+                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                _lanta.Command("type=history", "feed=Tradovate", "symbol=NQZ4");
+                string notice = peer.WaitFor(5000, "Feed=Tradovate|Symbol=NQZ4|Interval=1|Filename=");
+                Assert.NotNull(notice);
+                string file = notice.Substring(notice.IndexOf("Filename=") + 9).Replace('\\', Path.DirectorySeparatorChar);
+                Assert.Equal(new[] { $"20000|20010|20000|20010|3|{minute}|{minute}|", $"20005|20005|20005|20005|4|{minute.AddMinutes(1)}|{minute.AddMinutes(1)}|" }, File.ReadAllLines(file));
+                File.Delete(file);
+                Disconnect();
+            }
+        }
+
+        [Fact]
+        public void DisconnectClosesTheSocket()
+        {
+            using (TradovateServer server = new TradovateServer(47213, "demo", "secret"))
+            using (Peer peer = new Peer(47204))
+            {
+                Connect(47213, 47204, "secret");
+                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                Assert.True(NetworkTests.WaitFor(() => server.Sessions == 1));
+                Disconnect();
+                Assert.True(NetworkTests.WaitFor(() => server.Sessions == 0));
+                Assert.True(NetworkTests.WaitFor(() => peer.Packets.Last().EndsWith("Message=Disconnected")));
+            }
+        }
+
+        [Fact]
+        public void RefusedTokenEndsInError()
+        {
+            using (TradovateServer server = new TradovateServer(47214, "demo", "secret"))
+            using (Peer peer = new Peer(47205))
+            {
+                Connect(47214, 47205, "wrong");
+                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Error"));
+                Assert.Equal(0, server.Sessions);
+                Disconnect();
+            }
+        }
+    }
+}
