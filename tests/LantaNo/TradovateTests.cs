@@ -21,6 +21,18 @@ namespace Tests.LantaNo
             _lanta = ALanta;
         }
 
+        /// <summary>
+        /// Waits for a packet while pumping this thread's messages: under Mono the program's awaits
+        /// resume on the thread that first made a WinForms synchronization context, which may be
+        /// the test runner's.
+        /// </summary>
+        private static string WaitFor(Peer APeer, params string[] AParts)
+        {
+            string packet = null;
+            NetworkTests.WaitFor(() => (packet = APeer.WaitFor(0, AParts)) != null);
+            return packet;
+        }
+
         private void Connect(int AServerPort, int APeerPort, string APassword)
         {
             // Ends a connection that a failed test left behind.
@@ -42,8 +54,8 @@ namespace Tests.LantaNo
             using (Peer peer = new Peer(47201))
             {
                 Connect(47210, 47201, "secret");
-                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connecting"));
-                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connecting"));
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
                 Assert.True(NetworkTests.WaitFor(() => server.Requests.Contains("authorize 1")));
                 Disconnect();
             }
@@ -57,11 +69,11 @@ namespace Tests.LantaNo
             {
                 server.Feed("ESZ4", 5000.25, 2, 5000, 5000.5, DateTime.UtcNow);
                 Connect(47211, 47202, "secret");
-                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
                 _lanta.Command("type=subscribe", "feed=Tradovate", "symbol=ESZ4");
-                Assert.NotNull(peer.WaitFor(5000, "Type=Feed", "Symbol=ESZ4|Open=5000.25|High=5000.25|Low=5000.25|Last=5000.25|Bid=5000|Ask=5000.5|LastSize=2|Volume=2"));
+                Assert.NotNull(WaitFor(peer, "Type=Feed", "Symbol=ESZ4|Open=5000.25|High=5000.25|Low=5000.25|Last=5000.25|Bid=5000|Ask=5000.5|LastSize=2|Volume=2"));
                 server.Feed("ESZ4", 5001, 3, 5000.75, 5001.25, DateTime.UtcNow);
-                Assert.NotNull(peer.WaitFor(5000, "Symbol=ESZ4|High=5001|Last=5001|Bid=5000.75|Ask=5001.25|LastSize=3|Volume=5"));
+                Assert.NotNull(WaitFor(peer, "Symbol=ESZ4|High=5001|Last=5001|Bid=5000.75|Ask=5001.25|LastSize=3|Volume=5"));
                 Assert.Equal(new[] { "authorize 1", "md/subscribeQuote 2" }, server.Requests);
                 Disconnect();
             }
@@ -79,9 +91,9 @@ namespace Tests.LantaNo
                 server.Feed("NQZ4", 20010, 2, 20009, 20011, minute.AddSeconds(30));
                 server.Feed("NQZ4", 20005, 4, 20004, 20006, minute.AddMinutes(1));
                 Connect(47212, 47203, "secret");
-                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
                 _lanta.Command("type=history", "feed=Tradovate", "symbol=NQZ4");
-                string notice = peer.WaitFor(5000, "Feed=Tradovate|Symbol=NQZ4|Interval=1|Filename=");
+                string notice = WaitFor(peer, "Feed=Tradovate|Symbol=NQZ4|Interval=1|Filename=");
                 Assert.NotNull(notice);
                 string file = notice.Substring(notice.IndexOf("Filename=") + 9).Replace('\\', Path.DirectorySeparatorChar);
                 Assert.Equal(new[] { $"20000|20010|20000|20010|3|{minute}|{minute}|", $"20005|20005|20005|20005|4|{minute.AddMinutes(1)}|{minute.AddMinutes(1)}|" }, File.ReadAllLines(file));
@@ -97,7 +109,7 @@ namespace Tests.LantaNo
             using (Peer peer = new Peer(47204))
             {
                 Connect(47213, 47204, "secret");
-                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected"));
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
                 Assert.True(NetworkTests.WaitFor(() => server.Sessions == 1));
                 Disconnect();
                 Assert.True(NetworkTests.WaitFor(() => server.Sessions == 0));
@@ -112,7 +124,7 @@ namespace Tests.LantaNo
             using (Peer peer = new Peer(47205))
             {
                 Connect(47214, 47205, "wrong");
-                Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Error"));
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Error"));
                 Assert.Equal(0, server.Sessions);
                 Disconnect();
             }
