@@ -8,6 +8,8 @@ namespace LantaNo.TDAmeritrade {
     private SSLog _log = null;
 
 
+    public bool IsOpen { get { return _client != null && _client.ReadyState == WebSocketState.Open; } }
+
     public SSWebSocket(SSLog ALog) {
       _log = ALog;
     }

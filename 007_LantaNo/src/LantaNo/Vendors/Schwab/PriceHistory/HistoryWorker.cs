@@ -384,7 +384,7 @@ namespace LantaNo.Vendors.Schwab.PriceHistory
                 }
 
                 MainForm.Log.Info(MethodBase.GetCurrentMethod(), $"{tTemp}");
-                retUrl = $"https://api.schwabapi.com/marketdata/v1/pricehistory?" + tTemp;
+                retUrl = $"{SSSchwabClass.ApiUrl}/marketdata/v1/pricehistory?" + tTemp;
             }
             catch (Exception E)
             {
