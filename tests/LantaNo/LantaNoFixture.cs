@@ -31,14 +31,38 @@ namespace Tests.LantaNo
             ManualResetEvent ready = new ManualResetEvent(false);
             _thread = new Thread(() =>
             {
+                // Mono's WindowsFormsSynchronizationContext posts to the thread that made the first
+                // control of the process, here maybe another test's: the program's awaits on this
+                // thread get a context that posts to its own form instead.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 Form = new MainForm();
-                Form.Load += (s, e) => ready.Set();
+                Form.Load += (s, e) => { SynchronizationContext.SetSynchronizationContext(new FormContext(Form)); ready.Set(); };
                 Application.Run(Form);
             });
             _thread.SetApartmentState(ApartmentState.STA);
             _thread.Start();
             Assert.True(ready.WaitOne(20000));
             Thread.Sleep(500);
+        }
+
+        private class FormContext : SynchronizationContext
+        {
+            private readonly Control _control;
+
+            public FormContext(Control AControl)
+            {
+                _control = AControl;
+            }
+
+            public override void Post(SendOrPostCallback ACallback, object AState)
+            {
+                _control.BeginInvoke(ACallback, AState);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
         }
 
         /// <summary>
