@@ -29,6 +29,7 @@ namespace LantaNo.IG
         ConnectionInfo _connectionInfo = new ConnectionInfo();
 
         string _url = string.Empty;
+        string _loginUrl = string.Empty;
         string _cst = string.Empty;
         string _userId = string.Empty;
         string _password = string.Empty;
@@ -89,7 +90,11 @@ namespace LantaNo.IG
             string env = SSLibrary.GetValue("environment", AList).Trim().ToUpper();
             // _url becomes the push server address for the streaming connection. Any environment
             // value other than LIVE, after trimming and upper-casing, selects the second address.
+            // The stream_url and login_url fields, when given, stand in for the fixed addresses.
             _url = (env == "LIVE") ? "https://api.ig.com/gateway/deal/session" : "https://demo-apd.marketdatasystems.com";
+            string stream = SSLibrary.GetValue("stream_url", AList).Trim();
+            if (stream.Length > 0) _url = stream;
+            _loginUrl = SSLibrary.GetValue("login_url", AList).Trim();
 
             _apiKey     = SSLibrary.GetValue("api_key", AList);
             _userId     = SSLibrary.GetValue("user_id", AList);
@@ -214,7 +219,7 @@ namespace LantaNo.IG
         public void LogIt(string ASender, string AMessage)
         {           
             SSMessageClass msg = new SSMessageClass();
-            msg.Feed = SSEnums.Vendors.TransAct.ToString();
+            msg.Feed = SSEnums.Vendors.IG.ToString();
             msg.Type = SSEnums.DataPacketType.Log.ToString();
             msg.Message = AMessage;
             _queueFeed.Enqueue(msg.ToString(SSEnums.ToStringType.Pipe));
@@ -232,13 +237,12 @@ namespace LantaNo.IG
 
         public void TimerUpdate()
         {
-            ProcessQueue();
         }
 
         #region ConnectToIG
         async Task InitializeConnection()
         {
-            string url = "https://demo-api.ig.com/gateway/deal/session";
+            string url = _loginUrl.Length > 0 ? _loginUrl : "https://demo-api.ig.com/gateway/deal/session";
             LogIt("IGFeed::InitializeConnection", "Initializing Connection: Start");
 
             _cst = string.Empty;
@@ -461,7 +465,9 @@ namespace LantaNo.IG
             string resolution = GetResolution(interval);
 
             // The epic goes into the request path, while the symbol only names the saved file.
-            string sUrl = "https://demo-api.ig.com/gateway/deal/prices/" + epic + "?resolution=" + resolution + "&from=" + startTime + "&to=" + endTime + "&pageSize=100000";
+            // The history_url field, when given, stands in for the fixed address.
+            string prices = SSLibrary.GetValue("history_url", AList).Trim();
+            string sUrl = (prices.Length > 0 ? prices : "https://demo-api.ig.com/gateway/deal/prices/") + epic + "?resolution=" + resolution + "&from=" + startTime + "&to=" + endTime + "&pageSize=100000";
 
             var client = new HttpClient();
             HttpRequestMessage hr = new HttpRequestMessage(HttpMethod.Get, new Uri(sUrl));
