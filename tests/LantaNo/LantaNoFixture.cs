@@ -32,6 +32,12 @@ namespace Tests.LantaNo
             _thread = new Thread(() =>
             {
                 Form = new MainForm();
+                // Mono posts every WindowsFormsSynchronizationContext's work (the program's awaits) to one
+                // control, made on the first thread that made a control; here that is the program's own UI
+                // thread, as in the program.
+                Control invoker = new Control();
+                invoker.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoker);
                 Form.Load += (s, e) => ready.Set();
                 Application.Run(Form);
             });
