@@ -46,7 +46,7 @@ namespace Tests.LantaNo
             {
                 _lanta.Command("type=handshake", "name=Ensign10");
                 _lanta.Command("type=handshake", "name=Other", "port=47011");
-                Assert.True(NetworkTests.WaitFor(() => false, 1000) || true);
+                NetworkTests.WaitFor(() => false, 1000);
 
                 MainForm.QueueFeed.Enqueue("Feed=Test|Type=Feed|Symbol=ES");
                 Assert.NotNull(ensign.WaitFor(3000, "Feed=Test|Type=Feed|Symbol=ES"));
