@@ -48,8 +48,8 @@ namespace Matrix
         /// </returns>
         public override string ToString()
         {
-            // The dates are read with ToString, so both must be set, which the only constructor
-            // always does; null strings format as empty.
+            // The dates are read with ToString, so both must be set, which both constructors
+            // always do; null strings format as empty.
             return String.Format(
                 "SerialNumber: {0} Issuer: {1} Subject: {2} " +
                 "Error: {3} Token: {4} ValidFrom: {5} ValidTill: {6}",

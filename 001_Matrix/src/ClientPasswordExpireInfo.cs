@@ -56,7 +56,7 @@ namespace Matrix
         /// </returns>
         public override string ToString()
         {
-            // Relies on m_ExpireDate being set, which the only constructor always does.
+            // Relies on m_ExpireDate being set, which both constructors always do.
             return String.Format(
                 "IsExpired: '{0}' ExpireDate: {1}",
                 m_bIsExpired,

@@ -422,12 +422,21 @@ namespace GarvaNor
                     if (MethodName.IndexOf('.') == 0) MethodName = MethodName.Remove(0, 1);
                     string FullMethodName = ClassName + "." + MethodName;
 
-                    Exception((object)FullMethodName, AException);
+                    Add(SSLibrary.LogType.Exception, FullMethodName, WithDetail(AException.Message, ADetail));
+                    StackTrace(FullMethodName, AException);
                 }
             }
             catch
             {}
         }        
+
+        /// <summary>
+        /// The message, and the caller's detail after it when there is one.
+        /// </summary>
+        private static string WithDetail(string AMessage, string ADetail)
+        {
+            return string.IsNullOrEmpty(ADetail) ? AMessage : AMessage + " " + ADetail;
+        }
 
         public void Error(System.Reflection.MethodBase AMethod, string AMessage, string ADetail = "")
         {
@@ -440,7 +449,7 @@ namespace GarvaNor
                     if (MethodName.IndexOf('.') == 0) MethodName = MethodName.Remove(0, 1);
                     string FullMethodName = ClassName + "." + MethodName;
 
-                    Error((object)FullMethodName, AMessage);
+                    Error((object)FullMethodName, WithDetail(AMessage, ADetail));
                 }
             }
             catch
@@ -458,7 +467,7 @@ namespace GarvaNor
                     if (MethodName.IndexOf('.') == 0) MethodName = MethodName.Remove(0, 1);
                     string FullMethodName = ClassName + "." + MethodName;
 
-                    Info((object)FullMethodName, AMessage);
+                    Info((object)FullMethodName, WithDetail(AMessage, ADetail));
                 }
             }
             catch

@@ -59,7 +59,7 @@ namespace GarvaNor
 
     public SSUdpListener(int APort, SSLog ALog) {
       Log = ALog;
-      Port = APort;
+      OverridePort = APort;
       Initialize();
     }
 

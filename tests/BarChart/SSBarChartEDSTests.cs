@@ -52,8 +52,8 @@ namespace Tests.BarChart
         [Fact]
         public void CaptionEDSGivesBarChartPackets()
         {
-            string output = Run("EDS", "E,");
-            Assert.Contains("caption: EDS\ntype: BarChart", output);
+            string output = Run("EDS", "C,T,demo,secret,0,0", "L,ESZ5", (Action)(() => _server.Feed("ESZ5", 4501.5, 3, "CME")), "E,");
+            Assert.Contains("packet:\nS=ESZ5\nE=CME\n~=7\n", output);
         }
 
         [Fact]

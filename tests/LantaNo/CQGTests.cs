@@ -1,8 +1,11 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
+using GarvaNor;
 using LantaNo;
+using Newtonsoft.Json;
 using Tests.GarvaNor;
 using Xunit;
 
@@ -39,7 +42,8 @@ namespace Tests.LantaNo
                 Assert.NotNull(peer.WaitFor(0, "|Symbol=1|Ask=72360|AskSize=28|"));
 
                 _lanta.OnForm(() => { _lanta.Field<SSFeedManager>("_feedManager").Test(SSEnums.Vendors.CQG, "{ \"realTimeMarketData\": [ { \"contractId\": 1, "); return 0; });
-                Assert.NotNull(log.WaitFor(3000, "\"Sender\":\"LantaNo.Vendors.CQG.SSCQGClass.ProcessMessage\""));
+                string logged = log.WaitFor(3000, "\"Type\":8,\"Sender\":\"LantaNo.Vendors.CQG.SSCQGClass.ProcessMessage\"");
+                Assert.EndsWith(" { \"realTimeMarketData\": [ { \"contractId\": 1, ", Encoding.ASCII.GetString(JsonConvert.DeserializeObject<SSLogPacket>(logged).Message));
                 DisconnectCQG();
             }
         }

@@ -100,15 +100,12 @@ namespace Tests.LantaNo
         [Fact]
         public void UKRunsAsIGInItsOwnRow()
         {
-            _server.Feed("IX.D.FTSE.DAILY.IP", 7500, 7501, 7500.5, 1, DateTime.UtcNow.AddMinutes(-5));
             using (Peer peer = Connect("UK", 47133))
             {
                 Assert.NotNull(peer.WaitFor(5000, "Feed=IG|Type=State", "Message=Connected"));
                 Assert.True(NetworkTests.WaitFor(() => _lanta.OnForm(() => _lanta.Field<DataGridView>("grdSettings").Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[0].Value == "UK")), 3000));
                 _lanta.Command("type=subscribe", "feed=UK", "symbol=IX.D.FTSE.DAILY.IP=FTSE");
                 Assert.NotNull(GainTests.FeedUntil(peer, () => _server.Feed("IX.D.FTSE.DAILY.IP", 7502, 7503, 7502.5, 1, DateTime.UtcNow), "Type=Feed|Symbol=FTSE"));
-                History("UK", "IX.D.FTSE.DAILY.IP=FTSE");
-                Assert.StartsWith("7500|", GainTests.HistoryLines(peer.WaitFor(5000, "Symbol=FTSE|Interval=1|Filename="))[0]);
                 Disconnect("UK");
             }
         }

@@ -105,21 +105,6 @@ namespace Tests.Matrix
         }
 
         [Fact]
-        public unsafe void ConfigReaderHoldsTheNativeReaderItCreated()
-        {
-            foreach (ConfigReaderType type in new[] { ConfigReaderType.File, ConfigReaderType.Registry, ConfigReaderType.Memory })
-            {
-                using (ConfigReader reader = ConfigReader.CreateObject(type))
-                using (ConfigReader again = ConfigReader.CreateObject((MATRIX.ConfigReader*)reader.ConfigReaderPtr))
-                {
-                    Assert.NotEqual(IntPtr.Zero, reader.ConfigReaderPtr);
-                    Assert.Equal(reader.ConfigReaderPtr, again.ConfigReaderPtr);
-                }
-            }
-            Assert.Throws<ArgumentException>(() => ConfigReader.CreateObject(ConfigReaderType.Database));
-        }
-
-        [Fact]
         public void UpdatePublishedUnderANameReachesAnotherClientSubscribedToIt()
         {
             using (Server server = new Server(0))

@@ -233,6 +233,7 @@ namespace LantaNo.IG
 
         public void GetQuotes()
         {
+            _log.Error(System.Reflection.MethodBase.GetCurrentMethod(), "Not implemented.");
         }
 
         public void TimerUpdate()

@@ -79,7 +79,14 @@ namespace LantaNo.Vendors.CQG
 
         private void Socket_OnClose(object sender, CloseEventArgs e)
         {
-            _state.Set("Socket_OnClose", SSEnums.ConnectionState.Disconnected);
+            try
+            {
+                _state.Set("Socket_OnClose", SSEnums.ConnectionState.Disconnected);
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
+            }
         }
 
         private void Send(object AMessage)
@@ -124,29 +131,43 @@ namespace LantaNo.Vendors.CQG
 
         private void LogonResult(LogonResult AResult)
         {
-            if (AResult.resultCode != 0)
+            try
             {
-                MainForm.Log.Error(MethodBase.GetCurrentMethod(), AResult.textMessage);
-                _state.Set("LogonResult", SSEnums.ConnectionState.Error);
-                return;
+                if (AResult.resultCode != 0)
+                {
+                    MainForm.Log.Error(MethodBase.GetCurrentMethod(), AResult.textMessage);
+                    _state.Set("LogonResult", SSEnums.ConnectionState.Error);
+                    return;
+                }
+                _baseTime = AResult.baseTime;
+                _state.Set("LogonResult", SSEnums.ConnectionState.Connected);
+                lock (_symbols)
+                {
+                    foreach (string symbol in _symbols) ResolveSymbol(symbol);
+                }
             }
-            _baseTime = AResult.baseTime;
-            _state.Set("LogonResult", SSEnums.ConnectionState.Connected);
-            lock (_symbols)
+            catch (Exception E)
             {
-                foreach (string symbol in _symbols) ResolveSymbol(symbol);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
             }
         }
 
         private void ResolveSymbol(string ASymbol)
         {
-            uint id;
-            lock (_requests)
+            try
             {
-                id = ++_requestId;
-                _requests[id] = ASymbol;
+                uint id;
+                lock (_requests)
+                {
+                    id = ++_requestId;
+                    _requests[id] = ASymbol;
+                }
+                Send(new { informationRequests = new[] { new { id = id, symbolResolutionRequest = new { symbol = ASymbol } } } });
             }
-            Send(new { informationRequests = new[] { new { id = id, symbolResolutionRequest = new { symbol = ASymbol } } } });
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
+            }
         }
 
         /// <summary>
@@ -155,20 +176,27 @@ namespace LantaNo.Vendors.CQG
         /// </summary>
         private void SymbolResolved(JToken AReport)
         {
-            JToken metadata = AReport.SelectToken("symbolResolutionReport.contractMetadata");
-            if (metadata == null)
+            try
             {
-                MainForm.Log.Error(MethodBase.GetCurrentMethod(), (string)AReport["textMessage"], AReport.ToString(Formatting.None));
-                return;
+                JToken metadata = AReport.SelectToken("symbolResolutionReport.contractMetadata");
+                if (metadata == null)
+                {
+                    MainForm.Log.Error(MethodBase.GetCurrentMethod(), (string)AReport["textMessage"], AReport.ToString(Formatting.None));
+                    return;
+                }
+                uint contractId = (uint)metadata["contractId"];
+                Contract contract = new Contract { Symbol = (string)metadata["contractSymbol"], Scale = (double?)metadata["correctPriceScale"] ?? 1 };
+                lock (_requests)
+                {
+                    if (_requests.TryGetValue((uint)AReport["id"], out string symbol)) contract.Symbol = symbol;
+                }
+                lock (_contracts) _contracts[contractId] = contract;
+                Send(new { marketDataSubscriptions = new[] { new { contractId = contractId, level = 2 } } });
             }
-            uint contractId = (uint)metadata["contractId"];
-            Contract contract = new Contract { Symbol = (string)metadata["contractSymbol"], Scale = (double?)metadata["correctPriceScale"] ?? 1 };
-            lock (_requests)
+            catch (Exception E)
             {
-                if (_requests.TryGetValue((uint)AReport["id"], out string symbol)) contract.Symbol = symbol;
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
             }
-            lock (_contracts) _contracts[contractId] = contract;
-            Send(new { marketDataSubscriptions = new[] { new { contractId = contractId, level = 2 } } });
         }
 
         /// <summary>
@@ -177,33 +205,40 @@ namespace LantaNo.Vendors.CQG
         /// </summary>
         private void RealTimeMarketData(JToken AData)
         {
-            uint contractId = (uint)AData["contractId"];
-            Contract contract;
-            lock (_contracts)
+            try
             {
-                if (!_contracts.TryGetValue(contractId, out contract)) contract = new Contract { Symbol = contractId.ToString() };
-            }
-            DateTime time = DateTime.MinValue;
-            foreach (JToken quote in AData["quotes"] ?? new JArray())
-            {
-                if (quote["quoteUtcTime"] != null) time = _baseTime.AddMilliseconds((long)quote["quoteUtcTime"]).ToLocalTime();
-                double price = (long)quote["scaledPrice"] * contract.Scale;
-                long volume = (long?)quote.SelectToken("volume.significand") ?? 0;
-
-                SSDataClass data = new SSDataClass();
-                data.Feed = SSEnums.Vendors.CQG.ToString();
-                data.Type = SSEnums.DataPacketType.Feed.ToString();
-                data.Caller = "RealTimeMarketData";
-                data.Symbol = contract.Symbol;
-                data.UpdateTime = time;
-                switch ((int)quote["type"])
+                uint contractId = (uint)AData["contractId"];
+                Contract contract;
+                lock (_contracts)
                 {
-                    case 0: data.Last = price; data.LastSize = volume; break;
-                    case 1: data.Bid = price; data.BidSize = volume; break;
-                    case 2: data.Ask = price; data.AskSize = volume; break;
-                    default: continue;
+                    if (!_contracts.TryGetValue(contractId, out contract)) contract = new Contract { Symbol = contractId.ToString() };
                 }
-                MainForm.QueueFeed.Enqueue(data.ToString());
+                DateTime time = DateTime.MinValue;
+                foreach (JToken quote in AData["quotes"] ?? new JArray())
+                {
+                    if (quote["quoteUtcTime"] != null) time = _baseTime.AddMilliseconds((long)quote["quoteUtcTime"]).ToLocalTime();
+                    double price = (long)quote["scaledPrice"] * contract.Scale;
+                    long volume = (long?)quote.SelectToken("volume.significand") ?? 0;
+
+                    SSDataClass data = new SSDataClass();
+                    data.Feed = SSEnums.Vendors.CQG.ToString();
+                    data.Type = SSEnums.DataPacketType.Feed.ToString();
+                    data.Caller = "RealTimeMarketData";
+                    data.Symbol = contract.Symbol;
+                    data.UpdateTime = time;
+                    switch ((int)quote["type"])
+                    {
+                        case 0: data.Last = price; data.LastSize = volume; break;
+                        case 1: data.Bid = price; data.BidSize = volume; break;
+                        case 2: data.Ask = price; data.AskSize = volume; break;
+                        default: continue;
+                    }
+                    MainForm.QueueFeed.Enqueue(data.ToString());
+                }
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
             }
         }
 
@@ -226,8 +261,15 @@ namespace LantaNo.Vendors.CQG
 
         public void Subscribe(string ASymbol)
         {
-            lock (_symbols) _symbols.Add(ASymbol);
-            if (_state.State == SSEnums.ConnectionState.Connected) ResolveSymbol(ASymbol);
+            try
+            {
+                lock (_symbols) _symbols.Add(ASymbol);
+                if (_state.State == SSEnums.ConnectionState.Connected) ResolveSymbol(ASymbol);
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
+            }
         }
 
         /// <summary>
@@ -235,13 +277,20 @@ namespace LantaNo.Vendors.CQG
         /// </summary>
         public void Unsubscribe(string ASymbol)
         {
-            lock (_symbols) _symbols.Remove(ASymbol);
-            lock (_contracts)
+            try
             {
-                foreach (KeyValuePair<uint, Contract> contract in _contracts)
+                lock (_symbols) _symbols.Remove(ASymbol);
+                lock (_contracts)
                 {
-                    if (contract.Value.Symbol == ASymbol) Send(new { marketDataSubscriptions = new[] { new { contractId = contract.Key, level = 0 } } });
+                    foreach (KeyValuePair<uint, Contract> contract in _contracts)
+                    {
+                        if (contract.Value.Symbol == ASymbol) Send(new { marketDataSubscriptions = new[] { new { contractId = contract.Key, level = 0 } } });
+                    }
                 }
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
             }
         }
 

@@ -52,7 +52,14 @@ namespace LantaNo.Vendors.Polygon
 
         private void Socket_OnClose(object sender, CloseEventArgs e)
         {
-            _state.Set("Socket_OnClose", SSEnums.ConnectionState.Disconnected);
+            try
+            {
+                _state.Set("Socket_OnClose", SSEnums.ConnectionState.Disconnected);
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
+            }
         }
 
         private void Send(string AAction, string AParams)
@@ -97,48 +104,62 @@ namespace LantaNo.Vendors.Polygon
 
         private void StatusEvent(JToken AStatus)
         {
-            switch ((string)AStatus["status"])
+            try
             {
-                case "connected":
-                    Send("auth", _apiKey);
-                    break;
+                switch ((string)AStatus["status"])
+                {
+                    case "connected":
+                        Send("auth", _apiKey);
+                        break;
 
-                case "auth_success":
-                    _state.Set("auth_success", SSEnums.ConnectionState.Connected);
-                    lock (_symbols)
-                    {
-                        foreach (string symbol in _symbols) SendSymbol("subscribe", symbol);
-                    }
-                    break;
+                    case "auth_success":
+                        _state.Set("auth_success", SSEnums.ConnectionState.Connected);
+                        lock (_symbols)
+                        {
+                            foreach (string symbol in _symbols) SendSymbol("subscribe", symbol);
+                        }
+                        break;
 
-                case "auth_failed":
-                    MainForm.Log.Error(MethodBase.GetCurrentMethod(), (string)AStatus["message"]);
-                    _state.Set("auth_failed", SSEnums.ConnectionState.Error);
-                    break;
+                    case "auth_failed":
+                        MainForm.Log.Error(MethodBase.GetCurrentMethod(), (string)AStatus["message"]);
+                        _state.Set("auth_failed", SSEnums.ConnectionState.Error);
+                        break;
+                }
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
             }
         }
 
         private void DataEvent(JToken AEvent)
         {
-            SSDataClass data = new SSDataClass();
-            data.Feed = SSEnums.Vendors.Polygon.ToString();
-            data.Type = SSEnums.DataPacketType.Feed.ToString();
-            data.Caller = "Socket_OnMessage";
-            data.Symbol = (string)AEvent["sym"];
-            data.UpdateTime = DateTimeOffset.FromUnixTimeMilliseconds((long)AEvent["t"]).LocalDateTime;
-            if ((string)AEvent["ev"] == "T")
+            try
             {
-                data.Last = (double)AEvent["p"];
-                data.LastSize = (long)AEvent["s"];
+                SSDataClass data = new SSDataClass();
+                data.Feed = SSEnums.Vendors.Polygon.ToString();
+                data.Type = SSEnums.DataPacketType.Feed.ToString();
+                data.Caller = "Socket_OnMessage";
+                data.Symbol = (string)AEvent["sym"];
+                data.UpdateTime = DateTimeOffset.FromUnixTimeMilliseconds((long)AEvent["t"]).LocalDateTime;
+                if ((string)AEvent["ev"] == "T")
+                {
+                    data.Last = (double)AEvent["p"];
+                    data.LastSize = (long)AEvent["s"];
+                }
+                else
+                {
+                    data.Bid = (double)AEvent["bp"];
+                    data.BidSize = (long)AEvent["bs"];
+                    data.Ask = (double)AEvent["ap"];
+                    data.AskSize = (long)AEvent["as"];
+                }
+                MainForm.QueueFeed.Enqueue(data.ToString());
             }
-            else
+            catch (Exception E)
             {
-                data.Bid = (double)AEvent["bp"];
-                data.BidSize = (long)AEvent["bs"];
-                data.Ask = (double)AEvent["ap"];
-                data.AskSize = (long)AEvent["as"];
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
             }
-            MainForm.QueueFeed.Enqueue(data.ToString());
         }
 
         public void Disconnect()
@@ -159,14 +180,28 @@ namespace LantaNo.Vendors.Polygon
 
         public void Subscribe(string ASymbol)
         {
-            lock (_symbols) _symbols.Add(ASymbol);
-            if (_state.State == SSEnums.ConnectionState.Connected) SendSymbol("subscribe", ASymbol);
+            try
+            {
+                lock (_symbols) _symbols.Add(ASymbol);
+                if (_state.State == SSEnums.ConnectionState.Connected) SendSymbol("subscribe", ASymbol);
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
+            }
         }
 
         public void Unsubscribe(string ASymbol)
         {
-            lock (_symbols) _symbols.Remove(ASymbol);
-            if (_state.State == SSEnums.ConnectionState.Connected) SendSymbol("unsubscribe", ASymbol);
+            try
+            {
+                lock (_symbols) _symbols.Remove(ASymbol);
+                if (_state.State == SSEnums.ConnectionState.Connected) SendSymbol("unsubscribe", ASymbol);
+            }
+            catch (Exception E)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
+            }
         }
 
         public void RequestHistory(string[] AList) { NotImplemented(MethodBase.GetCurrentMethod()); }
