@@ -120,6 +120,27 @@ namespace Tests.LantaNo
         }
 
         [Fact]
+        public void DailyHistoryGivesOneLinePerDayFed()
+        {
+            _server.Feed("SIZ20", 24, 24.1, 24.05, 1, DateTime.UtcNow.AddDays(-2));
+            _server.Feed("SIZ20", 25, 25.1, 25.05, 2, DateTime.UtcNow.AddDays(-1));
+            using (Peer peer = Connect("Gain", 47126))
+            {
+                Assert.NotNull(peer.WaitFor(5000, "Message=Connected"));
+                _lanta.Command("type=subscribe", "feed=Gain", "symbol=SIZ20");
+                Assert.NotNull(FeedUntil(peer, () => _server.Feed("SIZ20", 26, 26.1, 26.05, 3, DateTime.UtcNow), "Symbol=SIZ20"));
+
+                _lanta.Command("type=history", "feed=Gain", "symbol=SIZ20", "interval=D");
+                string[] lines = HistoryLines(peer.WaitFor(5000, "Feed=Gain|Symbol=SIZ20|Interval=D|Filename="));
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith("24.05|24.05|24.05|24.05|1|", lines[0]);
+                Assert.StartsWith("25.05|25.05|25.05|25.05|2|", lines[1]);
+                _lanta.Command("type=disconnect", "feed=Gain");
+                Assert.NotNull(peer.WaitFor(5000, "Message=Disconnected"));
+            }
+        }
+
+        [Fact]
         public void CannonAndIronbeamRunAsGainEachInItsOwnRow()
         {
             _server.Feed("ZBZ20", 170, 170.5, 170.25, 1, DateTime.UtcNow.AddMinutes(-20));

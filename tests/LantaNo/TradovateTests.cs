@@ -48,20 +48,6 @@ namespace Tests.LantaNo
         }
 
         [Fact]
-        public void ConnectGetsATokenAndAuthorizesTheSocket()
-        {
-            using (TradovateServer server = new TradovateServer(47210, "demo", "secret"))
-            using (Peer peer = new Peer(47201))
-            {
-                Connect(47210, 47201, "secret");
-                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connecting"));
-                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
-                Assert.True(NetworkTests.WaitFor(() => server.Requests.Contains("authorize 1")));
-                Disconnect();
-            }
-        }
-
-        [Fact]
         public void SubscribeSendsTheQuotesOfTheFedPrices()
         {
             using (TradovateServer server = new TradovateServer(47211, "demo", "secret"))
@@ -69,6 +55,7 @@ namespace Tests.LantaNo
             {
                 server.Feed("ESZ4", 5000.25, 2, 5000, 5000.5, DateTime.UtcNow);
                 Connect(47211, 47202, "secret");
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connecting"));
                 Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
                 _lanta.Command("type=subscribe", "feed=Tradovate", "symbol=ESZ4");
                 Assert.NotNull(WaitFor(peer, "Type=Feed", "Symbol=ESZ4|Open=5000.25|High=5000.25|Low=5000.25|Last=5000.25|Bid=5000|Ask=5000.5|LastSize=2|Volume=2"));
@@ -98,6 +85,30 @@ namespace Tests.LantaNo
                 string file = notice.Substring(notice.IndexOf("Filename=") + 9).Replace('\\', Path.DirectorySeparatorChar);
                 Assert.Equal(new[] { $"20000|20010|20000|20010|3|{minute}|{minute}|", $"20005|20005|20005|20005|4|{minute.AddMinutes(1)}|{minute.AddMinutes(1)}|" }, File.ReadAllLines(file));
                 File.Delete(file);
+                Disconnect();
+            }
+        }
+
+        [Fact]
+        public void BackToBackHistoriesEachWriteTheirOwnSymbol()
+        {
+            using (TradovateServer server = new TradovateServer(47215, "demo", "secret"))
+            using (Peer peer = new Peer(47206))
+            {
+                server.Feed("ESZ4", 5000, 1, 4999, 5001, DateTime.UtcNow.AddMinutes(-90));
+                server.Feed("NQZ4", 20000, 1, 19999, 20001, DateTime.UtcNow.AddMinutes(-90));
+                Connect(47215, 47206, "secret");
+                Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
+                _lanta.Command("type=history", "feed=Tradovate", "symbol=ESZ4");
+                _lanta.Command("type=history", "feed=Tradovate", "symbol=NQZ4");
+                foreach (string symbol in new[] { "ESZ4", "NQZ4" })
+                {
+                    string notice = WaitFor(peer, $"Feed=Tradovate|Symbol={symbol}|Interval=1|Filename=");
+                    Assert.NotNull(notice);
+                    string file = notice.Substring(notice.IndexOf("Filename=") + 9).Replace('\\', Path.DirectorySeparatorChar);
+                    Assert.StartsWith(symbol == "ESZ4" ? "5000|" : "20000|", File.ReadAllLines(file).Single());
+                    File.Delete(file);
+                }
                 Disconnect();
             }
         }

@@ -277,19 +277,19 @@ namespace LantaNo.Gain
                     switch (_interval)
                     {
                         case "D":
-                            _description = _client.Subscriptions.Bars.Description.CreateDays(365);
+                            _description = _client.Subscriptions.Bars.Description.CreateDays(1);
                             break;
                         case "W":
-                            _description = _client.Subscriptions.Bars.Description.CreateWeeks(365);
+                            _description = _client.Subscriptions.Bars.Description.CreateWeeks(1);
                             break;
                         case "M":
-                            _description = _client.Subscriptions.Bars.Description.CreateMonths(365);
+                            _description = _client.Subscriptions.Bars.Description.CreateMonths(1);
                             break;
                     }
                     // Q, Y and any other unmatched interval fall back to daily bars.
                     if (_description == null) 
                     {
-                        _description = _client.Subscriptions.Bars.Description.CreateDays(365);
+                        _description = _client.Subscriptions.Bars.Description.CreateDays(1);
                     }
                     DateTime _oneyear = DateTime.UtcNow.AddDays((-1) * _days);
                     _duration = _client.Subscriptions.Bars.Duration.Create(_oneyear, _dateNow, _continuity);

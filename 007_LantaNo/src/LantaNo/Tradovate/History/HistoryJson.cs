@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using GarvaNor;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
@@ -70,8 +71,9 @@ namespace LantaNo.Tradovate.History
     {
         private SSTradovateClass Parent { get; set; } = null;
         private WebSocket4Net.WebSocket FeedSocket { get; set; } = null;
-        // The symbol of the last history request, which names the file of the bars that come back.
-        private string Symbol { get; set; } = string.Empty;
+        // The symbols of the history requests sent, in order: each chart that comes back takes the
+        // first one to name its file.
+        private ConcurrentQueue<string> Symbols { get; set; } = new ConcurrentQueue<string>();
         
         public HistoryWorker(SSTradovateClass AParent, WebSocket4Net.WebSocket AFeedSocket)
         {
@@ -107,8 +109,8 @@ namespace LantaNo.Tradovate.History
                 // already used.
                 int reqId = ++Parent.RequestId;
 
-                Symbol = SSLibrary.GetValue("symbol", AList);
-                json.symbol = Symbol;
+                json.symbol = SSLibrary.GetValue("symbol", AList);
+                Symbols.Enqueue(json.symbol);
 
                 json.chartDescription.underlyingType = "MinuteBar";
                 json.chartDescription.elementSize = 1;
@@ -143,6 +145,8 @@ namespace LantaNo.Tradovate.History
         {
             try
             {
+                Symbols.TryDequeue(out string symbol);
+
                 if ((ABars == null)|| (ABars.Count == 0))
                 {
                     MainForm.Log.Error(MethodBase.GetCurrentMethod(), "Bar Count is Zero");
@@ -150,8 +154,6 @@ namespace LantaNo.Tradovate.History
                 }
 
                 int num = 0;
-
-                string symbol = Symbol;
 
                 string interval = "1";
 
