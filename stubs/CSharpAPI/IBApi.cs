@@ -1,9 +1,9 @@
 // Stand-in for CSharpAPI (namespace IBApi), the InteractiveBrokers TWS API client library, which no
 // registry serves: only the members that 007_LantaNo's SSInteractiveBrokers calls. It speaks the
 // published TWS socket protocol to TWS or its gateway, as server version 151: the "API\0" greeting and
-// version handshake, startApi, reqMktData and reqHistoricalData out; nextValidId, error, tickPrice,
-// tickSize and historicalData in. Every message is a 4-byte big-endian length, then fields that each
-// end in a NUL.
+// version handshake, startApi, reqMktData, cancelMktData and reqHistoricalData out; nextValidId,
+// error, tickPrice, tickSize and historicalData in. Every message is a 4-byte big-endian length, then
+// fields that each end in a NUL.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -132,6 +132,11 @@ namespace IBApi
             fields.AddRange(ContractFields(contract));
             fields.AddRange(new object[] { false, genericTickList, snapshot, regulatorySnapshot, "" });
             Request(tickerId, fields);
+        }
+
+        public void cancelMktData(int tickerId)
+        {
+            Request(tickerId, new List<object> { 2, 2, tickerId });
         }
 
         public void reqHistoricalData(int tickerId, Contract contract, string endDateTime, string durationStr, string barSizeSetting, string whatToShow, int useRTH, int formatDate, bool keepUpToDate, List<TagValue> chartOptions)

@@ -2,9 +2,10 @@
 // TWS API connects to, on 127.0.0.1 only. It answers the part of the TWS socket protocol that
 // stubs/CSharpAPI speaks (server version 151): the handshake, startApi (-> nextValidId), reqMktData
 // (-> the symbol's open, high, low, last with its size and volume at once, then a tick for each trade
-// fed) and reqHistoricalData (-> bars of the requested size built from the trades fed within the
-// requested duration, or error 162 when there are none). Prices are fed with Feed, or as lines
-// "SYMBOL PRICE [SIZE]" on standard input when run as its own process: TwsServer [port] (7497 by default).
+// fed, until cancelMktData) and reqHistoricalData (-> bars of the requested size built from the trades
+// fed within the requested duration, or error 162 when there are none). Prices are fed with Feed, or
+// as lines "SYMBOL PRICE [SIZE]" on standard input when run as its own process: TwsServer [port]
+// (7497 by default).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -114,6 +115,8 @@ namespace TwsServer
                             case "71": Send(stream, 9, 1, 1); break;
                             // reqMktData: id, version, tickerId, conId, symbol, ...
                             case "1": Subscribe(stream, int.Parse(f[2]), f[4]); break;
+                            // cancelMktData: id, version, tickerId
+                            case "2": lock (_trades) _subscriptions.RemoveAll(s => s.Stream == stream && s.TickerId == int.Parse(f[2])); break;
                             // reqHistoricalData: id, tickerId, conId, symbol, ..., includeExpired, end, bar size, duration, useRTH, whatToShow, formatDate
                             case "20": History(stream, int.Parse(f[1]), f[3], f[16], f[17], f[20]); break;
                         }

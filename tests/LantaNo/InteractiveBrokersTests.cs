@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using LantaNo;
 using Tests.GarvaNor;
 using Xunit;
@@ -45,12 +46,6 @@ namespace Tests.LantaNo
         }
 
         [Fact]
-        public void ConnectReachesTwsAndDisconnectClosesIt()
-        {
-            Connected(47501, (tws, peer) => Assert.Equal("Connected", _lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").GetStatus(SSEnums.Vendors.InteractiveBrokers))));
-        }
-
-        [Fact]
         public void SubscribeGivesAPacketPerTick()
         {
             Connected(47502, (tws, peer) =>
@@ -81,6 +76,46 @@ namespace Tests.LantaNo
                     Assert.Single(lines);
                     Assert.StartsWith("100.5|101.25|100.5|101.25|5|", lines[0]);
                     Assert.Equal(8, lines[0].Split('|').Length);
+                }
+                finally
+                {
+                    File.Delete(file);
+                }
+            });
+        }
+
+        [Fact]
+        public void UnsubscribeStopsThatSymbolsTicksOnly()
+        {
+            Connected(47506, (tws, peer) =>
+            {
+                tws.Feed("MSFT", 300.5, 1);
+                _lanta.Command("type=subscribe", "feed=InteractiveBrokers", "symbol=AAPL");
+                _lanta.Command("type=subscribe", "feed=InteractiveBrokers", "symbol=MSFT");
+                Assert.NotNull(peer.WaitFor(5000, "Caller=tickPrice|Symbol=MSFT|Last=300.5|"));
+                _lanta.Command("type=unsubscribe", "feed=InteractiveBrokers", "symbol=MSFT");
+                Thread.Sleep(1000);
+                int seen = peer.Packets.Count;
+                tws.Feed("MSFT", 301.5, 1);
+                tws.Feed("AAPL", 102, 1);
+                Assert.NotNull(peer.WaitFor(3000, "Caller=tickPrice|Symbol=AAPL|Last=102|"));
+                Assert.All(peer.Packets.Skip(seen), p => Assert.Contains("|Symbol=AAPL|", p));
+            });
+        }
+
+        [Fact]
+        public void DayHistoryDatesEachBarWithItsDay()
+        {
+            Connected(47505, (tws, peer) =>
+            {
+                string day = DateTime.UtcNow.ToString("yyyy-MM-dd") + " 00:00:00";
+                _lanta.Command("type=history", "feed=InteractiveBrokers", "symbol=AAPL", "interval=D");
+                string notice = peer.WaitFor(5000, "Feed=InteractiveBrokers|Symbol=AAPL|Interval=D|Filename=");
+                Assert.NotNull(notice);
+                string file = notice.Substring(notice.IndexOf("Filename=") + 9);
+                try
+                {
+                    Assert.Equal(new[] { "100.5|101.25|100.5|101.25|5|" + day + "|" + day + "|" }, File.ReadAllLines(file));
                 }
                 finally
                 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using GarvaNor;
@@ -69,7 +70,14 @@ namespace LantaNo.Vendors.InteractiveBrokers
 
         public void Disconnect()
         {
-            _client.eDisconnect();
+            try
+            {
+                _client.eDisconnect();
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         public void Dispose() { }
@@ -82,12 +90,36 @@ namespace LantaNo.Vendors.InteractiveBrokers
         /// </summary>
         public void Subscribe(string ASymbol)
         {
-            int tickerId = _nextId++;
-            _tickers[tickerId] = ASymbol;
-            _client.reqMktData(tickerId, GetContract(ASymbol), "", false, false, null);
+            try
+            {
+                int tickerId = _nextId++;
+                _tickers[tickerId] = ASymbol;
+                _client.reqMktData(tickerId, GetContract(ASymbol), "", false, false, null);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
-        public void Unsubscribe(string ASymbol) { NotImplemented(MethodBase.GetCurrentMethod()); }
+        /// <summary>
+        /// Cancels the market data of each ticker id that Subscribe gave the symbol.
+        /// </summary>
+        public void Unsubscribe(string ASymbol)
+        {
+            try
+            {
+                foreach (int tickerId in _tickers.Keys.Where(id => _tickers[id] == ASymbol).ToList())
+                {
+                    _client.cancelMktData(tickerId);
+                    _tickers.Remove(tickerId);
+                }
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+        }
 
         /// <summary>
         /// symbol and interval as the other vendors take them: a number of minutes, or D, W or M. Five
@@ -95,25 +127,41 @@ namespace LantaNo.Vendors.InteractiveBrokers
         /// </summary>
         public void RequestHistory(string[] AList)
         {
-            HistoryRequest request = new HistoryRequest();
-            request.Symbol = SSLibrary.GetValue("symbol", AList).Trim();
-            request.Interval = SSLibrary.GetValue("interval", AList).ToUpper().Trim();
-            string barSize = request.Interval == "D" ? "1 day" : request.Interval == "W" ? "1 week" : request.Interval == "M" ? "1 month" : string.Empty;
-            string duration = "1 Y";
-            if (barSize.Length == 0)
+            try
             {
-                int minutes = SSLibrary.StrToInt(request.Interval, 30);
-                barSize = minutes % 60 == 0 ? (minutes / 60) + (minutes == 60 ? " hour" : " hours") : minutes + (minutes == 1 ? " min" : " mins");
-                duration = minutes < 15 ? "5 D" : "90 D";
+                HistoryRequest request = new HistoryRequest();
+                request.Symbol = SSLibrary.GetValue("symbol", AList).Trim();
+                request.Interval = SSLibrary.GetValue("interval", AList).ToUpper().Trim();
+                string barSize = request.Interval == "D" ? "1 day" : request.Interval == "W" ? "1 week" : request.Interval == "M" ? "1 month" : string.Empty;
+                string duration = "1 Y";
+                if (barSize.Length == 0)
+                {
+                    int minutes = SSLibrary.StrToInt(request.Interval, 30);
+                    barSize = minutes % 60 == 0 ? (minutes / 60) + (minutes == 60 ? " hour" : " hours") : minutes + (minutes == 1 ? " min" : " mins");
+                    duration = minutes < 15 ? "5 D" : "90 D";
+                }
+                int tickerId = _nextId++;
+                _histories[tickerId] = request;
+                _client.reqHistoricalData(tickerId, GetContract(request.Symbol), "", duration, barSize, "TRADES", 0, 2, false, null);
             }
-            int tickerId = _nextId++;
-            _histories[tickerId] = request;
-            _client.reqHistoricalData(tickerId, GetContract(request.Symbol), "", duration, barSize, "TRADES", 0, 2, false, null);
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         public string Status()
         {
-            return _state.State.ToString();
+            string result = string.Empty;
+            try
+            {
+                result = _state.State.ToString();
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+            return result;
         }
 
         public void Login(string[] AList) { NotImplemented(MethodBase.GetCurrentMethod()); }
@@ -121,12 +169,28 @@ namespace LantaNo.Vendors.InteractiveBrokers
 
         public void TimerUpdate()
         {
-            if (_reader != null) _reader.processMsgs();
+            try
+            {
+                if (_reader != null) _reader.processMsgs();
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         private Contract GetContract(string ASymbol)
         {
-            return new Contract { Symbol = ASymbol, SecType = "STK", Exchange = "SMART", Currency = "USD" };
+            Contract result = null;
+            try
+            {
+                result = new Contract { Symbol = ASymbol, SecType = "STK", Exchange = "SMART", Currency = "USD" };
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+            return result;
         }
 
         //---------------------------------------------------------------------
@@ -134,7 +198,14 @@ namespace LantaNo.Vendors.InteractiveBrokers
         //---------------------------------------------------------------------
         public void nextValidId(int orderId)
         {
-            _state.Set("nextValidId", SSEnums.ConnectionState.Connected);
+            try
+            {
+                _state.Set("nextValidId", SSEnums.ConnectionState.Connected);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         /// <summary>
@@ -143,14 +214,28 @@ namespace LantaNo.Vendors.InteractiveBrokers
         /// </summary>
         public void error(int id, int errorCode, string errorMsg)
         {
-            MainForm.Log.Error(MethodBase.GetCurrentMethod(), id + " " + errorCode + " " + errorMsg);
-            if (errorCode == 502 || errorCode == 504) _state.Set("error", SSEnums.ConnectionState.Error);
-            _histories.Remove(id);
+            try
+            {
+                MainForm.Log.Error(MethodBase.GetCurrentMethod(), id + " " + errorCode + " " + errorMsg);
+                if (errorCode == 502 || errorCode == 504) _state.Set("error", SSEnums.ConnectionState.Error);
+                _histories.Remove(id);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         public void connectionClosed()
         {
-            _state.Set("connectionClosed", SSEnums.ConnectionState.Disconnected);
+            try
+            {
+                _state.Set("connectionClosed", SSEnums.ConnectionState.Disconnected);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         /// <summary>
@@ -158,19 +243,26 @@ namespace LantaNo.Vendors.InteractiveBrokers
         /// </summary>
         public void tickPrice(int tickerId, int field, double price, TickAttrib attribs)
         {
-            SSDataClass data = NewData(tickerId, "tickPrice");
-            switch (field)
+            try
             {
-                case 1: data.Bid = price; break;
-                case 2: data.Ask = price; break;
-                case 4: data.Last = price; break;
-                case 6: data.High = price; break;
-                case 7: data.Low = price; break;
-                case 9: data.PrevClose = price; break;
-                case 14: data.Open = price; break;
-                default: return;
+                SSDataClass data = NewData(tickerId, "tickPrice");
+                switch (field)
+                {
+                    case 1: data.Bid = price; break;
+                    case 2: data.Ask = price; break;
+                    case 4: data.Last = price; break;
+                    case 6: data.High = price; break;
+                    case 7: data.Low = price; break;
+                    case 9: data.PrevClose = price; break;
+                    case 14: data.Open = price; break;
+                    default: return;
+                }
+                MainForm.QueueFeed.Enqueue(data.ToString());
             }
-            MainForm.QueueFeed.Enqueue(data.ToString());
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         /// <summary>
@@ -178,26 +270,40 @@ namespace LantaNo.Vendors.InteractiveBrokers
         /// </summary>
         public void tickSize(int tickerId, int field, int size)
         {
-            SSDataClass data = NewData(tickerId, "tickSize");
-            switch (field)
+            try
             {
-                case 0: data.BidSize = size; break;
-                case 3: data.AskSize = size; break;
-                case 5: data.LastSize = size; break;
-                case 8: data.Volume = size; break;
-                default: return;
+                SSDataClass data = NewData(tickerId, "tickSize");
+                switch (field)
+                {
+                    case 0: data.BidSize = size; break;
+                    case 3: data.AskSize = size; break;
+                    case 5: data.LastSize = size; break;
+                    case 8: data.Volume = size; break;
+                    default: return;
+                }
+                MainForm.QueueFeed.Enqueue(data.ToString());
             }
-            MainForm.QueueFeed.Enqueue(data.ToString());
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         private SSDataClass NewData(int ATickerId, string ACaller)
         {
             SSDataClass data = new SSDataClass();
-            data.Feed = Vendor.ToString();
-            data.Type = SSEnums.DataPacketType.Feed.ToString();
-            data.Caller = ACaller;
-            data.Symbol = _tickers.ContainsKey(ATickerId) ? _tickers[ATickerId] : string.Empty;
-            data.UpdateTime = DateTime.Now;
+            try
+            {
+                data.Feed = Vendor.ToString();
+                data.Type = SSEnums.DataPacketType.Feed.ToString();
+                data.Caller = ACaller;
+                data.Symbol = _tickers.ContainsKey(ATickerId) ? _tickers[ATickerId] : string.Empty;
+                data.UpdateTime = DateTime.Now;
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
             return data;
         }
 
@@ -207,14 +313,20 @@ namespace LantaNo.Vendors.InteractiveBrokers
         /// </summary>
         public void historicalData(int reqId, Bar bar)
         {
-            if (!_histories.ContainsKey(reqId)) return;
-            long seconds;
-            DateTime feed = long.TryParse(bar.Time, out seconds) ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(seconds) : DateTime.ParseExact(bar.Time, "yyyyMMdd", CultureInfo.InvariantCulture);
-            DateTime local = feed.Kind == DateTimeKind.Utc ? feed.ToLocalTime() : feed;
-            string format = "yyyy-MM-dd HH:mm:ss";
-            _histories[reqId].Lines.Append(Convert.ToDecimal(bar.Open)).Append("|").Append(Convert.ToDecimal(bar.High)).Append("|")
-                .Append(Convert.ToDecimal(bar.Low)).Append("|").Append(Convert.ToDecimal(bar.Close)).Append("|").Append(bar.Volume).Append("|")
-                .Append(local.ToString(format)).Append("|").Append(feed.ToString(format)).Append("|").Append("\r\n");
+            try
+            {
+                if (!_histories.ContainsKey(reqId)) return;
+                DateTime feed = bar.Time.Length == 8 ? DateTime.ParseExact(bar.Time, "yyyyMMdd", CultureInfo.InvariantCulture) : new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(long.Parse(bar.Time));
+                DateTime local = feed.Kind == DateTimeKind.Utc ? feed.ToLocalTime() : feed;
+                string format = "yyyy-MM-dd HH:mm:ss";
+                _histories[reqId].Lines.Append(Convert.ToDecimal(bar.Open)).Append("|").Append(Convert.ToDecimal(bar.High)).Append("|")
+                    .Append(Convert.ToDecimal(bar.Low)).Append("|").Append(Convert.ToDecimal(bar.Close)).Append("|").Append(bar.Volume).Append("|")
+                    .Append(local.ToString(format)).Append("|").Append(feed.ToString(format)).Append("|").Append("\r\n");
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         /// <summary>
