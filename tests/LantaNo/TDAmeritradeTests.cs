@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using LantaNo;
 using Stubs.Ameritrade;
@@ -34,12 +35,31 @@ namespace Tests.LantaNo
                 _lanta.Command("type=unsubscribe", "feed=Ameritrade", "symbol=USD/JPY");
                 _lanta.Command("type=getquotes", "feed=Ameritrade");
 
-                Assert.NotNull(peer.WaitFor(10000, "Feed=Ameritrade|Type=Feed|Symbol=EUR/USD|Description=EUR/USD|Open=1.0851|High=1.0861|Low=1.0851|Last=1.0861|Close=1.0851|Bid=1.086|Ask=1.0862|LastSize=500|Volume=1500|Epoch="));
+                string quote = peer.WaitFor(10000, "Feed=Ameritrade|Type=Feed|Symbol=EUR/USD|Description=EUR/USD|Open=1.0851|High=1.0861|Low=1.0851|Last=1.0861|Close=1.0851|Bid=1.086|Ask=1.0862|LastSize=500|Volume=1500|Epoch=");
+                Assert.NotNull(quote);
+                long epoch = long.Parse(quote.Substring(quote.IndexOf("Epoch=") + 6).Split('|')[0]);
+                Assert.InRange(epoch, DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 60, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
                 Assert.Null(peer.WaitFor(500, "Symbol=USD/JPY"));
                 Assert.Equal("Connected: 1", _lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").GetStatus(SSEnums.Vendors.Ameritrade)));
 
                 _lanta.Command("type=disconnect", "feed=Ameritrade");
                 Assert.NotNull(peer.WaitFor(10000, "Feed=Ameritrade|Type=State", "Message=Disconnected"));
+                Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
+            }
+        }
+
+        [Fact]
+        public void ARefusedLoginGivesErrorAndNoConnected()
+        {
+            using (AmeritradeServer server = new AmeritradeServer(47306))
+            using (Peer peer = new Peer(47331))
+            {
+                _lanta.Command("type=handshake", "name=TDRefused", "port=47331");
+                _lanta.Command("type=connect", "feed=TD Ameritrade", "name=TDRefused", "port=47331", "streamer=ws://127.0.0.1:47306/ws",
+                    "user_id=", "password=token1", "api_key=KEY1");
+                Assert.NotNull(peer.WaitFor(10000, "Feed=Ameritrade|Type=State", "Message=Error"));
+                Assert.Null(peer.WaitFor(500, "Feed=Ameritrade|Type=State", "Message=Connected"));
+                _lanta.Command("type=disconnect", "feed=Ameritrade");
                 Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
             }
         }

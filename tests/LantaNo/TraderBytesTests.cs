@@ -39,6 +39,21 @@ namespace Tests.LantaNo
         }
 
         [Fact]
+        public void ARefusedLoginGivesErrorAndNoConnected()
+        {
+            using (ddfplusServer.Server server = new ddfplusServer.Server { Log = TextWriter.Null })
+            using (Peer peer = new Peer(47622))
+            {
+                server.Start();
+                _lanta.Command("type=connect", "feed=TraderBytes", "name=TraderBytesRefused", "port=47622", "username=demo", "password=");
+                Assert.NotNull(peer.WaitFor(5000, "Feed=TraderBytes|Type=State", "Message=Error"));
+                Assert.Null(peer.WaitFor(500, "Feed=TraderBytes|Type=State", "Message=Connected"));
+                _lanta.Command("type=disconnect", "feed=TraderBytes");
+                Assert.NotNull(peer.WaitFor(5000, "Message=Disconnected"));
+            }
+        }
+
+        [Fact]
         public void HistoryWritesTheFileAndItsNoticeOrTheStatusWhenThereAreNoBars()
         {
             using (BarchartHistoryServer.Server server = new BarchartHistoryServer.Server(47610) { Log = TextWriter.Null })

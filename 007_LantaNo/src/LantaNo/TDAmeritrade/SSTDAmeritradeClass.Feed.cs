@@ -5,13 +5,15 @@ using System.Reflection;
 using GarvaNor;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using WebSocketSharp;
 
 namespace LantaNo.TDAmeritrade
 {
     /// <summary>
     /// The TD Ameritrade feed. Connect opens the streamer socket given in the request and logs in
-    /// with the request's fields; Subscribe and Unsubscribe keep the symbol list; GetQuotes fetches
-    /// the quotes of those symbols and queues a data packet for each.
+    /// with the request's fields (Connected on the LOGIN reply's code 0, Error on any other);
+    /// Subscribe and Unsubscribe keep the symbol list; GetQuotes fetches the quotes of those
+    /// symbols and queues a data packet for each.
     /// </summary>
     public partial class SSTDAmeritradeClass
     {
@@ -26,8 +28,15 @@ namespace LantaNo.TDAmeritrade
 
         public SSTDAmeritradeClass()
         {
-            State = new SSStateClass(SSEnums.Vendors.Ameritrade);
-            State.Set(SSEnums.ConnectionState.Ready);
+            try
+            {
+                State = new SSStateClass(SSEnums.Vendors.Ameritrade);
+                State.Set(SSEnums.ConnectionState.Ready);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         /// <summary>
@@ -35,16 +44,25 @@ namespace LantaNo.TDAmeritrade
         /// </summary>
         private string GetAdminRequest(string ACommand, string[] AList)
         {
-            var request = new
+            string result = string.Empty;
+            try
             {
-                service = "ADMIN",
-                command = ACommand,
-                requestid = 0,
-                account = SSLibrary.GetValue("user_id", AList),
-                source = SSLibrary.GetValue("api_key", AList),
-                parameters = new { token = SSLibrary.GetValue("password", AList) }
-            };
-            return JsonConvert.SerializeObject(new { requests = new[] { request } });
+                var request = new
+                {
+                    service = "ADMIN",
+                    command = ACommand,
+                    requestid = 0,
+                    account = SSLibrary.GetValue("user_id", AList),
+                    source = SSLibrary.GetValue("api_key", AList),
+                    parameters = new { token = SSLibrary.GetValue("password", AList) }
+                };
+                result = JsonConvert.SerializeObject(new { requests = new[] { request } });
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+            return result;
         }
 
         public void Connect(string[] AList)
@@ -58,13 +76,34 @@ namespace LantaNo.TDAmeritrade
                 if (_quotesUrl.Length == 0) _quotesUrl = "https://api.tdameritrade.com/v1/marketdata/quotes";
 
                 Socket = new SSWebSocket(MainForm.Log);
+                // Connected or Error comes with the reply to the LOGIN request (Socket_MessageReceived).
+                Socket.MessageReceived += Socket_MessageReceived;
                 Socket.Connect(SSLibrary.GetValue("streamer", AList), GetAdminRequest("LOGIN", AList));
-                State.Set(Socket.IsOpen ? SSEnums.ConnectionState.Connected : SSEnums.ConnectionState.Error);
+                if (!Socket.IsOpen) State.Set(SSEnums.ConnectionState.Error);
             }
             catch (Exception ex)
             {
                 State.Set(SSEnums.ConnectionState.Error);
-                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+        }
+
+        /// <summary>
+        /// The streamer's replies: a LOGIN reply with code 0 sets Connected, any other code Error.
+        /// </summary>
+        private void Socket_MessageReceived(object sender, MessageEventArgs e)
+        {
+            try
+            {
+                foreach (JToken reply in JObject.Parse(e.Data)["response"] ?? new JArray())
+                {
+                    if ((string)reply["command"] != "LOGIN") continue;
+                    State.Set((int)reply.SelectToken("content.code") == 0 ? SSEnums.ConnectionState.Connected : SSEnums.ConnectionState.Error);
+                }
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
             }
         }
 
@@ -73,26 +112,54 @@ namespace LantaNo.TDAmeritrade
         /// </summary>
         public void Login(string[] AList)
         {
-            if (Socket != null) Socket.Login(GetAdminRequest("LOGIN", AList));
+            try
+            {
+                if (Socket != null) Socket.Login(GetAdminRequest("LOGIN", AList));
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         public void Disconnect()
         {
-            State.Set(SSEnums.ConnectionState.Disconnecting);
-            // The streamer ends the session and closes the socket on LOGOUT.
-            if (Socket != null) Socket.SendMessage(GetAdminRequest("LOGOUT", _connectFields));
-            Socket = null;
-            State.Set(SSEnums.ConnectionState.Disconnected);
+            try
+            {
+                State.Set(SSEnums.ConnectionState.Disconnecting);
+                // The streamer ends the session and closes the socket on LOGOUT.
+                if (Socket != null) Socket.SendMessage(GetAdminRequest("LOGOUT", _connectFields));
+                Socket = null;
+                State.Set(SSEnums.ConnectionState.Disconnected);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         public void Subscribe(string ASymbol)
         {
-            if (ASymbol.Length > 0 && !Symbols.Contains(ASymbol)) Symbols.Add(ASymbol);
+            try
+            {
+                if (ASymbol.Length > 0 && !Symbols.Contains(ASymbol)) Symbols.Add(ASymbol);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         public void Unsubscribe(string ASymbol)
         {
-            Symbols.Remove(ASymbol);
+            try
+            {
+                Symbols.Remove(ASymbol);
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
         public async void GetQuotes()
@@ -124,7 +191,8 @@ namespace LantaNo.TDAmeritrade
                         data.AskSize = record.askSizeInLong;
                         data.LastSize = record.lastSizeInLong;
                         data.Volume = record.totalVolume;
-                        data.Epoch = record.quoteTimeInLong;
+                        // quoteTimeInLong is in milliseconds; Epoch is in seconds, as the other feeds send it.
+                        data.Epoch = record.quoteTimeInLong / 1000;
                         MainForm.QueueFeed.Enqueue(data.ToString(SSEnums.ToStringType.Pipe));
                         PacketCount++;
                     }
@@ -132,25 +200,82 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
             }
         }
 
         public string Status()
         {
-            if (Socket == null) return "Not Connected";
-            if (Socket.IsOpen && State.State == SSEnums.ConnectionState.Connected) return $"Connected: {PacketCount}";
-            return State.State.ToString();
+            string result = string.Empty;
+            try
+            {
+                if (Socket == null) return "Not Connected";
+                if (Socket.IsOpen && State.State == SSEnums.ConnectionState.Connected) return $"Connected: {PacketCount}";
+                result = State.State.ToString();
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+            return result;
         }
 
         private void NotImplemented(MethodBase AMethod)
         {
-            MainForm.Log.Error(AMethod, "Not implemented.");
+            try
+            {
+                MainForm.Log.Error(AMethod, "Not implemented.");
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
         }
 
-        public void Dispose() { }
-        public void RequestHistory(string[] AList) { NotImplemented(MethodBase.GetCurrentMethod()); }
-        public void Save(string[] AList) { NotImplemented(MethodBase.GetCurrentMethod()); }
-        public void TimerUpdate() { }
+        public void Dispose()
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+        }
+
+        public void RequestHistory(string[] AList)
+        {
+            try
+            {
+                NotImplemented(MethodInfo.GetCurrentMethod());
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+        }
+
+        public void Save(string[] AList)
+        {
+            try
+            {
+                NotImplemented(MethodInfo.GetCurrentMethod());
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+        }
+
+        public void TimerUpdate()
+        {
+            try
+            {
+            }
+            catch (Exception ex)
+            {
+                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+            }
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace LantaNo.TDAmeritrade {
 
 
     public bool IsOpen { get { return _client != null && _client.ReadyState == WebSocketState.Open; } }
+    public event EventHandler<MessageEventArgs> MessageReceived;
 
     public SSWebSocket(SSLog ALog) {
       _log = ALog;
@@ -35,6 +36,7 @@ namespace LantaNo.TDAmeritrade {
 
     private void _client_OnMessage(object sender, MessageEventArgs e) {
       _log.Add("SSWebSocketClient._client_OnMessage", e.Data.ToString());
+      if (MessageReceived != null) MessageReceived(this, e);
     }
 
     private void _client_OnClose(object sender, CloseEventArgs e) {

@@ -34,13 +34,12 @@ namespace LantaNo.Vendors.TraderBytes
 
         /// <summary>
         /// Logs in with the request's username and password, in the fields SSFeed.Connect reads.
-        /// Like SSFeed, it counts as connected once the login is sent.
+        /// The state stays Connecting until the server answers the login (TimerUpdate).
         /// </summary>
         public void Connect(string[] AList)
         {
             _state.Set("Connect", SSEnums.ConnectionState.Connecting);
             _feed.Connect(string.Format("T,{0},{1},0,0", SSLibrary.GetValue("username", AList), SSLibrary.GetValue("password", AList)));
-            _state.Set("Connect", SSEnums.ConnectionState.Connected);
         }
 
         public void Disconnect()
@@ -81,6 +80,8 @@ namespace LantaNo.Vendors.TraderBytes
         public void Save(string[] AList) { NotImplemented(MethodBase.GetCurrentMethod()); }
 
         // SSFeed's log lines, as the other vendors' LogIt does: to the log and to the receivers.
+        // While connecting, the server's first message (~=3, logged in) sets Connected and its
+        // error (~=1, the login refused) sets Error.
         public void TimerUpdate()
         {
             int count = _logQueue.Count();
@@ -88,6 +89,8 @@ namespace LantaNo.Vendors.TraderBytes
             {
                 string line = _logQueue.Dequeue();
                 _log.Info(MethodBase.GetCurrentMethod(), line);
+                if (_state.State == SSEnums.ConnectionState.Connecting && line.StartsWith("~=3|")) _state.Set("TimerUpdate", SSEnums.ConnectionState.Connected);
+                if (_state.State == SSEnums.ConnectionState.Connecting && line.StartsWith("~=1|")) _state.Set("TimerUpdate", SSEnums.ConnectionState.Error);
                 MainForm.QueueFeed.Enqueue(line);
             }
         }
