@@ -24,7 +24,7 @@ namespace Tests.LantaNo
         private void DisconnectCQG()
         {
             _lanta.Command("type=disconnect", "feed=CQG");
-            Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any(v => v.Vendor == SSEnums.Vendors.CQG)), 5000));
+            Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any(v => v.Vendor == SSEnums.Vendors.CQG)), 5000));
         }
 
         [Fact]
@@ -36,7 +36,7 @@ namespace Tests.LantaNo
                 _lanta.Command("type=handshake", "name=CqgTest", "port=47420");
                 Thread.Sleep(1000);
                 _lanta.OnForm(() => typeof(MainForm).GetMethod("test1ToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_lanta.Form, new object[] { null, EventArgs.Empty }));
-                Assert.True(NetworkTests.WaitFor(() => peer.Packets.Count(p => p.StartsWith("Feed=CQG|Type=Feed|Caller=RealTimeMarketData|Symbol=1|")) == 27, 5000));
+                Assert.True(LantaNoFixture.WaitFor(() => peer.Packets.Count(p => p.StartsWith("Feed=CQG|Type=Feed|Caller=RealTimeMarketData|Symbol=1|")) == 27, 5000));
                 Assert.NotNull(peer.WaitFor(0, "|Symbol=1|Last=72358|LastSize=2|"));
                 Assert.NotNull(peer.WaitFor(0, "|Symbol=1|Bid=72357|BidSize=9|"));
                 Assert.NotNull(peer.WaitFor(0, "|Symbol=1|Ask=72360|AskSize=28|"));
@@ -57,7 +57,7 @@ namespace Tests.LantaNo
                 _lanta.Command("type=connect", "feed=CQG", "name=CqgConnect", "port=47422", "host=ws://127.0.0.1:47421", "username=trader", "password=secret");
                 Assert.NotNull(peer.WaitFor(5000, "Feed=CQG|Type=State", "Message=Connected|Body=LogonResult"));
                 _lanta.Command("type=subscribe", "feed=CQG", "symbol=ES");
-                Assert.True(NetworkTests.WaitFor(() => server.Quote("ES", 0, 4512.25, 3) > 0, 5000));
+                Assert.True(LantaNoFixture.WaitFor(() => server.Quote("ES", 0, 4512.25, 3) > 0, 5000));
                 server.Quote("ES", 1, 4512, 7);
                 Assert.NotNull(peer.WaitFor(5000, "Feed=CQG|Type=Feed|Caller=RealTimeMarketData|Symbol=ES|Last=4512.25|LastSize=3|UpdateTime="));
                 Assert.NotNull(peer.WaitFor(5000, "Feed=CQG|Type=Feed|Caller=RealTimeMarketData|Symbol=ES|Bid=4512|BidSize=7|UpdateTime="));

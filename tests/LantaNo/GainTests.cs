@@ -79,7 +79,7 @@ namespace Tests.LantaNo
 
                 _lanta.Command("type=disconnect", "feed=Gain");
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Gain|Type=State", "Message=Disconnected|Body=Disconnect"));
-                Assert.True(NetworkTests.WaitFor(() => _server.Sessions == 0, 3000));
+                Assert.True(LantaNoFixture.WaitFor(() => _server.Sessions == 0, 3000));
             }
         }
 
@@ -147,8 +147,8 @@ namespace Tests.LantaNo
             using (Peer peer = Connect("Cannon", 47123))
             {
                 Command("Ironbeam", 47123);
-                Assert.True(NetworkTests.WaitFor(() => _server.Sessions == 2, 5000));
-                Assert.True(NetworkTests.WaitFor(() => _lanta.OnForm(() => _lanta.Field<DataGridView>("grdSettings").Rows.Cast<DataGridViewRow>()
+                Assert.True(LantaNoFixture.WaitFor(() => _server.Sessions == 2, 5000));
+                Assert.True(LantaNoFixture.WaitFor(() => _lanta.OnForm(() => _lanta.Field<DataGridView>("grdSettings").Rows.Cast<DataGridViewRow>()
                     .Count(r => new[] { "Cannon", "Ironbeam" }.Contains((string)r.Cells[0].Value) && (string)r.Cells[1].Value == "Connected")) == 2, 5000));
 
                 _lanta.Command("type=subscribe", "feed=Cannon", "symbol=ZBZ20");
@@ -160,7 +160,7 @@ namespace Tests.LantaNo
 
                 _lanta.Command("type=disconnect", "feed=Cannon");
                 _lanta.Command("type=disconnect", "feed=Ironbeam");
-                Assert.True(NetworkTests.WaitFor(() => _server.Sessions == 0, 5000));
+                Assert.True(LantaNoFixture.WaitFor(() => _server.Sessions == 0, 5000));
             }
         }
 
@@ -172,7 +172,7 @@ namespace Tests.LantaNo
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Gain|Type=State", "Message=Error|Body=Aggregate_LoginFailed"));
                 Assert.Null(peer.WaitFor(500, "Message=Connected"));
                 _lanta.Command("type=disconnect", "feed=Gain");
-                Assert.True(NetworkTests.WaitFor(() => _lanta.Field<global::LantaNo.SSFeedManager>("_feedManager").ActiveVendors.Count(v => v.Vendor == SSEnums.Vendors.Gain) == 0, 3000));
+                Assert.True(LantaNoFixture.WaitFor(() => _lanta.Field<global::LantaNo.SSFeedManager>("_feedManager").ActiveVendors.Count(v => v.Vendor == SSEnums.Vendors.Gain) == 0, 3000));
             }
         }
     }

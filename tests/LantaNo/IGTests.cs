@@ -42,7 +42,7 @@ namespace Tests.LantaNo
         private void Disconnect(string AFeed)
         {
             _lanta.Command("type=disconnect", "feed=" + AFeed);
-            Assert.True(NetworkTests.WaitFor(() => _server.Streams == 0, 3000));
+            Assert.True(LantaNoFixture.WaitFor(() => _server.Streams == 0, 3000));
         }
 
         private void History(string AFeed, string AEpicSymbol)
@@ -103,7 +103,7 @@ namespace Tests.LantaNo
             using (Peer peer = Connect("UK", 47133))
             {
                 Assert.NotNull(peer.WaitFor(5000, "Feed=IG|Type=State", "Message=Connected"));
-                Assert.True(NetworkTests.WaitFor(() => _lanta.OnForm(() => _lanta.Field<DataGridView>("grdSettings").Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[0].Value == "UK")), 3000));
+                Assert.True(LantaNoFixture.WaitFor(() => _lanta.OnForm(() => _lanta.Field<DataGridView>("grdSettings").Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells[0].Value == "UK")), 3000));
                 _lanta.Command("type=subscribe", "feed=UK", "symbol=IX.D.FTSE.DAILY.IP=FTSE");
                 Assert.NotNull(GainTests.FeedUntil(peer, () => _server.Feed("IX.D.FTSE.DAILY.IP", 7502, 7503, 7502.5, 1, DateTime.UtcNow), "Type=Feed|Symbol=FTSE"));
                 Disconnect("UK");

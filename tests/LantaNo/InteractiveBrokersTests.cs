@@ -39,7 +39,7 @@ namespace Tests.LantaNo
                 finally
                 {
                     _lanta.Command("type=disconnect", "feed=InteractiveBrokers");
-                    Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any()), 5000));
+                    Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any()), 5000));
                 }
                 Assert.NotNull(peer.WaitFor(3000, "Message=Disconnected|Body=connectionClosed"));
             }
@@ -132,7 +132,7 @@ namespace Tests.LantaNo
                 _lanta.Command("type=connect", "feed=InteractiveBrokers", "name=IB47504", "host=127.0.0.1", "port=47504");
                 Assert.NotNull(peer.WaitFor(5000, "Feed=InteractiveBrokers|Type=State", "Message=Error|Body=error"));
                 _lanta.Command("type=disconnect", "feed=InteractiveBrokers");
-                Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any()), 5000));
+                Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any()), 5000));
             }
         }
     }

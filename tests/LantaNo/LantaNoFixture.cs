@@ -85,6 +85,22 @@ namespace Tests.LantaNo
             return (T)Form.Invoke(AFunc);
         }
 
+        /// <summary>
+        /// Waits for the condition without pumping this thread's messages: the program's windows
+        /// live on its own thread, and under Mono a second thread reading X events can take an
+        /// event that the program's thread waits for.
+        /// </summary>
+        public static bool WaitFor(Func<bool> ACondition, int AMilliseconds = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(AMilliseconds);
+            while (!ACondition())
+            {
+                if (DateTime.Now >= end) return false;
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
         public T Field<T>(string AName)
         {
             return OnForm(() => (T)typeof(MainForm).GetField(AName, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(Form));

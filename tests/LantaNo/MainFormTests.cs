@@ -46,7 +46,7 @@ namespace Tests.LantaNo
             {
                 _lanta.Command("type=handshake", "name=Ensign10");
                 _lanta.Command("type=handshake", "name=Other", "port=47011");
-                NetworkTests.WaitFor(() => false, 1000);
+                LantaNoFixture.WaitFor(() => false, 1000);
 
                 MainForm.QueueFeed.Enqueue("Feed=Test|Type=Feed|Symbol=ES");
                 Assert.NotNull(ensign.WaitFor(3000, "Feed=Test|Type=Feed|Symbol=ES"));
@@ -80,7 +80,7 @@ namespace Tests.LantaNo
                 _lanta.Command("type=connect", "feed=Tradovate", "name=Twice", "port=47013");
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Tradovate|Type=State", "Message=Connected|Body=Already Connected. Not doing anything."));
                 _lanta.Command("type=disconnect", "feed=Tradovate");
-                Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any()), 5000));
+                Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any()), 5000));
             }
         }
 

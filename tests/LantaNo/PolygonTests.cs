@@ -18,7 +18,7 @@ namespace Tests.LantaNo
         private void DisconnectPolygon()
         {
             _lanta.Command("type=disconnect", "feed=Polygon");
-            Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any(v => v.Vendor == SSEnums.Vendors.Polygon)), 5000));
+            Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any(v => v.Vendor == SSEnums.Vendors.Polygon)), 5000));
         }
 
         [Fact]
@@ -32,7 +32,7 @@ namespace Tests.LantaNo
                 _lanta.Command("type=connect", "feed=Polygon", "apiKey=TestKey", "host=ws://127.0.0.1", "port=47430");
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Polygon|Type=State", "Message=Connected|Body=auth_success"));
                 _lanta.Command("type=subscribe", "feed=Polygon", "symbol=KO");
-                Assert.True(NetworkTests.WaitFor(() => server.Trade("KO", 60.12, 100) > 0, 5000));
+                Assert.True(LantaNoFixture.WaitFor(() => server.Trade("KO", 60.12, 100) > 0, 5000));
                 server.Quote("KO", 60.11, 2, 60.13, 3);
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Polygon|Type=Feed|Caller=Socket_OnMessage|Symbol=KO|Last=60.12|LastSize=100|UpdateTime="));
                 Assert.NotNull(peer.WaitFor(5000, "Feed=Polygon|Type=Feed|Caller=Socket_OnMessage|Symbol=KO|Bid=60.11|Ask=60.13|BidSize=2|AskSize=3|UpdateTime="));

@@ -43,7 +43,7 @@ namespace Tests.LantaNo
         private void Disconnect()
         {
             _lanta.Command("type=disconnect", "feed=Schwab");
-            Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
+            Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
         }
 
         [Fact]
@@ -83,7 +83,7 @@ namespace Tests.LantaNo
 
                 MainForm.Log.LogEvent += onLog;
                 _lanta.OnForm(() => { _lanta.Field<ToolStripMenuItem>("userPreferencesToolStripMenuItem").PerformClick(); return 0; });
-                Assert.True(NetworkTests.WaitFor(() => { lock (lines) return lines.Any(l => l.Contains("\"accountNumber\":\"12345678\"")); }));
+                Assert.True(LantaNoFixture.WaitFor(() => { lock (lines) return lines.Any(l => l.Contains("\"accountNumber\":\"12345678\"")); }));
                 MainForm.Log.LogEvent -= onLog;
                 Disconnect();
             }

@@ -44,7 +44,7 @@ namespace Tests.LantaNo
 
                 _lanta.Command("type=disconnect", "feed=Ameritrade");
                 Assert.NotNull(peer.WaitFor(10000, "Feed=Ameritrade|Type=State", "Message=Disconnected"));
-                Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
+                Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
             }
         }
 
@@ -60,7 +60,7 @@ namespace Tests.LantaNo
                 Assert.NotNull(peer.WaitFor(10000, "Feed=Ameritrade|Type=State", "Message=Error"));
                 Assert.Null(peer.WaitFor(500, "Feed=Ameritrade|Type=State", "Message=Connected"));
                 _lanta.Command("type=disconnect", "feed=Ameritrade");
-                Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
+                Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
             }
         }
     }

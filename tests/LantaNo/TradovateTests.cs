@@ -29,7 +29,7 @@ namespace Tests.LantaNo
         private static string WaitFor(Peer APeer, params string[] AParts)
         {
             string packet = null;
-            NetworkTests.WaitFor(() => (packet = APeer.WaitFor(0, AParts)) != null);
+            LantaNoFixture.WaitFor(() => (packet = APeer.WaitFor(0, AParts)) != null);
             return packet;
         }
 
@@ -44,7 +44,7 @@ namespace Tests.LantaNo
         private void Disconnect()
         {
             _lanta.Command("type=disconnect", "feed=Tradovate");
-            Assert.True(NetworkTests.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
+            Assert.True(LantaNoFixture.WaitFor(() => !_lanta.OnForm(() => _lanta.Field<SSFeedManager>("_feedManager").ActiveVendors.Any())));
         }
 
         [Fact]
@@ -121,10 +121,10 @@ namespace Tests.LantaNo
             {
                 Connect(47213, 47204, "secret");
                 Assert.NotNull(WaitFor(peer, "Feed=Tradovate|Type=State", "Message=Connected"));
-                Assert.True(NetworkTests.WaitFor(() => server.Sessions == 1));
+                Assert.True(LantaNoFixture.WaitFor(() => server.Sessions == 1));
                 Disconnect();
-                Assert.True(NetworkTests.WaitFor(() => server.Sessions == 0));
-                Assert.True(NetworkTests.WaitFor(() => peer.Packets.Last().EndsWith("Message=Disconnected")));
+                Assert.True(LantaNoFixture.WaitFor(() => server.Sessions == 0));
+                Assert.True(LantaNoFixture.WaitFor(() => peer.Packets.Last().EndsWith("Message=Disconnected")));
             }
         }
 

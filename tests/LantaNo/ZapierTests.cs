@@ -20,7 +20,7 @@ namespace Tests.LantaNo
             {
                 trumpia.Start();
                 _lanta.Command("type=zapier", "apikey=KEY47580", "url=http://127.0.0.1:47580/sms?message=Hi");
-                Assert.True(NetworkTests.WaitFor(() => trumpia.Checks.Count > 0, 10000));
+                Assert.True(LantaNoFixture.WaitFor(() => trumpia.Checks.Count > 0, 10000));
                 Assert.Single(trumpia.Issued);
                 Assert.Equal(trumpia.Issued, trumpia.Checks);
             }
