@@ -14,14 +14,7 @@ namespace Tests.GarvaNor
     {
         internal static bool WaitFor(Func<bool> ACondition, int AMilliseconds = 5000)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(AMilliseconds);
-            while (DateTime.Now < end)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                if (ACondition()) return true;
-                Thread.Sleep(20);
-            }
-            return ACondition();
+            return Tests.LantaNo.LantaNoFixture.WaitFor(() => { System.Windows.Forms.Application.DoEvents(); return ACondition(); }, AMilliseconds);
         }
 
         [Fact]

@@ -28,15 +28,8 @@ namespace LantaNo.TDAmeritrade
 
         public SSTDAmeritradeClass()
         {
-            try
-            {
-                State = new SSStateClass(SSEnums.Vendors.Ameritrade);
-                State.Set(SSEnums.ConnectionState.Ready);
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
+            State = new SSStateClass(SSEnums.Vendors.Ameritrade);
+            State.Set(SSEnums.ConnectionState.Ready);
         }
 
         /// <summary>
@@ -44,25 +37,16 @@ namespace LantaNo.TDAmeritrade
         /// </summary>
         private string GetAdminRequest(string ACommand, string[] AList)
         {
-            string result = string.Empty;
-            try
+            var request = new
             {
-                var request = new
-                {
-                    service = "ADMIN",
-                    command = ACommand,
-                    requestid = 0,
-                    account = SSLibrary.GetValue("user_id", AList),
-                    source = SSLibrary.GetValue("api_key", AList),
-                    parameters = new { token = SSLibrary.GetValue("password", AList) }
-                };
-                result = JsonConvert.SerializeObject(new { requests = new[] { request } });
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
-            return result;
+                service = "ADMIN",
+                command = ACommand,
+                requestid = 0,
+                account = SSLibrary.GetValue("user_id", AList),
+                source = SSLibrary.GetValue("api_key", AList),
+                parameters = new { token = SSLibrary.GetValue("password", AList) }
+            };
+            return JsonConvert.SerializeObject(new { requests = new[] { request } });
         }
 
         public void Connect(string[] AList)
@@ -84,7 +68,7 @@ namespace LantaNo.TDAmeritrade
             catch (Exception ex)
             {
                 State.Set(SSEnums.ConnectionState.Error);
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -103,7 +87,7 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -118,7 +102,7 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -134,7 +118,7 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -146,7 +130,7 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -158,7 +142,7 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -200,7 +184,7 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -215,67 +199,19 @@ namespace LantaNo.TDAmeritrade
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
             return result;
         }
 
         private void NotImplemented(MethodBase AMethod)
         {
-            try
-            {
-                MainForm.Log.Error(AMethod, "Not implemented.");
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
+            MainForm.Log.Error(AMethod, "Not implemented.");
         }
 
-        public void Dispose()
-        {
-            try
-            {
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
-        }
-
-        public void RequestHistory(string[] AList)
-        {
-            try
-            {
-                NotImplemented(MethodInfo.GetCurrentMethod());
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
-        }
-
-        public void Save(string[] AList)
-        {
-            try
-            {
-                NotImplemented(MethodInfo.GetCurrentMethod());
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
-        }
-
-        public void TimerUpdate()
-        {
-            try
-            {
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
-        }
+        public void Dispose() { }
+        public void RequestHistory(string[] AList) { NotImplemented(MethodBase.GetCurrentMethod()); }
+        public void Save(string[] AList) { NotImplemented(MethodBase.GetCurrentMethod()); }
+        public void TimerUpdate() { }
     }
 }

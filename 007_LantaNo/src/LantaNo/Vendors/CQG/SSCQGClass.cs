@@ -154,20 +154,13 @@ namespace LantaNo.Vendors.CQG
 
         private void ResolveSymbol(string ASymbol)
         {
-            try
+            uint id;
+            lock (_requests)
             {
-                uint id;
-                lock (_requests)
-                {
-                    id = ++_requestId;
-                    _requests[id] = ASymbol;
-                }
-                Send(new { informationRequests = new[] { new { id = id, symbolResolutionRequest = new { symbol = ASymbol } } } });
+                id = ++_requestId;
+                _requests[id] = ASymbol;
             }
-            catch (Exception E)
-            {
-                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), E);
-            }
+            Send(new { informationRequests = new[] { new { id = id, symbolResolutionRequest = new { symbol = ASymbol } } } });
         }
 
         /// <summary>

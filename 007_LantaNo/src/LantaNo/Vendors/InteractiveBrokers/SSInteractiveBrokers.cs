@@ -76,7 +76,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -98,7 +98,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -117,7 +117,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -146,7 +146,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -159,7 +159,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
             return result;
         }
@@ -175,22 +175,13 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
         private Contract GetContract(string ASymbol)
         {
-            Contract result = null;
-            try
-            {
-                result = new Contract { Symbol = ASymbol, SecType = "STK", Exchange = "SMART", Currency = "USD" };
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
-            return result;
+            return new Contract { Symbol = ASymbol, SecType = "STK", Exchange = "SMART", Currency = "USD" };
         }
 
         //---------------------------------------------------------------------
@@ -204,7 +195,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -222,7 +213,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -234,7 +225,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -261,7 +252,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
@@ -285,25 +276,18 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
         private SSDataClass NewData(int ATickerId, string ACaller)
         {
             SSDataClass data = new SSDataClass();
-            try
-            {
-                data.Feed = Vendor.ToString();
-                data.Type = SSEnums.DataPacketType.Feed.ToString();
-                data.Caller = ACaller;
-                data.Symbol = _tickers.ContainsKey(ATickerId) ? _tickers[ATickerId] : string.Empty;
-                data.UpdateTime = DateTime.Now;
-            }
-            catch (Exception ex)
-            {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
-            }
+            data.Feed = Vendor.ToString();
+            data.Type = SSEnums.DataPacketType.Feed.ToString();
+            data.Caller = ACaller;
+            data.Symbol = _tickers.ContainsKey(ATickerId) ? _tickers[ATickerId] : string.Empty;
+            data.UpdateTime = DateTime.Now;
             return data;
         }
 
@@ -325,7 +309,7 @@ namespace LantaNo.Vendors.InteractiveBrokers
             }
             catch (Exception ex)
             {
-                MainForm.Log.Exception(MethodInfo.GetCurrentMethod(), ex);
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), ex);
             }
         }
 
