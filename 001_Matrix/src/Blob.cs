@@ -601,6 +601,32 @@ namespace Matrix
         }
 
        /*! <summary>
+        * Set a blob field to the specified 64-bit integer value.
+        * </summary>
+        <param name="itemIndex">
+        Zero-based field or item index to retrieve the value for.
+        </param>
+        <param name="int64Value Value to set into the field.
+        </param>
+        <exception cref="BlobCheckException">
+        Exception raised when a Matrix library function indicates an error condition.
+        </exception>
+        */
+        unsafe public void Set(int itemIndex, long int64Value)
+        {
+            blob_status status;
+
+            status = blob_set_i64(m_blob, (ulong) itemIndex, int64Value);
+              
+            if (blob_status.BLOB_OK != status)
+            {
+                throw new BlobCheckException((BlobStatus)status);
+            }
+               
+            GC.KeepAlive(this);
+        }
+
+       /*! <summary>
         * Set a blob field to the specified integer value.
         * </summary>
         <param name="itemIndex">
