@@ -63,7 +63,8 @@ namespace Matrix
             m_SourceAddress = update.m_SourceAddress;
             m_Update = new Blob(update.m_Update);
             m_UserName = update.m_UserName;
-            
+            m_CorrelationId = update.m_CorrelationId;
+            m_CancelRequest = update.m_CancelRequest;
         }
 
         /// <summary>
