@@ -73,6 +73,10 @@ namespace Matrix
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose(bool disposing)
         {
+            if (m_pCfgReader == null)
+            {
+                return;
+            }
             if (disposing)
             {
                 MATRIX.ReferencedObj.Release(m_pCfgReader);
@@ -81,6 +85,7 @@ namespace Matrix
             {
                 MATRIX.ReferencedObj.Release(m_pCfgReader);
             }
+            m_pCfgReader = null;
         }
 
         public void Dispose()
