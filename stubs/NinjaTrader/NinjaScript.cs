@@ -71,6 +71,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         public PriceSeries[] Lows { get { return Closes; } }
         public PriceSeries[] Opens { get { return Closes; } }
         public Instrument Instrument { get { return BarsArray[0].Instrument; } }
+        public BarsPeriod BarsPeriod { get { return BarsArray[0].BarsPeriod; } }
         public int BarsInProgress { get; private set; }
 
         /// <summary>

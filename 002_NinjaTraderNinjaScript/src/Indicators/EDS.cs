@@ -122,7 +122,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         // cleared before the Add* calls or a second Configure pass would skip
                         // every symbol.
                         Charts.Clear();
-                        DoBarsRequest(BarsArray[0].Instrument, 5);
+                        DoBarsRequest(Instrument, 5);
                         // The host symbol is added before the user symbols so its day and minute
                         // series take the lowest indexes after the host series.
                         AddDataSeriesFromHost();
@@ -192,8 +192,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 
         #region NinjaTimeToEpoch
         /// <summary>
-        /// Converts a time in the platform's display zone to Unix seconds, subtracting only the
-        /// zone's base offset in whole hours, so daylight saving and half-hour offsets are not
+        /// Converts a time in the platform's display zone to Unix seconds, subtracting the
+        /// zone's full offset in effect at that time, so daylight saving and half-hour offsets are
         /// included.
         /// </summary>
         private long NinjaTimeToEpoch(DateTime ANinjaTime)
@@ -201,9 +201,9 @@ namespace NinjaTrader.NinjaScript.Indicators
             long result = 0;
             try
             {
-                // Example: at a base offset of -5 hours, 09:30 local becomes 14:30 before the
+                // Example: at an offset of -5 hours, 09:30 local becomes 14:30 before the
                 // epoch difference is taken.
-                DateTime UTCTime = ANinjaTime.AddHours(-NinjaTrader.Core.Globals.GeneralOptions.TimeZoneInfo.BaseUtcOffset.Hours);
+                DateTime UTCTime = ANinjaTime - NinjaTrader.Core.Globals.GeneralOptions.TimeZoneInfo.GetUtcOffset(DateTime.SpecifyKind(ANinjaTime, DateTimeKind.Unspecified));
                 TimeSpan epochTicks = UTCTime - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 // Truncated to int seconds; result stays 0 if the conversion throws.
                 result = (int)epochTicks.TotalSeconds;
@@ -373,9 +373,9 @@ namespace NinjaTrader.NinjaScript.Indicators
                 Boolean chartExists = false;
                 Log("AddMinuteChart", "Symbol: " + ASymbol);
                 if (ASymbol.Length == 0) { Log("AddMinuteChart", "Symbol: " + ASymbol + "    Symbol.Length == 0"); return; }
-                if (BarsArray[0].Instrument.FullName == ASymbol
-                     && BarsArray[0].BarsPeriod.BarsPeriodType == BarsPeriodType.Minute
-                     && BarsArray[0].BarsPeriod.Value == 1)
+                if (Instrument.FullName == ASymbol
+                     && BarsPeriod.BarsPeriodType == BarsPeriodType.Minute
+                     && BarsPeriod.Value == 1)
                 { 
                     Log("AddMinuteChart", "Host Chart is One Minute");
                     return; 
@@ -421,9 +421,9 @@ namespace NinjaTrader.NinjaScript.Indicators
                 Boolean chartExists = false;
                 Log("AddDayChart", "Symbol: " + ASymbol);
                 if (ASymbol.Length == 0) { Log("AddDayChart", "Symbol: " + ASymbol + "    Symbol.Length == 0"); return; }
-                if (BarsArray[0].Instrument.FullName == ASymbol
-                        && BarsArray[0].BarsPeriod.BarsPeriodType == BarsPeriodType.Day
-                        && BarsArray[0].BarsPeriod.Value == 1)
+                if (Instrument.FullName == ASymbol
+                        && BarsPeriod.BarsPeriodType == BarsPeriodType.Day
+                        && BarsPeriod.Value == 1)
                 { 
                     Log("AddDayChart", "Host Chart is Daily");
                     return; 
