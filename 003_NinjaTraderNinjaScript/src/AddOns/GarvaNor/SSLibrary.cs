@@ -53,9 +53,9 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
             
             try
             {
-                // Subtracts only the whole hours of the platform zone's base offset, ignoring DST
-                // and minutes. For example, a +5:30 base offset subtracts just 5 hours.
-                DateTime tempTime = ANinjaTime.AddHours(-Core.Globals.GeneralOptions.TimeZoneInfo.BaseUtcOffset.Hours);
+                // Subtracts the platform zone's full UTC offset in effect at that time, including DST
+                // and minutes. For example, a +5:30 offset subtracts 5 hours 30 minutes.
+                DateTime tempTime = ANinjaTime.Subtract(Core.Globals.GeneralOptions.TimeZoneInfo.GetUtcOffset(DateTime.SpecifyKind(ANinjaTime, DateTimeKind.Unspecified)));
                 TimeZoneInfo TimeZone = TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
                 Result = TimeZoneInfo.ConvertTimeFromUtc(tempTime, TimeZone);
             }
@@ -77,7 +77,7 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
 
             try
             {
-                DateTime tempTime = ANinjaTime.AddHours(-Core.Globals.GeneralOptions.TimeZoneInfo.BaseUtcOffset.Hours);
+                DateTime tempTime = ANinjaTime.Subtract(Core.Globals.GeneralOptions.TimeZoneInfo.GetUtcOffset(DateTime.SpecifyKind(ANinjaTime, DateTimeKind.Unspecified)));
                 // tempTime keeps the Kind of the input; subtraction ignores Kind, so the span is
                 // computed as if tempTime were UTC.
                 TimeSpan Span = tempTime - new DateTime(1970,1,1, 0, 0, 0, System.DateTimeKind.Utc);
