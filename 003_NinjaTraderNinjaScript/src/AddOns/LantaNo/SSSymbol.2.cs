@@ -79,7 +79,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
 
             try
             {
-                var date = ANinjaTime.AddHours(-(Globals.GeneralOptions.TimeZoneInfo.BaseUtcOffset.Hours));
+                var date = ANinjaTime - Globals.GeneralOptions.TimeZoneInfo.GetUtcOffset(DateTime.SpecifyKind(ANinjaTime, DateTimeKind.Unspecified));
                 var time = date - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 result = (int)time.TotalSeconds;
             }
