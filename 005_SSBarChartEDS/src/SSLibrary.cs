@@ -8,15 +8,13 @@ namespace SSBarChartEDS
         private static TimeZoneInfo _tzInfoUtc = TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time");
 
         /// <summary>
-        /// Subtracts only whole hours of the Central offset; then one hour is added back when ATime
-        /// falls in the local zone's daylight time.
+        /// Subtracts only whole hours of the Central offset, which already includes daylight time.
         /// </summary>
         public static DateTime CentralTimeToUtc(DateTime ATime)
         {
             TimeSpan ts = _tzInfoUtc.GetUtcOffset(ATime);
             int h = ts.Hours;
             ATime = ATime.AddHours(-1 * h);
-            if (ATime.IsDaylightSavingTime()) ATime = ATime.AddHours(1);
 
             return ATime;
         }
@@ -31,8 +29,7 @@ namespace SSBarChartEDS
             DateTime utcTime = CentralTimeToUtc(ATime);
             TimeSpan ts = _tzInfoLocal.GetUtcOffset(currentTime);
             int h = ts.Hours;
-            ATime = utcTime.AddHours(-1 * h);
-            if (currentTime.IsDaylightSavingTime()) ATime = ATime.AddHours(-1);
+            ATime = utcTime.AddHours(h);
 
             return ATime;
         }
