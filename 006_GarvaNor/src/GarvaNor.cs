@@ -699,6 +699,21 @@ namespace GarvaNor
                             result = SSLibrary.ContentType.Unsubscribe;
                             break;
                         }
+                    case "transactions":
+                        {
+                            result = SSLibrary.ContentType.Transactions;
+                            break;
+                        }
+                    case "orders":
+                        {
+                            result = SSLibrary.ContentType.Orders;
+                            break;
+                        }
+                    case "chart":
+                        {
+                            result = SSLibrary.ContentType.Chart;
+                            break;
+                        }
                     // A number outside the enum's range is cast without any check, so the result
                     // may hold a value that has no name. Text that is not a number gives 0, which
                     // is Unknown.
