@@ -356,7 +356,7 @@ namespace GarvaNor
 				// Columns are appended until the stored count is reached.
 				if (i >= AGrid.Columns.Count) 
 				{
-					DataGridViewColumn col = new DataGridViewColumn(); 
+					DataGridViewColumn col = new DataGridViewTextBoxColumn(); 
 					AGrid.Columns.Add(col);
 				}
 
@@ -388,7 +388,7 @@ namespace GarvaNor
 			
 				string temp = ReadString("RowValue_" + AColumnIndex.ToString() + "_" + row.ToString(), "");
 
-				AGrid[0, row].Value = temp;
+				AGrid[AColumnIndex, row].Value = temp;
 			}
 		}
 
