@@ -76,6 +76,7 @@ namespace GarvaNor
         private void Initialize()
         {
             InitializeComponent();
+            CreateHandle();
             txtLog.Visible = true;
             LoadIni();
         }
@@ -108,12 +109,24 @@ namespace GarvaNor
             }
             finally
             {
-                // In finally, so the close is cancelled and the window hidden even when saving
-                // fails.
-                e.Cancel = true;
-                this.Owner = null;
-                this.Visible = false;
+                // In finally, so a close that is not an exit or shutdown is cancelled and the window
+                // hidden even when saving fails.
+                if (e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown && e.CloseReason != CloseReason.TaskManagerClosing)
+                {
+                    e.Cancel = true;
+                    this.Owner = null;
+                    this.Visible = false;
+                }
             }
+        }
+
+        private void AppendLine(string AText)
+        {
+            // Past 5000 lines the whole box is emptied rather than trimmed. Lines builds a
+            // fresh array on every call.
+            if (txtLog.Lines.Length > 5000)txtLog.Clear();
+            if (!txtLog.Visible) txtLog.Visible = true;
+            txtLog.AppendText(AText);
         }
 
         /// <summary>
@@ -219,18 +232,11 @@ namespace GarvaNor
 
                 if (!chkEnabled.Checked) return;
                 
-                // Invoke blocks the calling thread until the UI thread has appended the line. This
-                // path skips the line cap and the visibility step below.
+                // Invoke blocks the calling thread until the UI thread has appended the line.
                 if (txtLog.InvokeRequired) 
-                    txtLog.Invoke(new AppendTextHandler(txtLog.AppendText), logMessage);
+                    txtLog.Invoke(new AppendTextHandler(AppendLine), logMessage);
                 else
-                { 
-                    // Past 5000 lines the whole box is emptied rather than trimmed. Lines builds a
-                    // fresh array on every call.
-                    if (txtLog.Lines.Length > 5000)txtLog.Clear();
-                    if (!txtLog.Visible) txtLog.Visible = true;
-                    txtLog.AppendText(logMessage);
-                }
+                    AppendLine(logMessage);
 
             }
             catch
