@@ -109,9 +109,9 @@ namespace GarvaNor
       {
         // The port is saved before hiding so the port in use is restored on the next start.
         SaveIni();
-        // Cancelling the close keeps the form and its listener thread alive, so closing only hides
-        // the window and it can be shown again.
-        e.Cancel = true;
+        // Cancelling a close by the user keeps the form and its listener thread alive, so closing
+        // only hides the window and it can be shown again.
+        e.Cancel = e.CloseReason == CloseReason.UserClosing;
         Owner = null;
         Visible = false;
       } catch(Exception ex)
@@ -178,6 +178,7 @@ namespace GarvaNor
         // Done must be cleared before the thread starts, or its loop would exit at once.
         Done = false;
         UdpServerThread = new Thread(new ThreadStart(UDPListenerThread));
+        UdpServerThread.IsBackground = true;
         UdpServerThread.Start();
       } catch (Exception ex)
       {
@@ -234,8 +235,16 @@ namespace GarvaNor
     {
       // The listener binds to every local interface, and Receive overwrites RemoteEndPoint with
       // each sender's address.
-      RemoteEndPoint = new IPEndPoint(IPAddress.Any, Port);
-      UdpListener = new UdpClient(RemoteEndPoint);
+      try
+      {
+        RemoteEndPoint = new IPEndPoint(IPAddress.Any, Port);
+        UdpListener = new UdpClient(RemoteEndPoint);
+      }
+      catch (Exception e)
+      {
+        Log.Exception(MethodInfo.GetCurrentMethod(), e);
+        return;
+      }
       while (!Done)
       {
         if (UdpServerThread.ThreadState == ThreadState.AbortRequested) return;
