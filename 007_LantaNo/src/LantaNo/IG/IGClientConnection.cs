@@ -62,7 +62,11 @@ namespace LantaNo.IG {
     /// end of stream.
     /// </summary>
     public async void ReceiveAsync() {
-      _data = await _reader.ReadLineAsync();
+      try {
+        _data = await _reader.ReadLineAsync();
+      } catch (Exception ex) {
+        Trace.WriteLine("IGClientConnection::ReceiveAsync Exception: " + ex.Message);
+      }
     }
 
     public override string ToString() {
