@@ -132,7 +132,7 @@ namespace LantaNo.IG {
 
       string ts = update.GetNewValue("UTM");
       // Without a timestamp no epoch can be derived, so the whole update is dropped.
-      if (ts == "") return;
+      if (string.IsNullOrEmpty(ts)) return;
       if (ts == "null") return;
 
       try {
