@@ -139,6 +139,7 @@ namespace LantaNo.MatrixEx
             catch (Exception e)
             {
                 LogIt("SSMatrixExClass.Connect Exception", e.Message);
+                _state.Set(SSEnums.ConnectionState.Disconnected);
             }
 		}
 
@@ -203,7 +204,7 @@ namespace LantaNo.MatrixEx
         private void _listener_Disconnect(Matrix.Client sender, Matrix.ClientDisconnectReason reason)
         {
             _state.Set(SSEnums.ConnectionState.Disconnected);
-            _state.Set(SSEnums.ConnectionState.Disconnected);
+            _state.Set(SSEnums.ConnectionState.Connecting);
         }
 
         private void _listener_Connect(Matrix.Client sender)
