@@ -279,13 +279,17 @@ namespace LantaNo.Tradovate.Quotes
                     {
                         ErrorText = d.errorText;
                     }
-                    // A rejected subscription stays in Symbols with no subscription id.
-                    // SubscribeToSymbol will then report it as already subscribed and won't retry
-                    // it.
+                    // A rejected subscription is removed from Symbols, so a later call to
+                    // SubscribeToSymbol can try it again.
                     if (ErrorText != null && ErrorText.Length > 0)
                     {
                         string ErrorCode = d.errorCode;
                         MainForm.Log.Error(MethodBase.GetCurrentMethod(), ErrorText + ": " + ErrorCode);
+                        SymbolClass Rejected = GetSymbolFromRequestId(id);
+                        if (Rejected != null)
+                        {
+                            Symbols.Remove(Rejected);
+                        }
                         return;
                     }
                     else
