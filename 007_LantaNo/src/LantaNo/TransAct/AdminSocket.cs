@@ -41,7 +41,6 @@ namespace LantaNo.TransAct
         string status = " *** ";
         if (sender is WebSocket webSocket)
         {
-          // Connected is set only here, so it never goes back to false after a close.
           Connected = webSocket.IsAlive;
           status = webSocket.IsAlive.ToString();
         }
@@ -83,6 +82,7 @@ namespace LantaNo.TransAct
     {
       try
       {
+        Connected = false;
         string data = e.ToString();
         Log.Info(Name + ".Socket_OnClose", data);
       }
@@ -105,14 +105,18 @@ namespace LantaNo.TransAct
     }
 
     /// <summary>
-    /// Sends the serialized update only after OnOpen has set Connected. Otherwise the update is
-    /// dropped without a log entry.
+    /// Opens the socket when it is not connected, then sends the serialized update only if OnOpen
+    /// has set Connected. Otherwise the update is dropped without a log entry.
     /// </summary>
     public void Connect(AdminUpdateType AAdminUpdateType)
     {
       try
       {
         string message = JsonConvert.SerializeObject(AAdminUpdateType);
+        if (!Connected)
+        {
+          Socket.Connect();
+        }
         if (Connected)
         {
           Send(message);
