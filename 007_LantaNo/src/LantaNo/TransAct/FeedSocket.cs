@@ -79,6 +79,7 @@ namespace LantaNo.TransAct
     {
       try
       {
+        Connected = false;
         string data = e.ToString();
         Log("Transact.FeedSocket._webSocket_OnClose", data);
       }
