@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using GarvaNor;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -192,13 +193,6 @@ namespace LantaNo.TransAct
                 // StreamWriter overwrites the earlier contents.
                 string lFile = lDir + lSymbol;
                 
-                StreamWriter lWriter = GetStreamWriter(lFile);
-                if (lWriter == null)
-                {
-                    _log.Add("TransActd.HistorySocket.ProcessHistory", "Not processing file due to an error.");
-                    return;
-                }
-
                 foreach (string lItem in lItems)
                 {
                     lLine++;
@@ -215,13 +209,12 @@ namespace LantaNo.TransAct
                     long lTime = SSLibrary.StrToLong(lResp.timestamp, 0);
                     DateTime lDate = new System.DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                     DateTime lBarTime = lDate.AddSeconds(lTime).ToLocalTime();
-                    // Convert.ToDecimal uses the current culture. Values with thousands
-                    // separators, such as "2,591.00", parse only under a culture that uses a comma
-                    // for grouping.
-                    lBuilder.Append(Convert.ToDecimal(lResp.open) * lMult).Append("|");
-                    lBuilder.Append(Convert.ToDecimal(lResp.high) * lMult).Append("|");
-                    lBuilder.Append(Convert.ToDecimal(lResp.low) * lMult).Append("|");
-                    lBuilder.Append(Convert.ToDecimal(lResp.close) * lMult).Append("|");
+                    // Convert.ToDecimal uses the invariant culture, so a dot is the decimal
+                    // separator and a comma is the group separator, such as "2,591.00".
+                    lBuilder.Append(Convert.ToDecimal(lResp.open, CultureInfo.InvariantCulture) * lMult).Append("|");
+                    lBuilder.Append(Convert.ToDecimal(lResp.high, CultureInfo.InvariantCulture) * lMult).Append("|");
+                    lBuilder.Append(Convert.ToDecimal(lResp.low, CultureInfo.InvariantCulture) * lMult).Append("|");
+                    lBuilder.Append(Convert.ToDecimal(lResp.close, CultureInfo.InvariantCulture) * lMult).Append("|");
                     lBuilder.Append(Convert.ToInt64(lResp.vol)).Append("|");
                     lBuilder.Append(lBarTime.ToString("yyyy-MM-dd HH:mm:ss")).Append("|");
                     // The bar time is written twice. Consumers of the file expect both time
@@ -230,8 +223,15 @@ namespace LantaNo.TransAct
                     lBuilder.Append("\r\n");
                 }
 
-                // The file is written only after every line has parsed. A bad line throws into the
-                // catch below, which leaves the file empty and queues no notice.
+                // The file is opened and written only after every line has parsed. A bad line throws
+                // into the catch below, which leaves the earlier file untouched and queues no notice.
+                StreamWriter lWriter = GetStreamWriter(lFile);
+                if (lWriter == null)
+                {
+                    _log.Add("TransActd.HistorySocket.ProcessHistory", "Not processing file due to an error.");
+                    return;
+                }
+
                 lWriter.Write(lBuilder.ToString());
                 lWriter.Flush();
                 lWriter.Close();
