@@ -98,10 +98,10 @@ namespace LantaNo.TransAct
             {
                 // The window goes back six days, so that the previous trading day is still covered
                 // over a weekend or holiday.
-                DateTime lTod = DateTime.Now.AddDays(-6);
-                // The epoch here has unspecified kind and DateTime.Now is local, so the seconds
-                // are counted from local time, not UTC. For example, at UTC-5 the value runs 18000
-                // seconds ahead of the true Unix time.
+                DateTime lTod = DateTime.UtcNow.AddDays(-6);
+                // The epoch here has unspecified kind and DateTime.UtcNow is UTC, so the seconds
+                // are counted from UTC, as Unix time is. The local UTC offset does not change
+                // the value.
                 DateTime start = new DateTime(1970, 1, 1);
                 TimeSpan diff = lTod - start;
                 double secs = diff.TotalSeconds;
@@ -121,7 +121,7 @@ namespace LantaNo.TransAct
             string lResult = string.Empty;
             try
             {
-                DateTime lTod = DateTime.Now;
+                DateTime lTod = DateTime.UtcNow;
                 DateTime start = new DateTime(1970, 1, 1);
                 TimeSpan diff = lTod - start;
                 double secs = diff.TotalSeconds;
