@@ -90,7 +90,7 @@ namespace LantaNo.TransAct
 		}
 
 		/// <summary>
-		/// No managed resources are released here. Only the disposed flag is set, so repeated calls
+		/// The feed and auth sockets are closed here and the disposed flag is set, so repeated calls
 		/// do nothing.
 		/// </summary>
 		protected virtual void Dispose(bool disposing)
@@ -101,6 +101,8 @@ namespace LantaNo.TransAct
 				{
 					if (disposing)
 					{
+						Disconnect();
+						DisconnectFromAuthSocket();
 					}
 
 					_disposed = true;
@@ -213,6 +215,8 @@ namespace LantaNo.TransAct
 				authLogon.account_id = _account;
 				authLogon.mode = _mode;
 
+				// The logon chain closes the auth socket, so a Connect after a Disconnect opens a new one.
+				if (_socketAuth == null) _socketAuth = new AuthSocket(_queueAdmin, _log);
 				_socketAuth.Connect(authLogon);
 
 				LogIt("TransActClass.Connect", "Done");
@@ -300,6 +304,8 @@ namespace LantaNo.TransAct
 					_feedSocket.Dispose();
 					_feedSocket = null;
 				}
+
+				_state.Set(SSEnums.ConnectionState.Ready);
 			}
 			catch (Exception Ex)
 			{
@@ -617,7 +623,8 @@ namespace LantaNo.TransAct
 			try
 			{
 				_log.Info(MethodBase.GetCurrentMethod(), "Disconnecting from Auth Socket");
-				_socketAuth.Disconnect();
+				_socketAuth?.Disconnect();
+				_socketAuth = null;
 			}
 			catch (Exception Ex)
 			{
@@ -639,25 +646,24 @@ namespace LantaNo.TransAct
 					return;
 				}
 
-				// S runs this branch and then also falls through to the final else below. That
-				// sends both the L and S account lists. D also reaches only the final else.
+				// S runs only this branch and sends the S account list. D reaches only the final
+				// else.
 				if (_mode == "S")
 				{
 					LogIt(Name + ".ProcessUserLogonResponse", "Sim Feed");
 				
-					if (packet.accounts_list.L == null)
+					if (packet.accounts_list.S == null)
 					{
 						LogIt(Name + ".ProcessLogonResponse", "S: account_list is null");
 						return;
 					}
 
-					foreach(List<string> account in packet.accounts_list.L)
+					foreach(List<string> account in packet.accounts_list.S)
 					{
 						SendAccount(account);
 					}
 				}
-
-				if (_mode == "L")
+				else if (_mode == "L")
 				{
 					LogIt(Name + ".ProcessUserLogonResponse", "Live Feed");
 				
