@@ -99,9 +99,17 @@ namespace SSLogListener.Listener
 
         public void ListenerThread()
         {
-            RemoteEndPoint = new IPEndPoint(IPAddress.Any, Port);
+            try
+            {
+                RemoteEndPoint = new IPEndPoint(IPAddress.Any, Port);
 
-            Listener = new UdpClient(RemoteEndPoint);
+                Listener = new UdpClient(RemoteEndPoint);
+            }
+            catch (Exception e)
+            {
+                MainForm.Log.Exception(MethodBase.GetCurrentMethod(), e, "");
+                return;
+            }
 
             // Set only after the socket is bound; FireDataEvent drops messages until then.
             Ready = true;
