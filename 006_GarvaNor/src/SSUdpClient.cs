@@ -138,7 +138,7 @@ namespace GarvaNor
 
     private void SSUdpClient_FormClosing(object sender, FormClosingEventArgs e)
     {
-      e.Cancel = true;
+      e.Cancel = e.CloseReason == CloseReason.UserClosing;
       Owner = null;
       Visible = false;
     }
