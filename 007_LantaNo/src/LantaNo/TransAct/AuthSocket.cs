@@ -74,6 +74,7 @@ namespace LantaNo.TransAct
     {
       try
       {
+        Connected = false;
         string data = e.ToString();
         Log.Info(Name + ".AuthSocket._webSocket_OnClose", data);
       }
