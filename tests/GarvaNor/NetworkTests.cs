@@ -53,6 +53,13 @@ namespace Tests.GarvaNor
                     Assert.True(WaitFor(() => { sender.Send(data, data.Length, "127.0.0.1", 47455); return queue.Count() > 0; }));
                 }
                 Assert.Equal("type=handshake\r\nname=Ensign10", queue.Dequeue());
+
+                // A port past 65535 is logged as refused and the process lives on.
+                SSLog log = new SSLog("Test");
+                bool refused = false;
+                log.LogEvent += (s, p) => refused |= p.Type == SSLibrary.LogType.Exception;
+                new SSUdpListener(70000, queue, log);
+                Assert.True(WaitFor(() => refused));
             }
             finally
             {
