@@ -10,6 +10,7 @@ using Xunit;
 namespace Tests.NinjaTrader
 {
     /// <summary>The EDS indicator on a one-minute ES chart with NQ as an extra symbol, gone live.</summary>
+    [Collection("NinjaTrader")]
     public class EdsTests : IDisposable
     {
         readonly Receiver plain = new Receiver(7918, false);
@@ -55,8 +56,18 @@ namespace Tests.NinjaTrader
         {
             Program.Tick(es, MarketDataType.Bid, 4500.25, 12);
             Program.Tick(es, MarketDataType.Ask, 4500.5, 7);
-            es.MarketData.OnUpdate(new MarketDataEventArgs { MarketDataType = MarketDataType.Last, Price = 4500.5, Volume = 3, Time = DateTime.Today.AddHours(15.5) });
+            // The platform shows a +5:30 zone, so 15:30 there is 10:00 UTC.
+            global::NinjaTrader.Core.Globals.GeneralOptions.TimeZoneInfo = TimeZoneInfo.CreateCustomTimeZone("+5:30", new TimeSpan(5, 30, 0), "+5:30", "+5:30");
+            try
+            {
+                es.MarketData.OnUpdate(new MarketDataEventArgs { MarketDataType = MarketDataType.Last, Price = 4500.5, Volume = 3, Time = DateTime.Today.AddHours(15.5) });
+            }
+            finally
+            {
+                global::NinjaTrader.Core.Globals.GeneralOptions.TimeZoneInfo = TimeZoneInfo.Local;
+            }
             string sent = plain.Next("C=4500.5");
+            Assert.Contains("u=" + (long)(DateTime.Today.AddHours(10) - new DateTime(1970, 1, 1)).TotalSeconds, sent);
             Assert.Equal(sent, xored.Next("C=4500.5"));
             foreach (string field in new[] { "S=ES 03-25", "T=3", "B=4500.25", "b=12", "A=4500.5", "a=7", "Z=15:30:00.00", "F=TBA" })
                 Assert.Contains(field, sent);

@@ -13,6 +13,7 @@ using Xunit;
 namespace Tests.NinjaTrader
 {
     /// <summary>The Ensign add-on started by the host, with the charting program on 7919 and 7915.</summary>
+    [Collection("NinjaTrader")]
     public class EnsignAddOnTests : IDisposable
     {
         readonly Receiver charting = new Receiver(7919, true);
