@@ -712,8 +712,8 @@ namespace LantaNo
             DateTime dt = DateTime.Now.AddDays(-6);
 
             TimeSpan ts = dt - dtDateTime;
-            double ddd = ts.TotalSeconds;
-            Int64 iii = (Int64)ddd;
+            double seconds = ts.TotalSeconds;
+            Int64 iii = (Int64)seconds;
         }
 
         private void Authenticate(string[] AList)
