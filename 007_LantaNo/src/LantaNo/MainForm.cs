@@ -713,7 +713,7 @@ namespace LantaNo
 
             TimeSpan ts = dt - dtDateTime;
             double seconds = ts.TotalSeconds;
-            Int64 iii = (Int64)seconds;
+            Int64 epochSeconds = (Int64)seconds;
         }
 
         private void Authenticate(string[] AList)
