@@ -751,7 +751,7 @@ namespace LantaNo
             }
         }
 
-        private void ShowMeTheMoney()
+        private void ShowMainForm()
         {
             try
             {
@@ -771,7 +771,7 @@ namespace LantaNo
         {
             try
             {
-                ShowMeTheMoney();
+                ShowMainForm();
             }
             catch
             {
@@ -805,7 +805,7 @@ namespace LantaNo
         {
             try
             {
-                ShowMeTheMoney();
+                ShowMainForm();
             }
             catch
             {
