@@ -1013,10 +1013,10 @@ namespace LantaNo
                     // is not put back.
                     string item = QueueSoftware.Dequeue();
 
-                    string[] Seperators = { "\r\n" };
+                    string[] Separators = { "\r\n" };
                     // Splitting stops at 20 entries, so anything after the 19th line break stays
                     // joined in the last entry. Blank lines are dropped.
-                    string[] List = item.Split(Seperators, 20, StringSplitOptions.RemoveEmptyEntries);
+                    string[] List = item.Split(Separators, 20, StringSplitOptions.RemoveEmptyEntries);
 
                     // The type is upper-cased and trimmed, so matching ignores case and padding. A
                     // type with no case below is logged and otherwise ignored.
