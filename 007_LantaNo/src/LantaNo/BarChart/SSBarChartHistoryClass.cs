@@ -306,14 +306,14 @@ namespace LantaNo.BarChart
                 {
                     Result item = _jsonHistory.results[i];
 
-                    DateTime tibj = GetLocalBarTime(item.timestamp, item.tradingDay);
+                    DateTime barTime = GetLocalBarTime(item.timestamp, item.tradingDay);
 
                     sb.Append(Convert.ToDecimal(item.open)).Append("|");
                     sb.Append(Convert.ToDecimal(item.high)).Append("|");
                     sb.Append(Convert.ToDecimal(item.low)).Append("|");
                     sb.Append(Convert.ToDecimal(item.close)).Append("|");
                     sb.Append(Convert.ToDecimal(item.volume)).Append("|");
-                    sb.Append(tibj.ToString("yyyy-MM-dd HH:mm:ss")).Append("|");
+                    sb.Append(barTime.ToString("yyyy-MM-dd HH:mm:ss")).Append("|");
                     sb.Append(item.timestamp.ToString("yyyy-MM-dd HH:mm:ss")).Append("|");
                     sb.Append("\r\n");
                 }
