@@ -207,13 +207,13 @@ namespace LantaNo.BarChart
         {
             MainForm.InitializeRegionSettings();
 
-            WebClient client3 = new WebClient();
+            WebClient client = new WebClient();
             string url = _sb.ToString();
             try
             {
                 // On a download or parse failure the error is only logged and _jsonHistory keeps
                 // its previous value; it starts null, so a first failed request writes nothing.
-                string json = client3.DownloadString(url);
+                string json = client.DownloadString(url);
                 _jsonHistory = JsonConvert.DeserializeObject<SSBarChartHistoryPacket>(json);
 
             }
