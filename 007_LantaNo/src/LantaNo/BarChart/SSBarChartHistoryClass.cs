@@ -55,7 +55,7 @@ namespace LantaNo.BarChart
         private string _histType = string.Empty;
         private string _feed = string.Empty;
         private string _type = string.Empty;
-        private string _regexSymbol = string.Empty;
+        private string _cleanSymbol = string.Empty;
 
         //
         // constructor and destructor
@@ -77,7 +77,7 @@ namespace LantaNo.BarChart
 
             // Only the first '/' is removed: "/ES" gives "ES", "A/B/C" gives "AB/C". The result is
             // used in both the URL and the file name.
-            _regexSymbol = Clean(_symbol);
+            _cleanSymbol = Clean(_symbol);
 
             InitInterval();
             InitParams();
@@ -156,7 +156,7 @@ namespace LantaNo.BarChart
             // "&symbol=ES&startDate=20200101&type=minutes&interval=5".
             _sb.Append(_url);
             _sb.Append("?apikey=").Append(_apiKey);
-            _sb.Append("&symbol=").Append(_regexSymbol);
+            _sb.Append("&symbol=").Append(_cleanSymbol);
             _sb.Append("&startDate=").Append(_startDate);
             _sb.Append("&type=" + _type);
             // Daily and longer types carry no interval parameter.
@@ -284,7 +284,7 @@ namespace LantaNo.BarChart
                 }
 
                 // Symbol "/ES" with interval "D" gives the file "ES.D" in the History folder.
-                string s = _regexSymbol + "." + _interval;
+                string s = _cleanSymbol + "." + _interval;
                 string filename = path + s;
 
                 // the history file has to stay inside the history folder
