@@ -340,7 +340,7 @@ namespace LantaNo.BarChart
         }
 
         //
-        //  invoke api from main form refresh button
+        //  called by SSTraderBytesClass.RequestHistory for a history request
         //
         public void RequestHistory()
         {
