@@ -27,7 +27,7 @@ namespace LantaNo.Gain
         private string _amount { get; set; } = string.Empty;
 
         private StringBuilder _stringBuilder = null;
-        private StreamWriter _stringWriter = null;
+        private StreamWriter _streamWriter = null;
 
         private string _directory { get; set; } = string.Empty;
         private string _filename { get; set; } = string.Empty;
@@ -64,7 +64,7 @@ namespace LantaNo.Gain
                     File.Delete(_file);
                 }
                 _stringBuilder = new StringBuilder();
-                _stringWriter = new StreamWriter(_file);
+                _streamWriter = new StreamWriter(_file);
 
                 _client.Subscriptions.Bars.BarsReceived += Bars_BarsReceived;
             }
@@ -184,11 +184,11 @@ namespace LantaNo.Gain
                     // exception.
                     _client.Subscriptions.Bars.BarsReceived -= Bars_BarsReceived;
 
-                    _stringWriter.Write(_stringBuilder.ToString());
-                    _stringWriter.Flush();
-                    _stringWriter.Close();
-                    _stringWriter.Dispose();
-                    _stringWriter = null;
+                    _streamWriter.Write(_stringBuilder.ToString());
+                    _streamWriter.Flush();
+                    _streamWriter.Close();
+                    _streamWriter.Dispose();
+                    _streamWriter = null;
                     _stringBuilder.Clear();
                     _stringBuilder = null;
 
