@@ -244,7 +244,7 @@ namespace LantaNo.Gain
             try 
             {
                 int _days = GetDaysBack ();
-                bool _flag = IsIntraday();
+                bool _intraday = IsIntraday();
 
                 IContract _contract = _client.Contracts.Get(_symbol);
                 DateTime _dateNow = DateTime.UtcNow;
@@ -255,7 +255,7 @@ namespace LantaNo.Gain
                 var _continuity = default(Continuity);
                 
                 
-                if (_flag) 
+                if (_intraday) 
                 {
                     int _minutes = SSLibrary.StrToInt(_interval, 30);
                     // With interval "5" the request covers 5 days. With "60" it covers 90 days.
