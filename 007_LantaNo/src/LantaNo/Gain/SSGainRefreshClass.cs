@@ -266,8 +266,8 @@ namespace LantaNo.Gain
                     }
                     else 
                     {
-                        DateTime _oneyear = DateTime.UtcNow.AddDays(-90);
-                        _duration = _client.Subscriptions.Bars.Duration.Create(_oneyear, _dateNow, _continuity);
+                        DateTime _ninetyDays = DateTime.UtcNow.AddDays(-90);
+                        _duration = _client.Subscriptions.Bars.Duration.Create(_ninetyDays, _dateNow, _continuity);
                     }
                     _description = _client.Subscriptions.Bars.Description.CreateMinutes(_minutes);
                     _client.Subscriptions.Bars.Subscribe(_contract.ID, _duration, _description);
