@@ -73,7 +73,7 @@ namespace LantaNo.IG {
       return result;
     }
 
-    private long GetEpochFromTicks(string AMilliseconds) {
+    private long GetEpochFromMilliseconds(string AMilliseconds) {
       long unixDate = Convert.ToInt64(AMilliseconds);
       long epoch = unixDate / 1000;
       return epoch;
@@ -170,7 +170,7 @@ namespace LantaNo.IG {
         if ((sNetChangeMid != null) && (sLast != null)) { dataClass.Close = GetPreviousClose(dataClass.Last, DoubleValue(sNetChangeMid)); }
 
         // *** TIME ***
-        dataClass.Epoch = GetEpochFromTicks(ts);
+        dataClass.Epoch = GetEpochFromMilliseconds(ts);
         // Built from whole seconds and shown in this machine's local time zone.
         dataClass.UpdateTime = LocalTime(dataClass.Epoch);
 
