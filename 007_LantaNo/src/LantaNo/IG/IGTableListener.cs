@@ -66,7 +66,7 @@ namespace LantaNo.IG {
     private void ProcessMarketPacket(string itemName, IUpdateInfo update) {
     }
 
-    private DateTime GetUTCTimeFromTicks(string AMilliseconds) {
+    private DateTime GetUTCTimeFromMilliseconds(string AMilliseconds) {
       long unixDate = Convert.ToInt64(AMilliseconds);
       DateTime dt = new DateTime(1970, 1, 1);
       DateTime result = dt.AddMilliseconds(unixDate);
