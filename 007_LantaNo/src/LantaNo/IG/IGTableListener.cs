@@ -179,7 +179,6 @@ namespace LantaNo.IG {
       } catch (Exception ex) {
         // Any failure drops only this update. Nothing is logged or rethrown, so the feed keeps
         // running.
-        string text = ex.Message;
       }
     }
 
