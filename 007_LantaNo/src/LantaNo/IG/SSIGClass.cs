@@ -142,7 +142,6 @@ namespace LantaNo.IG
 
                 foreach(SubscribedTableKey key in stk)
                 {
-                    string strKey = key.ToString();
                 }
             }
             catch (Exception e)
