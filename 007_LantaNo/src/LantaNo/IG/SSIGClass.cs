@@ -398,7 +398,7 @@ namespace LantaNo.IG
                 string path = SSLibrary.GetWorkingDirectory() + "\\IG\\History\\";
                 if (!Directory.Exists(path))
                 {
-                    DirectoryInfo info = Directory.CreateDirectory(path);
+                    Directory.CreateDirectory(path);
                 }
 
                 string extension = GetFileExtension(AResolution);
