@@ -96,15 +96,15 @@ namespace LantaNo.Vendors.Schwab.PriceHistory
             {
                 if(ATime.Length > 0)
                 {
-                    if (long.TryParse(ATime, out long retMillis))
+                    if (long.TryParse(ATime, out long retSeconds))
                     {
-                        if (retMillis > 0)
+                        if (retSeconds > 0)
                         {
                             // The start/stop strings are epoch seconds and
                             // FromUnixTimeMilliseconds takes milliseconds, so "1700000000" becomes
                             // 1,700,000,000,000. Empty, non-numeric or non-positive input leaves
                             // DateTime.MinValue, which SetTotalDays treats as not set.
-                            long retMilliseconds = retMillis * 1_000;
+                            long retMilliseconds = retSeconds * 1_000;
                             rTime = DateTimeOffset.FromUnixTimeMilliseconds(retMilliseconds).LocalDateTime;
                         }
                     }
