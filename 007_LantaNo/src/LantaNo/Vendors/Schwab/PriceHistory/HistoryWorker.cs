@@ -249,7 +249,7 @@ namespace LantaNo.Vendors.Schwab.PriceHistory
                         break;
                     case Enums.PeriodType.month:
                         // Spans up to 3 days use the day count and longer spans use 6.
-                        _period = _period = _totalDays <= 3 ? _totalDays : 6;
+                        _period = _totalDays <= 3 ? _totalDays : 6;
                         break;
                     case Enums.PeriodType.year:
                         {
