@@ -478,7 +478,6 @@ namespace LantaNo.Vendors.Schwab.PriceHistory
                     // Non-success codes throw here and are logged by the catch below, so no file
                     // is written or queued. Only a 200 reaches ProcessContent.
                     response.EnsureSuccessStatusCode();
-                    string tTemp = await response.Content.ReadAsStringAsync();
 
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
