@@ -23,7 +23,7 @@ namespace LantaNo.TransAct
         private SSQueue _feedQueue = null;
         private WebSocket _webSocket = null;
 
-        public double MiniPriceIncrement { get; set; }
+        public double MinPriceIncrement { get; set; }
         /// <summary>
         /// Must be set before Connect, because the open handler serializes it at once. If it is
         /// null, a JSON null is sent.
@@ -152,7 +152,7 @@ namespace LantaNo.TransAct
         /// <summary>
         /// The response holds one JSON bar per line. Each bar becomes one pipe-separated line of
         /// the form open|high|low|close|vol|time|time|, with prices multiplied by
-        /// MiniPriceIncrement.
+        /// MinPriceIncrement.
         /// </summary>
         private void ProcessHistory(MessageEventArgs e)
         {
@@ -182,7 +182,7 @@ namespace LantaNo.TransAct
                 // The multiplier is converted to decimal once, so the price products are decimal.
                 // For example, a price of "10050" times 0.25 writes 2512.50 and avoids double
                 // rounding noise.
-                decimal lMult = (decimal) MiniPriceIncrement;
+                decimal lMult = (decimal) MinPriceIncrement;
                 if (Directory.Exists(lDir) == false)
                 {
                     Directory.CreateDirectory(lDir);

@@ -25,7 +25,7 @@ namespace LantaNo.TransAct
         /// This multiplier scales the raw bar prices. It defaults to 0, which makes every price in
         /// the recap 0 unless it is set before Execute.
         /// </summary>
-        public double MiniPriceIncrement { get; set; }
+        public double MinPriceIncrement { get; set; }
         public RecapSocket(string ASymbol, ContractType AContract, SSLog ALog, string ASessionKey, SSQueue AFeedQueue)
         {
             try
@@ -328,10 +328,10 @@ namespace LantaNo.TransAct
                 lSDC.Type = SSEnums.DataPacketType.Feed.ToString();
                 // A field that cannot be parsed becomes 0. Note that values like "2,591.00" depend
                 // on StrToDouble accepting the grouping comma.
-                lSDC.Open = SSLibrary.StrToDouble(lToday.open, 0) * MiniPriceIncrement;
-                lSDC.High = SSLibrary.StrToDouble(lToday.high, 0) * MiniPriceIncrement;
-                lSDC.Low = SSLibrary.StrToDouble(lToday.low, 0) * MiniPriceIncrement;
-                lSDC.PrevClose = SSLibrary.StrToDouble(lYesterday.close, 0) * MiniPriceIncrement;
+                lSDC.Open = SSLibrary.StrToDouble(lToday.open, 0) * MinPriceIncrement;
+                lSDC.High = SSLibrary.StrToDouble(lToday.high, 0) * MinPriceIncrement;
+                lSDC.Low = SSLibrary.StrToDouble(lToday.low, 0) * MinPriceIncrement;
+                lSDC.PrevClose = SSLibrary.StrToDouble(lYesterday.close, 0) * MinPriceIncrement;
                 lSDC.Volume = SSLibrary.StrToLong(lToday.vol, 0);
 
                 // This queues one recap per connection, and the socket is closed right after by

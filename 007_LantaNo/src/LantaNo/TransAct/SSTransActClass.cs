@@ -395,7 +395,7 @@ namespace LantaNo.TransAct
 
 				double miniPriceIncrement = SSLibrary.StrToDouble(AContract.minpriceincrement, 0);
 
-				recap.MiniPriceIncrement = miniPriceIncrement;
+				recap.MinPriceIncrement = miniPriceIncrement;
 
 				recap.Execute();
 			}
@@ -1161,7 +1161,7 @@ namespace LantaNo.TransAct
 
 				history.Symbol = symbol;
 				history.Request = request;
-				history.MiniPriceIncrement = miniPriceIncrement;
+				history.MinPriceIncrement = miniPriceIncrement;
 
 				history.Connect();
 			}
