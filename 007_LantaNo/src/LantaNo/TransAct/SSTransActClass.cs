@@ -393,9 +393,9 @@ namespace LantaNo.TransAct
 
 				RecapSocket recap = new RecapSocket(ASymbol, AContract, _log, _sessionKey, _queueFeed);
 
-				double miniPriceIncrement = SSLibrary.StrToDouble(AContract.minpriceincrement, 0);
+				double minPriceIncrement = SSLibrary.StrToDouble(AContract.minpriceincrement, 0);
 
-				recap.MinPriceIncrement = miniPriceIncrement;
+				recap.MinPriceIncrement = minPriceIncrement;
 
 				recap.Execute();
 			}
@@ -944,11 +944,11 @@ namespace LantaNo.TransAct
 					return;
 				}
 
-				double miniPriceIncrement = SSLibrary.StrToDouble(c.minpriceincrement, 0);
+				double minPriceIncrement = SSLibrary.StrToDouble(c.minpriceincrement, 0);
 
 				// A missing or unparsable minpriceincrement parses as 0, and the packet is dropped
 				// rather than sending zero prices.
-				if (miniPriceIncrement == 0)
+				if (minPriceIncrement == 0)
 				{
 					return;
 				}
@@ -964,13 +964,13 @@ namespace LantaNo.TransAct
 				// ticks 400000 with increment 0.25 gives a last of 100000. A bid decrement of 1
 				// then gives a bid of 99999.75, and an ask increment of 2 gives an ask of
 				// 100000.5.
-				sender.Last = ticks * miniPriceIncrement;
+				sender.Last = ticks * minPriceIncrement;
 				sender.LastSize = trade_size;
 
-				sender.Bid = (ticks - bidTicksDecrement) * miniPriceIncrement;
+				sender.Bid = (ticks - bidTicksDecrement) * minPriceIncrement;
 				sender.BidSize = bidSize;
 
-				sender.Ask = (ticks + askTicksIncrement) * miniPriceIncrement;
+				sender.Ask = (ticks + askTicksIncrement) * minPriceIncrement;
 				sender.AskSize = askSize;
 
 				sender.Epoch = epoch;
@@ -1044,9 +1044,9 @@ namespace LantaNo.TransAct
 					return;
 				}
 
-				double miniPriceIncrement = SSLibrary.StrToDouble(c.minpriceincrement, 0);
+				double minPriceIncrement = SSLibrary.StrToDouble(c.minpriceincrement, 0);
 
-				if (miniPriceIncrement == 0)
+				if (minPriceIncrement == 0)
 				{
 					return;
 				}
@@ -1058,18 +1058,18 @@ namespace LantaNo.TransAct
 				sender.Feed = SSEnums.Vendors.TransAct.ToString();
 				sender.Type = SSEnums.DataPacketType.Feed.ToString();
 
-				sender.High = high * miniPriceIncrement;
-				sender.Low = low * miniPriceIncrement;
+				sender.High = high * minPriceIncrement;
+				sender.Low = low * minPriceIncrement;
 
 				sender.Volume = volume;
 
-				sender.Last = ticks * miniPriceIncrement;
+				sender.Last = ticks * minPriceIncrement;
 				sender.LastSize = trade_size;
 
-				sender.Bid = (ticks - bidTicksDecrement) * miniPriceIncrement;
+				sender.Bid = (ticks - bidTicksDecrement) * minPriceIncrement;
 				sender.BidSize = bid_size;
 
-				sender.Ask = (ticks + askTicksIncrement) * miniPriceIncrement;
+				sender.Ask = (ticks + askTicksIncrement) * minPriceIncrement;
 				sender.AskSize = ask_size;
 
 				sender.Epoch = update_time;
@@ -1138,7 +1138,7 @@ namespace LantaNo.TransAct
 
 				RequestBackfillType request = new RequestBackfillType();
 
-				double miniPriceIncrement = SSLibrary.StrToDouble(contract.minpriceincrement, 0);
+				double minPriceIncrement = SSLibrary.StrToDouble(contract.minpriceincrement, 0);
 
 				request.cmd = "BACKFILL";
 				request.is_initial = "1";
@@ -1161,7 +1161,7 @@ namespace LantaNo.TransAct
 
 				history.Symbol = symbol;
 				history.Request = request;
-				history.MinPriceIncrement = miniPriceIncrement;
+				history.MinPriceIncrement = minPriceIncrement;
 
 				history.Connect();
 			}
