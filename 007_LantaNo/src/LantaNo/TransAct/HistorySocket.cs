@@ -73,7 +73,6 @@ namespace LantaNo.TransAct
 
         private void _webSocket_OnMessage(object sender, MessageEventArgs e)
         {
-            WebSocket lWebSocket = (WebSocket)sender;
             _log.Add("Transact.RecapClass._webSocket_OnMessage: " + Symbol, e.Data.Length.ToString() + " packet length");
 
             // Only the first message is processed. The close that follows expects the whole
