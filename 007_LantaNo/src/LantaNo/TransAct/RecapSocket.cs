@@ -314,7 +314,6 @@ namespace LantaNo.TransAct
                 //{"timestamp":"1546570800","high":"2,591.00","low":"2,560.00","close":"2,567.25","open":"2,588.50","vol":"1414","num_of_trades":"0"}
                 string[] lItems = e.Data.Split('\n');
                 SSDataClass lSDC = new SSDataClass();
-                StringBuilder lBuilder = new StringBuilder();
                 string lTodaysBar = GetTodaysBar(lItems);
                 string lYesterdaysBar = GetYesterdaysBar(lItems);
                 // Deserializing "" gives null. Then the lToday or lYesterday property access
