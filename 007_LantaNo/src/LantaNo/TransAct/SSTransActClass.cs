@@ -447,7 +447,7 @@ namespace LantaNo.TransAct
 			ContractType contract = null;
 			try
 			{
-				bool ret = _contracts.TryGetValue(ASymbol, out contract);
+				_contracts.TryGetValue(ASymbol, out contract);
 			}
 			catch (Exception Ex)
 			{
