@@ -605,7 +605,6 @@ namespace LantaNo.TransAct
 				foreach (ContractType contract in packet.contracts_list)
 				{
 					string symbol = contract.securitydesc;
-					string contractId = contract.contract_id;
 
 					_contracts.Add(symbol, contract);
 
