@@ -986,8 +986,8 @@ namespace LantaNo.TransAct
 
 		/// <summary>
 		/// XD layout: marker and direction are read as chars from offsets 0 and 1. Prices and
-		/// high/low are tick counts scaled like XT, and bid/ask size and tick offsets sit at 36,
-		/// 56, 26 and 66.
+		/// high/low are tick counts scaled like XT. Bid size, ask size, bid tick decrement and ask
+		/// tick increment sit at 36, 66, 26 and 56.
 		/// </summary>
 		void ProcessPriceUpdateResponseXD(string AJson)
 		{
