@@ -30,8 +30,8 @@ namespace LantaNo.TransAct
     }
 
     /// <summary>
-    /// This holds ten levels of depth per side. The arrays are fixed at 10, and both serializers
-    /// assume bids and asks have the same length.
+    /// This holds ten levels of depth per side. The arrays are fixed at 10, and only ToArray
+    /// assumes bids and asks have the same length.
     /// </summary>
     public class UpdatePacket
     {
