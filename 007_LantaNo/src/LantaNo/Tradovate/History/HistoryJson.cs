@@ -217,9 +217,9 @@ namespace LantaNo.Tradovate.History
                 if (dCharts != null)
                 {
                     // Going through ToString lets the dynamic value be parsed as a plain JArray.
-                    JArray jSchedules = JArray.Parse(dCharts.ToString());
+                    JArray jCharts = JArray.Parse(dCharts.ToString());
 
-                    foreach (JObject jSchedule in jSchedules)
+                    foreach (JObject jSchedule in jCharts)
                     {
                         HistoryJson history = Newtonsoft.Json.JsonConvert.DeserializeObject<HistoryJson>(jSchedule.ToString());
 
