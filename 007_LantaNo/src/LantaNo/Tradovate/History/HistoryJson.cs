@@ -219,9 +219,9 @@ namespace LantaNo.Tradovate.History
                     // Going through ToString lets the dynamic value be parsed as a plain JArray.
                     JArray jCharts = JArray.Parse(dCharts.ToString());
 
-                    foreach (JObject jSchedule in jCharts)
+                    foreach (JObject jChart in jCharts)
                     {
-                        HistoryJson history = Newtonsoft.Json.JsonConvert.DeserializeObject<HistoryJson>(jSchedule.ToString());
+                        HistoryJson history = Newtonsoft.Json.JsonConvert.DeserializeObject<HistoryJson>(jChart.ToString());
 
                         ProcessHistoryBars(history.bars);
                     }
