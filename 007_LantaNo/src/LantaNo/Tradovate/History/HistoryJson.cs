@@ -153,8 +153,6 @@ namespace LantaNo.Tradovate.History
                     return;
                 }
 
-                int num = 0;
-
                 string interval = "1";
 
                 string file = $"{symbol}.{interval}";
@@ -166,7 +164,6 @@ namespace LantaNo.Tradovate.History
 
                 foreach (Bar bar in ABars)
                 {
-                    num++;
                     sb.Append(bar.open).Append("|");
                     sb.Append(bar.high).Append("|");
                     sb.Append(bar.low).Append("|");
