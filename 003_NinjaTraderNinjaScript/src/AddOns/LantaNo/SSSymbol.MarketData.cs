@@ -259,18 +259,17 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
 
         private BarsRequest DoBarsRequest(Instrument instrument, BarsPeriodType ABarsPeriodType, int lookBackPeriod)
         {
-            BarsRequest tocal;
-            tocal = null;
+            BarsRequest barsRequest;
+            barsRequest = null;
             try
             {
                 Log.Info(MethodBase.GetCurrentMethod(), "Symbol: " + instrument.FullName + "   BarsPeriodType: " + ABarsPeriodType.ToString() + "   LookBack: " + lookBackPeriod.ToString());
-                tocal = new BarsRequest(instrument, DateTime.Now.AddDays(-lookBackPeriod), DateTime.Now);
-                tocal.BarsPeriod = new BarsPeriod
+                barsRequest = new BarsRequest(instrument, DateTime.Now.AddDays(-lookBackPeriod), DateTime.Now);
+                barsRequest.BarsPeriod = new BarsPeriod
                 {
                     BarsPeriodType = ABarsPeriodType,
                     Value = 1
                 };
-                BarsRequest barsRequest = tocal;
                 if (barsRequest != null)
                 {
                     barsRequest.Request(delegate (BarsRequest bars, ErrorCode errorCode, string errorMessage)
@@ -291,7 +290,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                 Log.Exception(MethodBase.GetCurrentMethod(), error);
             }
 
-            return tocal;
+            return barsRequest;
         }
 
         private void WriteToFile(string AFilename, StringBuilder ABuilder)
