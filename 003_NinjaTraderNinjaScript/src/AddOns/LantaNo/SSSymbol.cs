@@ -73,7 +73,7 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                 {
                     SymbolTimer.Enabled = false;
                     SymbolTimer.Elapsed -= SymbolTimer_Elapsed;
-                    ((IDisposable)SymbolTimer).Dispose();
+                    SymbolTimer.Dispose();
                     SymbolTimer = null;
                 }
 
