@@ -273,9 +273,9 @@ namespace NinjaTrader.NinjaScript.AddOns.LantaNo
                 }
 
                 var sym = SSLibrary.GetValue("symbol", AList);
-                var barCC = SSLibrary.GetValue("count", AList);
-                int barCount = SSLibrary.StrToInt(barCC, 300);
-                Log.Debug(MethodBase.GetCurrentMethod(), "barCountStr: " + barCC );
+                var barCountText = SSLibrary.GetValue("count", AList);
+                int barCount = SSLibrary.StrToInt(barCountText, 300);
+                Log.Debug(MethodBase.GetCurrentMethod(), "barCountStr: " + barCountText );
                 Log.Debug(MethodBase.GetCurrentMethod(), "barCount: " + barCount.ToString());
 
                 if (sym != Symbol)
