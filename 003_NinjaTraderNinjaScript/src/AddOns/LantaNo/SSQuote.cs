@@ -10,7 +10,7 @@ using System.Reflection;
 namespace NinjaTrader.NinjaScript.AddOns.LantaNo
 {
     /// <summary>
-    /// Holds a value and size along with their previous values; no code shown here sets them.
+    /// Holds a value and size along with their previous values; SSSymbol sets them.
     /// </summary>
     public class SSQuote : IDisposable
     {
