@@ -85,8 +85,7 @@ namespace NinjaTrader.NinjaScript.AddOns.SSClient
                     // maps one char to one byte, and non-ASCII chars become '?'.
                     for (int i = 0; i < AData.Length; i++)
                     {
-                        byte x = (byte)(buffer[i] ^ 0x81);
-                        buffer[i] = x;
+                        buffer[i] = (byte)(buffer[i] ^ 0x81);
                     }
                     Client.Send(buffer, buffer.Length);
                 }
