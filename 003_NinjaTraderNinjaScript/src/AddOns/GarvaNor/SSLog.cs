@@ -168,7 +168,6 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
                     string Path = AMethod.DeclaringType.FullName;
                     string Name = AMethod.Name;
 
-                    int pos = Name.IndexOf('.');
                     if (Name.IndexOf('.') == 0)
                     {
                         Name = Name.Remove(0, 1);
@@ -192,7 +191,6 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
                     string Path = AMethod.DeclaringType.FullName;
                     string Name = AMethod.Name;
 
-                    int pos = Name.IndexOf('.');
                     if (Name.IndexOf('.') == 0)
                     {
                         Name = Name.Remove(0, 1);
@@ -216,7 +214,6 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
                     string Path = AMethod.DeclaringType.FullName;
                     string Name = AMethod.Name;
 
-                    int pos = Name.IndexOf('.');
                     if (Name.IndexOf('.') == 0)
                     {
                         Name = Name.Remove(0, 1);
@@ -240,7 +237,6 @@ namespace NinjaTrader.NinjaScript.AddOns.GarvaNor
                     string Path = AMethod.DeclaringType.FullName;
                     string Name = AMethod.Name;
 
-                    int pos = Name.IndexOf('.');
                     if (Name.IndexOf('.') == 0)
                     {
                         Name = Name.Remove(0, 1);
