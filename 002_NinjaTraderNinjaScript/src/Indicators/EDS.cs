@@ -685,8 +685,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 for (int i = 0; i < AData.Length; i++)
                 {
                     // Each byte is XORed with 0x81 before sending to the second port.
-                    byte t = (byte)(AData[i] ^ 0x81);
-                    AData[i] = t;
+                    AData[i] = (byte)(AData[i] ^ 0x81);
                 }
                 UdpClientE10.Send(AData, AData.Length);
             }
