@@ -5,14 +5,14 @@ namespace SSBarChartEDS
     class SSLibrary
     {
         private static TimeZoneInfo _tzInfoLocal = TimeZoneInfo.Local;
-        private static TimeZoneInfo _tzInfoUtc = TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time");
+        private static TimeZoneInfo _tzInfoCentral = TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time");
 
         /// <summary>
         /// Subtracts only whole hours of the Central offset, which already includes daylight time.
         /// </summary>
         public static DateTime CentralTimeToUtc(DateTime ATime)
         {
-            TimeSpan ts = _tzInfoUtc.GetUtcOffset(ATime);
+            TimeSpan ts = _tzInfoCentral.GetUtcOffset(ATime);
             int h = ts.Hours;
             ATime = ATime.AddHours(-1 * h);
 
