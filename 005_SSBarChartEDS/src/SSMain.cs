@@ -368,14 +368,14 @@ namespace SSBarChartEDS
     {
       DateTime dtNow = DateTime.Now;
       dtNow = dtNow.AddHours(1);
-      DateTime dtCentralTime = SSLibrary.CentralTimeToUtc(dtNow);
+      DateTime dtUtcTime = SSLibrary.CentralTimeToUtc(dtNow);
       DateTime dtLocalTime = SSLibrary.CentralTimeToLocal(dtNow);
 
-      String sCenteralTime = dtCentralTime.ToString();
+      String sUtcTime = dtUtcTime.ToString();
       String sLocalTime = dtLocalTime.ToString();
-      if (sLocalTime != sCenteralTime)
+      if (sLocalTime != sUtcTime)
       {
-        sCenteralTime = "";
+        sUtcTime = "";
       }
     }
 
