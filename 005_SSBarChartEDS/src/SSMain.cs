@@ -141,7 +141,8 @@ namespace SSBarChartEDS
 
       // Update Caption
       this.Text = s.Trim();
-      // Any caption containing "BarChart" switches the type; otherwise it stays "TraderBytes".
+      // A caption of just "EDS", or any caption containing "BarChart", switches the type to "BarChart";
+      // otherwise it stays "TraderBytes".
       if (s.Trim() == "EDS" || (s.IndexOf("BarChart") >= 0)) { _EDSType = "BarChart"; }
     }
 
