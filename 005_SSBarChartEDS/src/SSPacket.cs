@@ -20,7 +20,7 @@ namespace SSBarChartEDS
             DateTime dt = new DateTime(1970, 1, 1);
             // 10,000,000 ticks make one second. For example, 1970-01-01 00:00 becomes 01:00, which
             // gives "3600".
-            long ep = (ATime.Ticks - dt.Ticks) / 10000000;
+            long ep = (ATime.Ticks - dt.Ticks) / TimeSpan.TicksPerSecond;
             return ep.ToString();
         }
         public static string PacketHeader(_packetType AType) 
