@@ -653,7 +653,7 @@ namespace GarvaNor
 
         /// <summary>
         /// Names are matched without regard to case or surrounding spaces. Any other text is read
-        /// as the numeric value of the enum, so "5" gives Trade.
+        /// as the numeric value of the enum, so "6" gives Trade.
         /// </summary>
         public static SSLibrary.ContentType StringToContentType(string AContentType)
         {
