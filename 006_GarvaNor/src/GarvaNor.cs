@@ -822,8 +822,7 @@ namespace GarvaNor
 
             for (int i = 0; i < arrayLength; i++)
             {
-                byte result2 = (byte)((AData[i] ^ XORKey));
-                result[i] = result2;
+                result[i] = (byte)(AData[i] ^ XORKey);
             }
             return result;
         }
