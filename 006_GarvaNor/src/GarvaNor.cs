@@ -66,7 +66,7 @@ namespace GarvaNor
         public static bool IsLinux()
         {
             int p = (int)Environment.OSVersion.Platform;
-            return (p == 4) || (p == 6) || (p == 128);
+            return (p == (int)PlatformID.Unix) || (p == (int)PlatformID.MacOSX) || (p == 128);
         }
 
         /// <summary>
