@@ -81,7 +81,7 @@ namespace GarvaNor
             LoadIni();
         }
 
-        public TextBox LogTexBox
+        public TextBox LogTextBox
         {
             get
             {

@@ -83,7 +83,7 @@ namespace LantaNo
                 }
 
                 // Trace listener
-                traceListener = new SSTraceListener(Log.LogTexBox);
+                traceListener = new SSTraceListener(Log.LogTextBox);
                 // Trace output is written into the log form's text box, and AutoFlush shows each
                 // line immediately.
                 Trace.Listeners.Add(traceListener);
