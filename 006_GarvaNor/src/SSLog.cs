@@ -455,7 +455,7 @@ namespace GarvaNor
                     if (MethodName.IndexOf('.') == 0) MethodName = MethodName.Remove(0, 1);
                     string FullMethodName = ClassName + "." + MethodName;
 
-                    Error((object)FullMethodName, WithDetail(AMessage, ADetail));
+                    Error(FullMethodName, WithDetail(AMessage, ADetail));
                 }
             }
             catch
@@ -473,7 +473,7 @@ namespace GarvaNor
                     if (MethodName.IndexOf('.') == 0) MethodName = MethodName.Remove(0, 1);
                     string FullMethodName = ClassName + "." + MethodName;
 
-                    Info((object)FullMethodName, WithDetail(AMessage, ADetail));
+                    Info(FullMethodName, WithDetail(AMessage, ADetail));
                 }
             }
             catch
