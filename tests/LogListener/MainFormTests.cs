@@ -36,7 +36,7 @@ namespace Tests.LogListener
                 client.Initialize();
                 SSLog log = new SSLog("Sender", client);
                 ListView rows = Field<ListView>(form, "lvwLog");
-                NetworkTests.WaitFor(() => { log.Warn((object)"Sender.Main", "hidden"); log.Error((object)"Sender.Main", "shown"); return rows.Items.Count > 0; });
+                NetworkTests.WaitFor(() => { log.Warn("Sender.Main", "hidden"); log.Error("Sender.Main", "shown"); return rows.Items.Count > 0; });
                 using (UdpClient raw = new UdpClient())
                 {
                     byte[] data = Encoding.ASCII.GetBytes("type=handshake");
