@@ -56,7 +56,7 @@ namespace Matrix
         /// <summary>
         /// A partial method. If no implementing declaration exists, calls to it are dropped.
         /// </summary>
-        partial void ParseAvailableParamaters();
+        partial void ParseAvailableParameters();
 
 
         private void InternalFreeResources()
@@ -71,7 +71,7 @@ namespace Matrix
             if (m_Name != null)
                 m_Name = null;
 
-            ParseAvailableParamaters();
+            ParseAvailableParameters();
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Matrix
             if (disposing)
                 InternalFreeResources();
             else
-                ParseAvailableParamaters();
+                ParseAvailableParameters();
         }
 
         /// <summary>

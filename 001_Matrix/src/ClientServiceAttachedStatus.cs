@@ -53,7 +53,7 @@ namespace Matrix
         /// <summary>
         /// A partial method. If no implementing declaration exists, calls to it are dropped.
         /// </summary>
-        partial void ParseAvailableParamaters();
+        partial void ParseAvailableParameters();
 
 
         private void InternalFreeResources()
@@ -64,7 +64,7 @@ namespace Matrix
                 // Cleared so a second Dispose skips it. MetaData returns null afterwards.
                 m_MetaData = null;
             }
-            ParseAvailableParamaters();
+            ParseAvailableParameters();
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Matrix
             if (disposing)
                 InternalFreeResources();
             else
-                ParseAvailableParamaters();
+                ParseAvailableParameters();
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace Matrix
         /// A partial method. If no implementing declaration exists, calls to it are dropped and do
         /// nothing.
         /// </summary>
-        partial void ParseAvailableParamaters();
+        partial void ParseAvailableParameters();
 
 
         private void InternalFreeResources()
@@ -81,7 +81,7 @@ namespace Matrix
             if (m_Update != null)
                 m_Update.Dispose();
 
-            ParseAvailableParamaters();
+            ParseAvailableParameters();
         }
 
 
@@ -230,7 +230,7 @@ namespace Matrix
             if (disposing)
                 InternalFreeResources();
             else
-                ParseAvailableParamaters();
+                ParseAvailableParameters();
         }
 
         /// <summary>
