@@ -863,24 +863,24 @@ namespace Matrix
         /*! <summary>
          * Remove a set of fields from a blob -- fields to remove are specified by their descriptions
          * </summary>
-         * <param name="fieldDescriptiptions">
+         * <param name="fieldDescriptions">
          * List of field descriptions to remove.
          * </param>
          */
-        unsafe public void RemoveFields(string[] fieldDescriptiptions)
+        unsafe public void RemoveFields(string[] fieldDescriptions)
         {
             // Native code is called only for a non-empty array.
-            if (null != fieldDescriptiptions && 0 != fieldDescriptiptions.Length)
+            if (null != fieldDescriptions && 0 != fieldDescriptions.Length)
             {
                 AutoStrArray autoFields = null;
                 try
                 {
                     blob_status status;
-                    autoFields = new AutoStrArray(fieldDescriptiptions);
+                    autoFields = new AutoStrArray(fieldDescriptions);
                     
                     // The count passed is the managed array length, which must match the entries
                     // built in autoFields.
-                    status = blob_remove_items(m_blob, autoFields.Handle, (ulong) fieldDescriptiptions.Length);
+                    status = blob_remove_items(m_blob, autoFields.Handle, (ulong) fieldDescriptions.Length);
                     
                     if (blob_status.BLOB_OK != status)
                     {
@@ -902,7 +902,7 @@ namespace Matrix
             else
             {
                 // A null array and an empty array are both rejected here before any native call.
-                throw new System.ArgumentException("Array can not be null or empty", "fieldDescriptiptions");
+                throw new System.ArgumentException("Array can not be null or empty", "fieldDescriptions");
             }
         }
 
