@@ -76,7 +76,7 @@ namespace Matrix
 
             // One tick is 100 ns, so digits below that are dropped, e.g. 1,234,567 ns adds 12,345
             // ticks.
-            return date.AddTicks(bts.dwNanoseconds / 100);
+            return date.AddTicks(bts.dwNanoseconds / Blob.NanosecondsPerTick);
         }
 
         public DateTime ToDateTime()
