@@ -101,7 +101,7 @@ namespace Matrix
             ClientProxy proxy = this.m_Proxy;
             if (null != proxy)
             {
-                ((IDisposable)proxy).Dispose();
+                proxy.Dispose();
                 this.m_Proxy = null;
             }
         }
@@ -1288,7 +1288,7 @@ namespace Matrix
             ClientProxy proxy = this.m_Proxy;
             if (null != proxy)
             {
-                ((IDisposable)proxy).Dispose();
+                proxy.Dispose();
             }
             this.m_Proxy = null;
         }

@@ -85,13 +85,13 @@ namespace Matrix {
             Blob blob;
             if (null != (blob = m_MetaData))
             {
-                ((IDisposable)blob).Dispose();
+                blob.Dispose();
                 m_MetaData = null;
             }
 
             if (null != (blob = m_Reason))
             {
-                ((IDisposable)blob).Dispose();
+                blob.Dispose();
                 m_Reason = null;
             }
 

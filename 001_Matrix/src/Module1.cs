@@ -1040,11 +1040,11 @@ internal partial class Module1 {
                 // Disposes the writer if WriteLine or Close threw, so the file handle is not held
                 // open.
                 if (!flag) {
-                    ((System.IDisposable)streamWriter).Dispose();
+                    streamWriter.Dispose();
                 }
             }
 
-            ((System.IDisposable)streamWriter).Dispose();
+            streamWriter.Dispose();
         } catch (System.Exception ex2) {
             // Reports through Trace because there is nowhere else left to report; the message is
             // passed as an argument so braces in it are not taken as format items.

@@ -64,13 +64,13 @@ namespace Matrix {
             Blob blob;
             if (null != (blob = m_ServiceInfo))
             {
-                ((IDisposable)blob).Dispose();
+                blob.Dispose();
                 m_ServiceInfo = null;
             }
 
             if (null != (blob = m_ServiceData))
             {
-                ((IDisposable)blob).Dispose();
+                blob.Dispose();
                 m_ServiceData = null;
             }
 
@@ -104,7 +104,7 @@ namespace Matrix {
                     Blob blob = (Blob)arr.GetValue(index);
                     if (null != blob)
                     {
-                        ((IDisposable)blob).Dispose();
+                        blob.Dispose();
                     }
                 }
 
@@ -151,11 +151,11 @@ namespace Matrix {
                 // on success.
                 if (!bDispose)
                 {
-                    ((IDisposable)init).Dispose();
+                    init.Dispose();
                 }
             }
 
-            ((IDisposable)init).Dispose();
+            init.Dispose();
 
             return retval;
         }
