@@ -1029,10 +1029,9 @@ internal partial class Module1 {
             // name never write over one another; example: "app.exception.abc12def.xyz.txt".
             string str = string.Format("{0}.exception.{1}.txt", System.Diagnostics.Process.GetCurrentProcess().ProcessName, System.IO.Path.GetRandomFileName());
             text = System.IO.Path.Combine(text, str);
-            System.IO.StreamWriter streamWriter2 = new System.IO.StreamWriter(text);
+            streamWriter = new System.IO.StreamWriter(text);
             bool flag = false;
             try {
-                streamWriter = streamWriter2;
                 streamWriter.WriteLine(message);
                 streamWriter.Close();
                 flag = true;
