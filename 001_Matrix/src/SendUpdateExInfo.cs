@@ -28,9 +28,9 @@ namespace Matrix
             // Defaults to SendFlags.Normal. Timeout and session count use uint.MaxValue, the same
             // defaults as SendUpdateInfo.
             flags = SendFlags.Normal;
-            timeout = 0xffffffff;
+            timeout = uint.MaxValue;
             destinationAddress = null;
-            numUpdateSessions = 0xffffffff;
+            numUpdateSessions = uint.MaxValue;
         }
 
         public uint[] ServiceIds

@@ -19,11 +19,11 @@ namespace Matrix
             update = null;
             // Both numeric defaults use 0xffffffff, which is uint.MaxValue (4294967295), instead
             // of zero.
-            timeOut = 0xffffffff;
+            timeOut = uint.MaxValue;
             destinationAddress = null;
             // Zero would be a count a caller could mean, so the all-ones value keeps the unset
             // default apart from it.
-            numUpdateSessions = 0xffffffff;
+            numUpdateSessions = uint.MaxValue;
         }
 
         public uint ServiceId

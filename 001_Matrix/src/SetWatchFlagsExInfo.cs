@@ -27,7 +27,7 @@ namespace Matrix
             subType = SubscriptionType.Normal;
             // Weight defaults to uint.MaxValue (0xffffffff) and not zero, so an unset weight
             // stands apart from an explicit zero.
-            weight = 0xffffffff;
+            weight = uint.MaxValue;
             subscriptionFilter = null;
         }
 

@@ -19,7 +19,7 @@ namespace Matrix
             // one.
             flags = WatchFlag.Nothing;
             // The timeout defaults to uint.MaxValue, as in the subscribe and send holders.
-            timeout = 0xffffffff;
+            timeout = uint.MaxValue;
             destinationAddress = null;
         }
 

@@ -20,7 +20,7 @@ namespace Matrix
             // subscribe.
             subscribe = false;
             // 0xffffffff is uint.MaxValue, the largest timeout a uint can hold.
-            timeout = 0xffffffff;
+            timeout = uint.MaxValue;
             destinationAddress = null;
         }
 
