@@ -422,7 +422,7 @@ internal partial class Module1 {
     /// Always frees the stored handle. Bit 0 of A_1 also deletes the 8-byte block itself, which
     /// must have come from the matching new.
     /// </summary>
-    internal static unsafe void* DestroyManagedHandle(jd* b, uint A_1) {
+    internal static unsafe void* DestroyManagedHandle(GcrootObject* b, uint A_1) {
         Module1.FreeHandle(b);
         if ((A_1 & 1U) != 0U) {
             Module1.delete(b, 8uL);
@@ -434,10 +434,10 @@ internal partial class Module1 {
     /// through AssignUpdateHandler.
     /// </summary>
     internal static unsafe Matrix.unmanagedstruct* InitUnmanagedStruct(Matrix.unmanagedstruct* b) {
-        Module1.AllocUpdateHandler((je*)b);
+        Module1.AllocUpdateHandler((GcrootUpdateHandler*)b);
         return b;
     }
-    [System.Security.SecuritySafeCritical] internal static unsafe object GetHandleTarget(jd* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe object GetHandleTarget(GcrootObject* b) {
         // Each handler slot holds a GCHandle in its first eight bytes. The same read, cast and
         // Target pattern is used by all the getters below.
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
@@ -448,7 +448,7 @@ internal partial class Module1 {
     /// Frees the handle and zeroes the slot. The slot must not be read or freed again until it is
     /// allocated anew.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeHandle(jd* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeHandle(GcrootObject* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
@@ -458,17 +458,17 @@ internal partial class Module1 {
     /// Unlike the Alloc*Handler methods below, this stores a handle that already points at t, so no
     /// later Set call is needed.
     /// </summary>
-    internal static unsafe jd* AllocHandle(jd* b, object t) {
+    internal static unsafe GcrootObject* AllocHandle(GcrootObject* b, object t) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
     }
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientUpdateHandler GetUpdateHandler(je* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientUpdateHandler GetUpdateHandler(GcrootUpdateHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientUpdateHandler)gCHandle.Target;
     }
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientUpdateHandler GetUpdateHandlerAlt(je* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientUpdateHandler GetUpdateHandlerAlt(GcrootUpdateHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientUpdateHandler)gCHandle.Target;
@@ -477,7 +477,7 @@ internal partial class Module1 {
     /// Copies only the target: b keeps its own handle and now points at the same delegate as r. The
     /// two slots still must be freed separately.
     /// </summary>
-    internal static unsafe je* AssignUpdateHandler(je* b, je* r) {
+    internal static unsafe GcrootUpdateHandler* AssignUpdateHandler(GcrootUpdateHandler* b, GcrootUpdateHandler* r) {
         Matrix.ClientUpdateHandler clientUpdateHandler = Module1.GetUpdateHandlerAlt(r);
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
@@ -488,7 +488,7 @@ internal partial class Module1 {
     /// Replaces the target in place, so the native side that holds the slot sees the new delegate
     /// at once.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe je* AssignUpdateHandler(je* b, Matrix.ClientUpdateHandler t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootUpdateHandler* AssignUpdateHandler(GcrootUpdateHandler* b, Matrix.ClientUpdateHandler t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
@@ -497,7 +497,7 @@ internal partial class Module1 {
     /// <summary>
     /// After Free the slot is 0; any later Get on it casts 0 to a GCHandle.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeUpdateHandler(je* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeUpdateHandler(GcrootUpdateHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
@@ -507,7 +507,7 @@ internal partial class Module1 {
     /// Allocates a new handle; if b already held one, that handle is overwritten without being
     /// freed.
     /// </summary>
-    internal static unsafe je* AllocUpdateHandler(je* b, Matrix.ClientUpdateHandler t) {
+    internal static unsafe GcrootUpdateHandler* AllocUpdateHandler(GcrootUpdateHandler* b, Matrix.ClientUpdateHandler t) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -515,7 +515,7 @@ internal partial class Module1 {
     /// <summary>
     /// Starts with a null target, so GetUpdateHandler returns null until a delegate is assigned.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe je* AllocUpdateHandler(je* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootUpdateHandler* AllocUpdateHandler(GcrootUpdateHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -523,7 +523,7 @@ internal partial class Module1 {
     /// <summary>
     /// Returns null if no certificate handler was set; the caller must check before invoking it.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnValidateSSLCertificate GetValidateSSLCertificateHandler(jf* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnValidateSSLCertificate GetValidateSSLCertificateHandler(GcrootValidateSSLCertificateHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnValidateSSLCertificate)gCHandle.Target;
@@ -532,7 +532,7 @@ internal partial class Module1 {
     /// Changing the target keeps the same handle value, so native code that copied the slot value
     /// earlier still reaches the new delegate.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jf* SetValidateSSLCertificateHandler(jf* b, Matrix.ClientOnValidateSSLCertificate t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootValidateSSLCertificateHandler* SetValidateSSLCertificateHandler(GcrootValidateSSLCertificateHandler* b, Matrix.ClientOnValidateSSLCertificate t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
@@ -541,7 +541,7 @@ internal partial class Module1 {
     /// <summary>
     /// Frees the handle and zeroes the slot; the same rule holds for every Free*Handler below.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeValidateSSLCertificateHandler(jf* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeValidateSSLCertificateHandler(GcrootValidateSSLCertificateHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
@@ -551,7 +551,7 @@ internal partial class Module1 {
     /// Every Alloc*Handler below makes a handle with a null target; it needs one Free call, or the
     /// handle leaks.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jf* AllocValidateSSLCertificateHandler(jf* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootValidateSSLCertificateHandler* AllocValidateSSLCertificateHandler(GcrootValidateSSLCertificateHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -559,24 +559,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetPasswordChangeHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnPasswordChange GetPasswordChangeHandler(jg* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnPasswordChange GetPasswordChangeHandler(GcrootPasswordChangeHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnPasswordChange)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jg* SetPasswordChangeHandler(jg* b, Matrix.ClientOnPasswordChange t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootPasswordChangeHandler* SetPasswordChangeHandler(GcrootPasswordChangeHandler* b, Matrix.ClientOnPasswordChange t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreePasswordChangeHandler(jg* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreePasswordChangeHandler(GcrootPasswordChangeHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jg* AllocPasswordChangeHandler(jg* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootPasswordChangeHandler* AllocPasswordChangeHandler(GcrootPasswordChangeHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -584,24 +584,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetPasswordExpireHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnPasswordExpire GetPasswordExpireHandler(jh* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnPasswordExpire GetPasswordExpireHandler(GcrootPasswordExpireHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnPasswordExpire)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jh* SetPasswordExpireHandler(jh* b, Matrix.ClientOnPasswordExpire t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootPasswordExpireHandler* SetPasswordExpireHandler(GcrootPasswordExpireHandler* b, Matrix.ClientOnPasswordExpire t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreePasswordExpireHandler(jh* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreePasswordExpireHandler(GcrootPasswordExpireHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jh* AllocPasswordExpireHandler(jh* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootPasswordExpireHandler* AllocPasswordExpireHandler(GcrootPasswordExpireHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -609,24 +609,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetUserPostEventHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnUserPostEvent GetUserPostEventHandler(ji* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnUserPostEvent GetUserPostEventHandler(GcrootUserPostEventHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnUserPostEvent)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe ji* SetUserPostEventHandler(ji* b, Matrix.ClientOnUserPostEvent t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootUserPostEventHandler* SetUserPostEventHandler(GcrootUserPostEventHandler* b, Matrix.ClientOnUserPostEvent t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeUserPostEventHandler(ji* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeUserPostEventHandler(GcrootUserPostEventHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe ji* AllocUserPostEventHandler(ji* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootUserPostEventHandler* AllocUserPostEventHandler(GcrootUserPostEventHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -634,24 +634,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetWatchDownloadCompleteHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnWatchDownloadComplete GetWatchDownloadCompleteHandler(jj* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnWatchDownloadComplete GetWatchDownloadCompleteHandler(GcrootWatchDownloadCompleteHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnWatchDownloadComplete)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jj* SetWatchDownloadCompleteHandler(jj* b, Matrix.ClientOnWatchDownloadComplete t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootWatchDownloadCompleteHandler* SetWatchDownloadCompleteHandler(GcrootWatchDownloadCompleteHandler* b, Matrix.ClientOnWatchDownloadComplete t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeWatchDownloadCompleteHandler(jj* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeWatchDownloadCompleteHandler(GcrootWatchDownloadCompleteHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jj* AllocWatchDownloadCompleteHandler(jj* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootWatchDownloadCompleteHandler* AllocWatchDownloadCompleteHandler(GcrootWatchDownloadCompleteHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -659,24 +659,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetSubscribeHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnSubscribe GetSubscribeHandler(jk* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnSubscribe GetSubscribeHandler(GcrootSubscribeHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnSubscribe)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jk* SetSubscribeHandler(jk* b, Matrix.ClientOnSubscribe t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootSubscribeHandler* SetSubscribeHandler(GcrootSubscribeHandler* b, Matrix.ClientOnSubscribe t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeSubscribeHandler(jk* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeSubscribeHandler(GcrootSubscribeHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jk* AllocSubscribeHandler(jk* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootSubscribeHandler* AllocSubscribeHandler(GcrootSubscribeHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -684,24 +684,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetQueryCompleteHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnQueryComplete GetQueryCompleteHandler(jl* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnQueryComplete GetQueryCompleteHandler(GcrootQueryCompleteHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnQueryComplete)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jl* SetQueryCompleteHandler(jl* b, Matrix.ClientOnQueryComplete t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootQueryCompleteHandler* SetQueryCompleteHandler(GcrootQueryCompleteHandler* b, Matrix.ClientOnQueryComplete t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeQueryCompleteHandler(jl* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeQueryCompleteHandler(GcrootQueryCompleteHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jl* AllocQueryCompleteHandler(jl* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootQueryCompleteHandler* AllocQueryCompleteHandler(GcrootQueryCompleteHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -709,24 +709,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetRegisterStatusHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnRegisterStatus GetRegisterStatusHandler(jm* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnRegisterStatus GetRegisterStatusHandler(GcrootRegisterStatusHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnRegisterStatus)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jm* SetRegisterStatusHandler(jm* b, Matrix.ClientOnRegisterStatus t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootRegisterStatusHandler* SetRegisterStatusHandler(GcrootRegisterStatusHandler* b, Matrix.ClientOnRegisterStatus t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeRegisterStatusHandler(jm* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeRegisterStatusHandler(GcrootRegisterStatusHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jm* AllocRegisterStatusHandler(jm* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootRegisterStatusHandler* AllocRegisterStatusHandler(GcrootRegisterStatusHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -734,24 +734,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetAttachedServiceStatusHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnAttachedServiceStatus GetAttachedServiceStatusHandler(jn* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnAttachedServiceStatus GetAttachedServiceStatusHandler(GcrootAttachedServiceStatusHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnAttachedServiceStatus)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jn* SetAttachedServiceStatusHandler(jn* b, Matrix.ClientOnAttachedServiceStatus t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootAttachedServiceStatusHandler* SetAttachedServiceStatusHandler(GcrootAttachedServiceStatusHandler* b, Matrix.ClientOnAttachedServiceStatus t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeAttachedServiceStatusHandler(jn* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeAttachedServiceStatusHandler(GcrootAttachedServiceStatusHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jn* AllocAttachedServiceStatusHandler(jn* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootAttachedServiceStatusHandler* AllocAttachedServiceStatusHandler(GcrootAttachedServiceStatusHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -759,24 +759,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetSubscriptionStatusHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnSubscriptionStatus GetSubscriptionStatusHandler(jo* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnSubscriptionStatus GetSubscriptionStatusHandler(GcrootSubscriptionStatusHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnSubscriptionStatus)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jo* SetSubscriptionStatusHandler(jo* b, Matrix.ClientOnSubscriptionStatus t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootSubscriptionStatusHandler* SetSubscriptionStatusHandler(GcrootSubscriptionStatusHandler* b, Matrix.ClientOnSubscriptionStatus t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeSubscriptionStatusHandler(jo* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeSubscriptionStatusHandler(GcrootSubscriptionStatusHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jo* AllocSubscriptionStatusHandler(jo* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootSubscriptionStatusHandler* AllocSubscriptionStatusHandler(GcrootSubscriptionStatusHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -784,24 +784,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetRecvQueueEmptyHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnRecvQueueEmpty GetRecvQueueEmptyHandler(jp* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnRecvQueueEmpty GetRecvQueueEmptyHandler(GcrootRecvQueueEmptyHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnRecvQueueEmpty)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jp* SetRecvQueueEmptyHandler(jp* b, Matrix.ClientOnRecvQueueEmpty t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootRecvQueueEmptyHandler* SetRecvQueueEmptyHandler(GcrootRecvQueueEmptyHandler* b, Matrix.ClientOnRecvQueueEmpty t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeRecvQueueEmptyHandler(jp* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeRecvQueueEmptyHandler(GcrootRecvQueueEmptyHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jp* AllocRecvQueueEmptyHandler(jp* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootRecvQueueEmptyHandler* AllocRecvQueueEmptyHandler(GcrootRecvQueueEmptyHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -809,24 +809,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetWatchSubscriptionHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnWatchSubscription GetWatchSubscriptionHandler(jq* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnWatchSubscription GetWatchSubscriptionHandler(GcrootWatchSubscriptionHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnWatchSubscription)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jq* SetWatchSubscriptionHandler(jq* b, Matrix.ClientOnWatchSubscription t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootWatchSubscriptionHandler* SetWatchSubscriptionHandler(GcrootWatchSubscriptionHandler* b, Matrix.ClientOnWatchSubscription t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeWatchSubscriptionHandler(jq* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeWatchSubscriptionHandler(GcrootWatchSubscriptionHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jq* AllocWatchSubscriptionHandler(jq* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootWatchSubscriptionHandler* AllocWatchSubscriptionHandler(GcrootWatchSubscriptionHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -834,24 +834,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetWatchServiceHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnWatchService GetWatchServiceHandler(jr* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnWatchService GetWatchServiceHandler(GcrootWatchServiceHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnWatchService)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jr* SetWatchServiceHandler(jr* b, Matrix.ClientOnWatchService t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootWatchServiceHandler* SetWatchServiceHandler(GcrootWatchServiceHandler* b, Matrix.ClientOnWatchService t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeWatchServiceHandler(jr* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeWatchServiceHandler(GcrootWatchServiceHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jr* AllocWatchServiceHandler(jr* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootWatchServiceHandler* AllocWatchServiceHandler(GcrootWatchServiceHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -859,24 +859,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetErrorHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnError GetErrorHandler(js* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientOnError GetErrorHandler(GcrootErrorHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientOnError)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe js* SetErrorHandler(js* b, Matrix.ClientOnError t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootErrorHandler* SetErrorHandler(GcrootErrorHandler* b, Matrix.ClientOnError t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeErrorHandler(js* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeErrorHandler(GcrootErrorHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe js* AllocErrorHandler(js* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootErrorHandler* AllocErrorHandler(GcrootErrorHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -884,24 +884,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetDisconnectHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientDisconnect GetDisconnectHandler(jt* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientDisconnect GetDisconnectHandler(GcrootDisconnectHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientDisconnect)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jt* SetDisconnectHandler(jt* b, Matrix.ClientDisconnect t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootDisconnectHandler* SetDisconnectHandler(GcrootDisconnectHandler* b, Matrix.ClientDisconnect t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeDisconnectHandler(jt* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeDisconnectHandler(GcrootDisconnectHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jt* AllocDisconnectHandler(jt* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootDisconnectHandler* AllocDisconnectHandler(GcrootDisconnectHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -909,24 +909,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetConnectReconnectHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientInterfaceConnectReconnect GetConnectReconnectHandler(ju* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientInterfaceConnectReconnect GetConnectReconnectHandler(GcrootConnectReconnectHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientInterfaceConnectReconnect)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe ju* SetConnectReconnectHandler(ju* b, Matrix.ClientInterfaceConnectReconnect t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootConnectReconnectHandler* SetConnectReconnectHandler(GcrootConnectReconnectHandler* b, Matrix.ClientInterfaceConnectReconnect t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeConnectReconnectHandler(ju* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeConnectReconnectHandler(GcrootConnectReconnectHandler* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe ju* AllocConnectReconnectHandler(ju* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootConnectReconnectHandler* AllocConnectReconnectHandler(GcrootConnectReconnectHandler* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -934,24 +934,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetServiceResponseHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientServiceResponseDelegate GetServiceResponseHandler(jv* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientServiceResponseDelegate GetServiceResponseHandler(GcrootServiceResponseDelegate* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientServiceResponseDelegate)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jv* SetServiceResponseHandler(jv* b, Matrix.ClientServiceResponseDelegate t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootServiceResponseDelegate* SetServiceResponseHandler(GcrootServiceResponseDelegate* b, Matrix.ClientServiceResponseDelegate t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeServiceResponseHandler(jv* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeServiceResponseHandler(GcrootServiceResponseDelegate* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jv* AllocServiceResponseHandler(jv* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootServiceResponseDelegate* AllocServiceResponseHandler(GcrootServiceResponseDelegate* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -959,24 +959,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetServiceRequestHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientServiceRequestDelegate GetServiceRequestHandler(jw* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientServiceRequestDelegate GetServiceRequestHandler(GcrootServiceRequestDelegate* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientServiceRequestDelegate)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jw* SetServiceRequestHandler(jw* b, Matrix.ClientServiceRequestDelegate t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootServiceRequestDelegate* SetServiceRequestHandler(GcrootServiceRequestDelegate* b, Matrix.ClientServiceRequestDelegate t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeServiceRequestHandler(jw* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeServiceRequestHandler(GcrootServiceRequestDelegate* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jw* AllocServiceRequestHandler(jw* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootServiceRequestDelegate* AllocServiceRequestHandler(GcrootServiceRequestDelegate* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -984,24 +984,24 @@ internal partial class Module1 {
     /// <summary>
     /// Null until SetUpdateDelegateHandler is called.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientUpdateDelegate GetUpdateDelegateHandler(jx* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe Matrix.ClientUpdateDelegate GetUpdateDelegateHandler(GcrootUpdateDelegate* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (Matrix.ClientUpdateDelegate)gCHandle.Target;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe jx* SetUpdateDelegateHandler(jx* b, Matrix.ClientUpdateDelegate t) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe GcrootUpdateDelegate* SetUpdateDelegateHandler(GcrootUpdateDelegate* b, Matrix.ClientUpdateDelegate t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
         return b;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeUpdateDelegateHandler(jx* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeUpdateDelegateHandler(GcrootUpdateDelegate* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
         *(long*)b = 0L;
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe jx* AllocUpdateDelegateHandler(jx* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootUpdateDelegate* AllocUpdateDelegateHandler(GcrootUpdateDelegate* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;
@@ -1099,7 +1099,7 @@ internal partial class Module1 {
     /// failure.
     /// </summary>
     [System.Security.SecuritySafeCritical] internal static unsafe void InitializeDefaultAppDomain(c.LanguageSupport* b) {
-        Module1.SetErrorMessage((km*)b, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        Module1.SetErrorMessage((GcrootErrorMessage*)b, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         Module1.asz();
     }
     /// <summary>
@@ -1107,7 +1107,7 @@ internal partial class Module1 {
     /// names this step if registration fails.
     /// </summary>
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe void InitializeUninitializer(c.LanguageSupport* b) {
-        Module1.SetErrorMessage((km*)b, "The C++ module failed to load during registration for the unload events.\n");
+        Module1.SetErrorMessage((GcrootErrorMessage*)b, "The C++ module failed to load during registration for the unload events.\n");
         Module1.RegisterModuleUninitializer(new System.EventHandler(Module1.DomainUnload));
     }
     [System.Security.SecurityCritical] internal static void CallAppExitCallback() {
@@ -1179,7 +1179,7 @@ internal partial class Module1 {
     /// on it.
     /// </summary>
     [System.Security.SecurityCritical] internal static unsafe c.LanguageSupport* LanguageSupportInit(c.LanguageSupport* b) {
-        Module1.AllocErrorMessage((km*)b);
+        Module1.AllocErrorMessage((GcrootErrorMessage*)b);
         return b;
     }
     /// <summary>
@@ -1187,7 +1187,7 @@ internal partial class Module1 {
     /// process.
     /// </summary>
     [System.Security.SecurityCritical] internal static unsafe void LanguageSupportDestroy(c.LanguageSupport* b) {
-        Module1.FreeErrorMessage((km*)b);
+        Module1.FreeErrorMessage((GcrootErrorMessage*)b);
     }
     /// <summary>
     /// Starts the module for this domain. The error message is set first so that any failure below
@@ -1197,7 +1197,7 @@ internal partial class Module1 {
         bool flag = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            Module1.SetErrorMessage((km*)b, "The C++ module failed to load.\n");
+            Module1.SetErrorMessage((GcrootErrorMessage*)b, "The C++ module failed to load.\n");
             // The empty try with the increment in finally makes the count bump hard to interrupt
             // with a thread abort between the increment and setting flag; flag then tells the
             // catch blocks whether Cleanup must undo it.
@@ -1216,19 +1216,19 @@ internal partial class Module1 {
             if (flag) {
                 Module1.Cleanup(b, ex);
             }
-            Module1.ThrowModuleLoadException(Module1.GetErrorMessage((km*)b), ex);
+            Module1.ThrowModuleLoadException(Module1.GetErrorMessage((GcrootErrorMessage*)b), ex);
         } catch {
             if (flag) {
                 Module1.Cleanup(b, null);
             }
-            Module1.ThrowModuleLoadException(Module1.GetErrorMessage((km*)b), (System.Exception)null);
+            Module1.ThrowModuleLoadException(Module1.GetErrorMessage((GcrootErrorMessage*)b), (System.Exception)null);
         }
     }
     /// <summary>
     /// The first eight bytes at b hold a GCHandle stored as a pointer-sized integer; it must have
     /// come from AllocErrorMessage and not yet been freed.
     /// </summary>
-    [System.Security.SecuritySafeCritical] internal static unsafe string GetErrorMessage(km* b) {
+    [System.Security.SecuritySafeCritical] internal static unsafe string GetErrorMessage(GcrootErrorMessage* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         return (string)gCHandle.Target;
@@ -1237,7 +1237,7 @@ internal partial class Module1 {
     /// Changes the target of the handle already in place instead of allocating a new one, so the
     /// stored handle stays valid and nothing leaks.
     /// </summary>
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe km* SetErrorMessage(km* b, string t) {
+    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough] internal static unsafe GcrootErrorMessage* SetErrorMessage(GcrootErrorMessage* b, string t) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Target = t;
@@ -1247,7 +1247,7 @@ internal partial class Module1 {
     /// Frees the handle and zeroes the stored value; calling this twice, or any getter after it,
     /// casts 0 to a GCHandle, which is not a valid handle.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeErrorMessage(km* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void FreeErrorMessage(GcrootErrorMessage* b) {
         System.IntPtr intPtr = new System.IntPtr(*(long*)b);
         System.Runtime.InteropServices.GCHandle gCHandle = (System.Runtime.InteropServices.GCHandle)intPtr;
         gCHandle.Free();
@@ -1257,7 +1257,7 @@ internal partial class Module1 {
     /// Allocates a handle with a null target, so GetErrorMessage returns null until SetErrorMessage
     /// is called.
     /// </summary>
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe km* AllocErrorMessage(km* b) {
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecuritySafeCritical] internal static unsafe GcrootErrorMessage* AllocErrorMessage(GcrootErrorMessage* b) {
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(long*)b = (long)intPtr.ToPointer();
         return b;

@@ -1,5 +1,5 @@
 // Stand-in declarations for the MSVC C++/CLI runtime and STL internals that Module1.cs (the
-// compiler's glue in the wrapper) names: std.*, c.*, the gcroot handle slots jd..jx and km, and
+// compiler's glue in the wrapper) names: std.*, c.*, the gcroot handle slots Gcroot*, and
 // Module1's C runtime state. Nothing in the wrapper's public API reaches them; they only let
 // Module1.cs compile. Functions are declared the way Module1 declares its own native-only ones.
 using System;
@@ -45,28 +45,28 @@ namespace c
     }
 }
 
-public struct jd { }
-public struct je { }
-public struct jf { }
-public struct jg { }
-public struct jh { }
-public struct ji { }
-public struct jj { }
-public struct jk { }
-public struct jl { }
-public struct jm { }
-public struct jn { }
-public struct jo { }
-public struct jp { }
-public struct jq { }
-public struct jr { }
-public struct js { }
-public struct jt { }
-public struct ju { }
-public struct jv { }
-public struct jw { }
-public struct jx { }
-public struct km { }
+public struct GcrootObject { }
+public struct GcrootUpdateHandler { }
+public struct GcrootValidateSSLCertificateHandler { }
+public struct GcrootPasswordChangeHandler { }
+public struct GcrootPasswordExpireHandler { }
+public struct GcrootUserPostEventHandler { }
+public struct GcrootWatchDownloadCompleteHandler { }
+public struct GcrootSubscribeHandler { }
+public struct GcrootQueryCompleteHandler { }
+public struct GcrootRegisterStatusHandler { }
+public struct GcrootAttachedServiceStatusHandler { }
+public struct GcrootSubscriptionStatusHandler { }
+public struct GcrootRecvQueueEmptyHandler { }
+public struct GcrootWatchSubscriptionHandler { }
+public struct GcrootWatchServiceHandler { }
+public struct GcrootErrorHandler { }
+public struct GcrootDisconnectHandler { }
+public struct GcrootConnectReconnectHandler { }
+public struct GcrootServiceResponseDelegate { }
+public struct GcrootServiceRequestDelegate { }
+public struct GcrootUpdateDelegate { }
+public struct GcrootErrorMessage { }
 public struct _s__ThrowInfo { }
 public struct __std_exception_data { }
 public struct _EXCEPTION_POINTERS { }
