@@ -298,9 +298,9 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurity] internal static extern void __security_init_cookie();
     [System.Runtime.InteropServices.DllImport("matrixnative", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, ExactSpelling = false, CharSet = System.Runtime.InteropServices.CharSet.None), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity] internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
     [System.Runtime.InteropServices.DllImport("matrixnative", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, ExactSpelling = false, CharSet = System.Runtime.InteropServices.CharSet.None), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity] internal static extern void terminate();
-    internal static unsafe void DestroyException(std.dr* b) => Module1.ajw(b);
-    internal static unsafe void* ExceptionAsPointer(std.dr* b) => b;
-    internal static unsafe void* ExceptionAsPointerAlt(std.dr* b) => b;
+    internal static unsafe void DestroyException(std.exception* b) => Module1.ajw(b);
+    internal static unsafe void* ExceptionAsPointer(std.exception* b) => b;
+    internal static unsafe void* ExceptionAsPointerAlt(std.exception* b) => b;
     internal static unsafe void* @new(ulong _Size, void* _Where) => _Where;
     internal static unsafe void ExceptionPtrDestroy(std.exception_ptr* b) => Module1.__ExceptionPtrDestroy(b);
     [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.exception_ptr* ExceptionPtrAssign(std.exception_ptr* b, std.exception_ptr* _Rhs) {
@@ -331,8 +331,8 @@ internal partial class Module1 {
             *(long*)b = *(long*)_Parent;
         }
     }
-    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.ci* AssignIosBase(std.ci* b, std.ci* A_1) => b;
-    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.cj* AssignConditionVariable(std.cj* b, std.cj* A_1) => b;
+    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.ios_base* AssignIosBase(std.ios_base* b, std.ios_base* A_1) => b;
+    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.condition_variable* AssignConditionVariable(std.condition_variable* b, std.condition_variable* A_1) => b;
     /// <summary>
     /// Any status other than ok becomes a ConfigReaderException that carries the same value as a
     /// Matrix.ConfigReaderStatus.
@@ -342,78 +342,78 @@ internal partial class Module1 {
             throw new Matrix.ConfigReaderException(string.Format("Config reader error {0}", (Matrix.ConfigReaderStatus)status), (Matrix.ConfigReaderStatus)status);
         }
     }
-    internal static unsafe void ContainerBase0Destroy(std.co* b) {
+    internal static unsafe void ContainerBase0Destroy(std._Container_base0* b) {
     }
-    internal static unsafe void IteratorBase0Destroy(std.cq* b) {
+    internal static unsafe void IteratorBase0Destroy(std._Iterator_base0* b) {
     }
     internal static unsafe void IteratorBase12Destroy(std.cp* b) {
     }
     internal static unsafe void BxtyDestroy(std.cp._Bxty* b) {
     }
-    internal static unsafe std.gj* StringMoveFrom(std.gj* b, std.gj* e, std._Nil A_2) => e;
-    internal static unsafe std.gj* ContainerAsString(std.co* b) => (std.gj*)b;
-    internal static unsafe std.gj* ContainerAsStringAlt(std.co* b) => (std.gj*)b;
-    internal static unsafe std.gj* IteratorAsString(std.cq* b) => (std.gj*)b;
-    internal static unsafe std.gj* IteratorAsStringAlt(std.cq* b) => (std.gj*)b;
-    internal static unsafe std.gv* AllocatorCopy(std.gv* b, std.gv* _Al) => b;
+    internal static unsafe std.basic_string* StringMoveFrom(std.basic_string* b, std.basic_string* e, std._Nil A_2) => e;
+    internal static unsafe std.basic_string* ContainerAsString(std._Container_base0* b) => (std.basic_string*)b;
+    internal static unsafe std.basic_string* ContainerAsStringAlt(std._Container_base0* b) => (std.basic_string*)b;
+    internal static unsafe std.basic_string* IteratorAsString(std._Iterator_base0* b) => (std.basic_string*)b;
+    internal static unsafe std.basic_string* IteratorAsStringAlt(std._Iterator_base0* b) => (std.basic_string*)b;
+    internal static unsafe std.allocator* AllocatorCopy(std.allocator* b, std.allocator* _Al) => b;
     /// <summary>
     /// Memory from StringAllocate must go back through here with the same count, since both use
     /// element size 1.
     /// </summary>
-    internal static unsafe void StringDeallocate(std.gj* b, sbyte* _Ptr, ulong _Count) {
+    internal static unsafe void StringDeallocate(std.basic_string* b, sbyte* _Ptr, ulong _Count) {
         Module1.alg(_Ptr, _Count, 1uL);
     }
-    internal static unsafe std.cp._Bxty* ContainerAsBxty(std.co* b) => (std.cp._Bxty*)b;
-    internal static unsafe std.cp* ContainerAsIterator(std.co* b) => (std.cp*)b;
-    internal static unsafe std.cp* ContainerAsIteratorAlt(std.co* b) => (std.cp*)b;
-    internal static unsafe std.cp* IteratorBaseAsIterator(std.cq* d) => (std.cp*)d;
-    internal static unsafe std.cp* IteratorBaseAsIteratorAlt(std.cq* d) => (std.cp*)d;
+    internal static unsafe std.cp._Bxty* ContainerAsBxty(std._Container_base0* b) => (std.cp._Bxty*)b;
+    internal static unsafe std.cp* ContainerAsIterator(std._Container_base0* b) => (std.cp*)b;
+    internal static unsafe std.cp* ContainerAsIteratorAlt(std._Container_base0* b) => (std.cp*)b;
+    internal static unsafe std.cp* IteratorBaseAsIterator(std._Iterator_base0* d) => (std.cp*)d;
+    internal static unsafe std.cp* IteratorBaseAsIteratorAlt(std._Iterator_base0* d) => (std.cp*)d;
     /// <summary>
     /// The largest count is one below ulong.MaxValue.
     /// </summary>
     internal static unsafe ulong ContainerMaxSize(std.ck* b) => ulong.MaxValue - 1uL;
-    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.gw* AssignAllocatorBase(std.gw* b, std.gw* A_1) => b;
-    internal static unsafe void AllocatorDeallocate(std.gv* b, sbyte* _Ptr, ulong _Count) {
+    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std._Allocator_base* AssignAllocatorBase(std._Allocator_base* b, std._Allocator_base* A_1) => b;
+    internal static unsafe void AllocatorDeallocate(std.allocator* b, sbyte* _Ptr, ulong _Count) {
         Module1.alg(_Ptr, _Count, 1uL);
     }
-    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.gv* AllocatorAssign(std.gv* b, std.gv* A_1) => b;
-    internal static unsafe ulong StringMaxSize(std.gj* b, std._Nil A_1) => ulong.MaxValue;
+    [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.allocator* AllocatorAssign(std.allocator* b, std.allocator* A_1) => b;
+    internal static unsafe ulong StringMaxSize(std.basic_string* b, std._Nil A_1) => ulong.MaxValue;
     /// <summary>
     /// The true flag is passed on to alf with element size 1; the count is in bytes.
     /// </summary>
-    internal static unsafe sbyte* StringAllocate(std.gj* b, ulong _Count) => (sbyte*)Module1.alf(_Count, 1uL, true);
-    internal static unsafe ulong AllocatorMaxSizeStatic(std.gv* _Al) => ulong.MaxValue;
-    internal static unsafe sbyte* AllocatorAllocate(std.gv* b, ulong _Count) => (sbyte*)Module1.alf(_Count, 1uL, true);
-    internal static unsafe ulong AllocatorMaxSize(std.gv* b) => ulong.MaxValue;
-    internal static unsafe std.gj* ForwardString(std.gj* _Arg) => _Arg;
-    internal static unsafe std.gj* StringFromAllocator(std.gj* b, std.gv* _Right) => b;
+    internal static unsafe sbyte* StringAllocate(std.basic_string* b, ulong _Count) => (sbyte*)Module1.alf(_Count, 1uL, true);
+    internal static unsafe ulong AllocatorMaxSizeStatic(std.allocator* _Al) => ulong.MaxValue;
+    internal static unsafe sbyte* AllocatorAllocate(std.allocator* b, ulong _Count) => (sbyte*)Module1.alf(_Count, 1uL, true);
+    internal static unsafe ulong AllocatorMaxSize(std.allocator* b) => ulong.MaxValue;
+    internal static unsafe std.basic_string* ForwardString(std.basic_string* _Arg) => _Arg;
+    internal static unsafe std.basic_string* StringFromAllocator(std.basic_string* b, std.allocator* _Right) => b;
     internal static unsafe sbyte** ForwardPointer(sbyte** _Val) => _Val;
-    internal static unsafe void StringDestroyPointer(std.gj* b, sbyte** _Ptr) {
+    internal static unsafe void StringDestroyPointer(std.basic_string* b, sbyte** _Ptr) {
     }
     internal static unsafe sbyte* ForwardChars(sbyte* _Ptr) => _Ptr;
     /// <summary>
     /// Writes the pointer only when the target is not null; a null target is skipped.
     /// </summary>
-    internal static unsafe void StringConstructPointer(std.gj* b, sbyte** _Ptr, sbyte** e) {
+    internal static unsafe void StringConstructPointer(std.basic_string* b, sbyte** _Ptr, sbyte** e) {
         if (_Ptr != null) {
             *(long*)_Ptr = *(long*)e;
         }
     }
     internal static unsafe std.cp._Bxty* ForwardBxty(std.cp._Bxty* b) => b;
-    internal static unsafe std.gj* ForwardStringAlt(std.gj* _Arg) => _Arg;
-    internal static unsafe std.gv* ForwardAllocator(std.gv* _Arg) => _Arg;
-    internal static unsafe void AllocatorDestroyPointer(std.gv* _Al, sbyte** _Ptr) {
+    internal static unsafe std.basic_string* ForwardStringAlt(std.basic_string* _Arg) => _Arg;
+    internal static unsafe std.allocator* ForwardAllocator(std.allocator* _Arg) => _Arg;
+    internal static unsafe void AllocatorDestroyPointer(std.allocator* _Al, sbyte** _Ptr) {
     }
     internal static unsafe sbyte** ForwardPointerAlt(sbyte** _Arg) => _Arg;
-    internal static unsafe void AllocatorConstructPointer(std.gv* _Al, sbyte** _Ptr, sbyte** b) {
+    internal static unsafe void AllocatorConstructPointer(std.allocator* _Al, sbyte** _Ptr, sbyte** b) {
         if (_Ptr != null) {
             *(long*)_Ptr = *(long*)b;
         }
     }
-    internal static unsafe std.gj* StringCopy(std.gj* b, std.gj* _Right) => b;
-    internal static unsafe void AllocatorDestroyPointerAlt(std.gv* b, sbyte** _Ptr) {
+    internal static unsafe std.basic_string* StringCopy(std.basic_string* b, std.basic_string* _Right) => b;
+    internal static unsafe void AllocatorDestroyPointerAlt(std.allocator* b, sbyte** _Ptr) {
     }
-    internal static unsafe void AllocatorConstructPointerAlt(std.gv* b, sbyte** _Ptr, sbyte** e) {
+    internal static unsafe void AllocatorConstructPointerAlt(std.allocator* b, sbyte** _Ptr, sbyte** e) {
         if (_Ptr != null) {
             *(long*)_Ptr = *(long*)e;
         }

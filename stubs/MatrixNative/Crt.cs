@@ -10,17 +10,17 @@ namespace std
     public struct _Container_base12 { }
     public struct _Iterator_base12 { }
     public struct _Nil { }
-    public struct ci { }
-    public struct cj { }
+    public struct ios_base { }
+    public struct condition_variable { }
     public struct ck { }
-    public struct co { }
+    public struct _Container_base0 { }
     public struct cp { public struct _Bxty { } }
-    public struct cq { }
-    public struct dr { }
+    public struct _Iterator_base0 { }
+    public struct exception { }
     public struct exception_ptr { }
-    public struct gj { }
-    public struct gv { }
-    public struct gw { }
+    public struct basic_string { }
+    public struct allocator { }
+    public struct _Allocator_base { }
 }
 
 namespace c
@@ -80,7 +80,7 @@ internal partial class Module1
     internal static ulong ahw;
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     internal static uint __scrt_native_dllmain_reason;
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void ajw(std.dr* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void ajw(std.exception* p0);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void* alf(ulong p0, ulong p1, bool p2);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void alg(void* p0, ulong p1, ulong p2);
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool asv();
