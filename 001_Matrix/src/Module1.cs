@@ -298,7 +298,7 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurity] internal static extern void __security_init_cookie();
     [System.Runtime.InteropServices.DllImport("matrixnative", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, ExactSpelling = false, CharSet = System.Runtime.InteropServices.CharSet.None), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity] internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
     [System.Runtime.InteropServices.DllImport("matrixnative", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true, PreserveSig = true, ExactSpelling = false, CharSet = System.Runtime.InteropServices.CharSet.None), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity] internal static extern void terminate();
-    internal static unsafe void DestroyException(std.exception* b) => Module1.ajw(b);
+    internal static unsafe void DestroyException(std.exception* b) => Module1.ExceptionDestroy(b);
     internal static unsafe void* ExceptionAsPointer(std.exception* b) => b;
     internal static unsafe void* ExceptionAsPointerAlt(std.exception* b) => b;
     internal static unsafe void* @new(ulong _Size, void* _Where) => _Where;
@@ -361,7 +361,7 @@ internal partial class Module1 {
     /// element size 1.
     /// </summary>
     internal static unsafe void StringDeallocate(std.basic_string* b, sbyte* _Ptr, ulong _Count) {
-        Module1.alg(_Ptr, _Count, 1uL);
+        Module1.Deallocate(_Ptr, _Count, 1uL);
     }
     internal static unsafe std.cp._Bxty* ContainerAsBxty(std._Container_base0* b) => (std.cp._Bxty*)b;
     internal static unsafe std.cp* ContainerAsIterator(std._Container_base0* b) => (std.cp*)b;
@@ -374,16 +374,16 @@ internal partial class Module1 {
     internal static unsafe ulong ContainerMaxSize(std.ck* b) => ulong.MaxValue - 1uL;
     [System.Runtime.CompilerServices.SpecialName] internal static unsafe std._Allocator_base* AssignAllocatorBase(std._Allocator_base* b, std._Allocator_base* A_1) => b;
     internal static unsafe void AllocatorDeallocate(std.allocator* b, sbyte* _Ptr, ulong _Count) {
-        Module1.alg(_Ptr, _Count, 1uL);
+        Module1.Deallocate(_Ptr, _Count, 1uL);
     }
     [System.Runtime.CompilerServices.SpecialName] internal static unsafe std.allocator* AllocatorAssign(std.allocator* b, std.allocator* A_1) => b;
     internal static unsafe ulong StringMaxSize(std.basic_string* b, std._Nil A_1) => ulong.MaxValue;
     /// <summary>
-    /// The true flag is passed on to alf with element size 1; the count is in bytes.
+    /// The true flag is passed on to Allocate with element size 1; the count is in bytes.
     /// </summary>
-    internal static unsafe sbyte* StringAllocate(std.basic_string* b, ulong _Count) => (sbyte*)Module1.alf(_Count, 1uL, true);
+    internal static unsafe sbyte* StringAllocate(std.basic_string* b, ulong _Count) => (sbyte*)Module1.Allocate(_Count, 1uL, true);
     internal static unsafe ulong AllocatorMaxSizeStatic(std.allocator* _Al) => ulong.MaxValue;
-    internal static unsafe sbyte* AllocatorAllocate(std.allocator* b, ulong _Count) => (sbyte*)Module1.alf(_Count, 1uL, true);
+    internal static unsafe sbyte* AllocatorAllocate(std.allocator* b, ulong _Count) => (sbyte*)Module1.Allocate(_Count, 1uL, true);
     internal static unsafe ulong AllocatorMaxSize(std.allocator* b) => ulong.MaxValue;
     internal static unsafe std.basic_string* ForwardString(std.basic_string* _Arg) => _Arg;
     internal static unsafe std.basic_string* StringFromAllocator(std.basic_string* b, std.allocator* _Right) => b;
@@ -1068,10 +1068,10 @@ internal partial class Module1 {
         return 0;
     }
     /// <summary>
-    /// True when one of the two startup paths, per asv or asw, is wanted and its flag is not yet
+    /// True when one of the two startup paths, per HasPerProcess or HasNative, is wanted and its flag is not yet
     /// set; the second path also needs native startup still at uninitialized.
     /// </summary>
-    [System.Security.SecuritySafeCritical] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] internal static bool NeedsInitialization() => Module1.asv() && !Module1.afo || Module1.asw() && !Module1.afu && Module1.__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized;
+    [System.Security.SecuritySafeCritical] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] internal static bool NeedsInitialization() => Module1.HasPerProcess() && !Module1.initializedPerProcessDone || Module1.HasNative() && !Module1.initializedNativeDone && Module1.__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized;
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] internal static bool GetInitializedFlag() => Module1.afm;
     internal static void ResetInitialized() {
         Module1.initialized = 0;
@@ -1119,16 +1119,16 @@ internal partial class Module1 {
     /// </summary>
     [System.Security.SecurityCritical] internal static unsafe int DomainExitCallback(void* cookie) {
         Module1._exit_callback();
-        Module1.afo = false;
-        // The C runtime is shut down with _cexit only when afr was set, and the native startup
+        Module1.initializedPerProcessDone = false;
+        // The C runtime is shut down with _cexit only when initializedNativeFromCctor was set, and the native startup
         // state goes back to uninitialized so NeedsInitialization can return true again.
-        if (Module1.afr) {
+        if (Module1.initializedNativeFromCctor) {
             Module1._cexit();
             Module1.__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            Module1.afr = false;
+            Module1.initializedNativeFromCctor = false;
         }
 
-        Module1.afu = false;
+        Module1.initializedNativeDone = false;
         return 0;
     }
     /// <summary>
@@ -1146,12 +1146,12 @@ internal partial class Module1 {
         if (0 == System.Threading.Interlocked.Exchange(ref Module1.uninitialized, 1)) {
             // The decrement result is read before the app exit callback runs, so the process-wide
             // step below follows the count as it stood at this unload, not after the callback.
-            bool flag = 0 == System.Threading.Interlocked.Decrement(ref Module1.afp);
+            bool flag = 0 == System.Threading.Interlocked.Decrement(ref Module1.domainCount);
             Module1.CallAppExitCallback();
             // Only the last domain to leave, when the count reaches 0, runs the process-wide
             // teardown; earlier domains run only their own exit callback.
             if (flag) {
-                Module1.atq();
+                Module1.UninitializeDefaultDomain();
             }
         }
     }
@@ -1163,10 +1163,10 @@ internal partial class Module1 {
         try {
             // Same order as DomainUnload: read whether this was the last count, run the app exit
             // callback, then run the process-wide step only for the last one.
-            bool flag = 0 == System.Threading.Interlocked.Decrement(ref Module1.afp);
+            bool flag = 0 == System.Threading.Interlocked.Decrement(ref Module1.domainCount);
             Module1.CallAppExitCallback();
             if (flag) {
-                Module1.atq();
+                Module1.UninitializeDefaultDomain();
             }
         } catch (System.Exception ex) {
             Module1.ThrowNestedModuleLoadException(innerException, ex);
@@ -1204,12 +1204,12 @@ internal partial class Module1 {
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
-                System.Threading.Interlocked.Increment(ref Module1.afp);
+                System.Threading.Interlocked.Increment(ref Module1.domainCount);
                 flag = true;
             }
-            // A failure from here on has already raised afp, so the catch blocks call Cleanup to
+            // A failure from here on has already raised domainCount, so the catch blocks call Cleanup to
             // lower it before rethrowing as a module load exception.
-            Module1.atn(b);
+            Module1.LanguageSupportInitializeCore(b);
         } catch (System.Exception ex) {
             // Cleanup runs only if the increment happened; calling it otherwise would drive the
             // count below its true value.
@@ -1285,9 +1285,9 @@ internal partial class Module1 {
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static unsafe void SetLockObject(object value) {
         Module1.lockHandle = null;
-        Module1.aud(value);
+        Module1.LockSet(value);
     }
-    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] internal static bool HasLock() => Module1.aue() != null;
+    [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] internal static bool HasLock() => Module1.LockGet() != null;
     /// <summary>
     /// Reference-counted creation of the shared lock object. The first caller makes the object and
     /// resets the count to 0 before adding its own reference.
@@ -1309,14 +1309,14 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static void ReleaseLockRef() {
         Module1.lockRefCount--;
         if (Module1.lockRefCount == 0) {
-            Module1.auf();
+            Module1.LockDestruct();
         }
     }
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static void EnterLock() {
-        System.Threading.Monitor.Enter(Module1.aue());
+        System.Threading.Monitor.Enter(Module1.LockGet());
     }
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical] internal static void ExitLock() {
-        System.Threading.Monitor.Exit(Module1.aue());
+        System.Threading.Monitor.Exit(Module1.LockGet());
     }
     /// <summary>
     /// Returns false without entering when no lock object exists, so callers must pair it with
@@ -1367,10 +1367,10 @@ internal partial class Module1 {
         System.IntPtr intPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
         // The start pointer is stored encoded with EncodePointer, so every reader must call
         // DecodePointer before using it.
-        Module1.ahv = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+        Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
         // Begin and end start equal, which means the list is empty.
-        Module1.ahz = Module1.ahv;
-        Module1.ahw = 32uL;
+        Module1.__onexitend_m = Module1.__onexitbegin_m;
+        Module1.__exit_list_size = 32uL;
         return 1;
     }
     /// <summary>

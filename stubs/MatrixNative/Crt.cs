@@ -74,23 +74,23 @@ internal enum __scrt_native_startup_state { uninitialized, initializing, initial
 
 internal partial class Module1
 {
-    internal static bool afm, afo, afr, afu;
-    internal static int afp;
-    internal static unsafe delegate*<void>* ahv, ahz;
-    internal static ulong ahw;
+    internal static bool afm, initializedPerProcessDone, initializedNativeFromCctor, initializedNativeDone;
+    internal static int domainCount;
+    internal static unsafe delegate*<void>* __onexitbegin_m, __onexitend_m;
+    internal static ulong __exit_list_size;
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     internal static uint __scrt_native_dllmain_reason;
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void ajw(std.exception* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void* alf(ulong p0, ulong p1, bool p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void alg(void* p0, ulong p1, ulong p2);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool asv();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool asw();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void ExceptionDestroy(std.exception* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void* Allocate(ulong p0, ulong p1, bool p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void Deallocate(void* p0, ulong p1, ulong p2);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool HasPerProcess();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern bool HasNative();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void asz();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void atn(c.LanguageSupport* p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void atq();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void aud(object p0);
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern object aue();
-    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void auf();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void LanguageSupportInitializeCore(c.LanguageSupport* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void UninitializeDefaultDomain();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void LockSet(object p0);
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern object LockGet();
+    [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void LockDestruct();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _app_exit_callback();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern void _exit_callback();
     [MethodImpl(MethodImplOptions.Unmanaged)] internal static extern unsafe void __ehvec_dtor(void* p0, ulong p1, ulong p2, delegate*<void*, void> p3);
