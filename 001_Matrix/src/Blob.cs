@@ -587,17 +587,8 @@ namespace Matrix
         */
         unsafe public void Set(int itemIndex, int int64Value)
         {
-            blob_status status;
-
             // The int argument is widened and stored through the 64-bit setter.
-            status = blob_set_i64(m_blob, (ulong) itemIndex, int64Value);
-              
-            if (blob_status.BLOB_OK != status)
-            {
-                throw new BlobCheckException((BlobStatus)status);
-            }
-               
-            GC.KeepAlive(this);
+            Set(itemIndex, (long) int64Value);
         }
 
        /*! <summary>
