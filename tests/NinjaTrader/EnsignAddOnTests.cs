@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -24,6 +26,7 @@ namespace Tests.NinjaTrader
         public EnsignAddOnTests()
         {
             addOn.SetState(State.SetDefaults);
+            addOn.SetState(State.Configure);
             // The listener binds 7915 on its own thread; the first heartbeat shows it is up.
             charting.Next("J=Heartbeat");
         }
@@ -46,6 +49,24 @@ namespace Tests.NinjaTrader
         {
             Assert.NotNull(charting.Next("J=Heartbeat", 1500));
             Assert.NotNull(charting.Next("J=Heartbeat", 1500));
+
+            // The host set in the property grid after the defaults is the one heartbeats go to.
+            addOn.SetState(State.Terminated);
+            EnsignAddOn other = new EnsignAddOn();
+            using (UdpClient elsewhere = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 7919)))
+            try
+            {
+                other.SetState(State.SetDefaults);
+                other.Ensign_Host = "127.0.0.2";
+                other.SetState(State.Configure);
+                elsewhere.Client.ReceiveTimeout = 3000;
+                IPEndPoint from = null;
+                Assert.Contains("J=Heartbeat", Encoding.ASCII.GetString(elsewhere.Receive(ref from).Select(b => (byte)(b ^ 0x81)).ToArray()));
+            }
+            finally
+            {
+                other.SetState(State.Terminated);
+            }
         }
 
         [Fact]

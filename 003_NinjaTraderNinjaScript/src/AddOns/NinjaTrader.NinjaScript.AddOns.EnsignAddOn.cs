@@ -118,7 +118,7 @@ namespace NinjaTrader.NinjaScript.AddOns
         }
 
         /// <summary>
-        /// Every Init call is guarded by a null check, so running SetDefaults more than once reuses
+        /// Every Init call is guarded by a null check, so running Configure more than once reuses
         /// the objects already created.
         /// </summary>
         protected override void OnStateChange()
@@ -134,18 +134,18 @@ namespace NinjaTrader.NinjaScript.AddOns
                     Ensign_Listening_Port = 7919;
                     AddOn_Listener_Port = 7915;
                     Log_Listener_Port = 4444;
-
-                    // Order matters here: the heartbeat and data server capture Client and
-                    // Listener when they are built, so creating them first would leave them
-                    // holding null.
-                    InitClient();
-                    InitListener();
-                    InitHeartbeat();
-                    InitDataServer();
                     break;
 
 				case State.Configure:
                     Log.Info(MethodBase.GetCurrentMethod(), "State.Configure");
+
+                    // Built here, after the property grid has set the host and ports. Order
+                    // matters: the heartbeat and data server capture Client and Listener when
+                    // they are built, so creating them first would leave them holding null.
+                    InitClient();
+                    InitListener();
+                    InitHeartbeat();
+                    InitDataServer();
 					break;
 
 				case State.DataLoaded:
