@@ -102,7 +102,8 @@ namespace SSBarChartEDS
         }
 
         /// <summary>
-        /// Logs each transition as a Status packet, then counts transitions into Offline.
+        /// Logs each transition as a Status packet, then counts transitions into Offline, and
+        /// resets the count on the first Online after it ran out.
         /// </summary>
         private void Connection_StatusChange(object sender, StatusChangeEventArgs e)
         {
@@ -110,21 +111,21 @@ namespace SSBarChartEDS
             // login and logout to/from the server.
             string s = string.Format("{0}|M=Changed from {1} to {2}", SSPacket.PacketHeader(SSPacket._packetType.Status), e.PreviousStatus.ToString(), e.NewStatus.ToString());
             _log.Enqueue(s);
+            // Back online after the count ran out: logging in once more also restores the symbol
+            // list.
+            if (e.NewStatus == Status.Online)
+            {
+                if (_cancelReconnect)
+                {
+                    _reconnectCount = 0;
+                    _cancelReconnect = false;
+                    Reconnect();
+                }
+            }
             if (e.NewStatus == Status.Offline)
             {
-                // Inside the Offline branch NewStatus cannot also be Online, so this block never
-                // runs.
-                if (e.NewStatus == Status.Online)
-                {
-                    if (_cancelReconnect)
-                    {
-                        _reconnectCount = 0;
-                        _cancelReconnect = false;
-                        Reconnect();
-                    }
-                }
                 // The post-increment compares the old value, so Disconnect runs on the seventh
-                // Offline transition and on every one after it; nothing outside the dead block
+                // Offline transition and on every one after it until the Online branch above
                 // resets the count.
                 if (_reconnectCount++ > 5)
                 {

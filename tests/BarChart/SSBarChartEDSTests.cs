@@ -69,6 +69,14 @@ namespace Tests.BarChart
         }
 
         [Fact]
+        public void TheSeventhDropDisconnectsAndTheNextLoginResubscribes()
+        {
+            Run("", "L,ESZ5", "C,T,demo,secret,0,0", "C,T,demo,secret,0,0", "C,T,demo,secret,0,0", "C,T,demo,secret,0,0",
+                "C,T,demo,secret,0,0", "C,T,demo,secret,0,0", "C,T,demo,secret,0,0", "C,T,demo,secret,0,0", "E,");
+            Assert.Contains("login demo\nsymbols demo: ESZ5\n", _serverLog.ToString().Replace("\r\n", "\n"));
+        }
+
+        [Fact]
         public void QuotesReachUdpAsPackets()
         {
             string output = Run("", "C,T,demo,secret,0,0", "L,ESZ5", (Action)(() => _server.Feed("ESZ5", 4501.5, 3, "CME")), "E,");
