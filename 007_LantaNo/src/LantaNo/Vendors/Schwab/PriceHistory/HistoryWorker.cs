@@ -439,6 +439,8 @@ namespace LantaNo.Vendors.Schwab.PriceHistory
                         sw.WriteLine();
 
                     }
+                    // Closed before the notice is queued, so the feed reads the whole file.
+                    sw.Close();
 
                     // write this to the feed queue
                     var tHist = new SSHistoryClass();
