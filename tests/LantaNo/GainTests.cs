@@ -109,8 +109,11 @@ namespace Tests.LantaNo
                 _lanta.Command("type=subscribe", "feed=Gain", "symbol=HGZ20");
                 Assert.NotNull(FeedUntil(peer, () => _server.Feed("HGZ20", 3.3, 3.4, 3.35, 1, DateTime.UtcNow), "Symbol=HGZ20"));
 
+                // A symbol without a contract gets no file, and its refresh does not take the next one's bars.
+                _lanta.Command("type=history", "feed=Gain", "symbol=XXZ99", "interval=5");
                 _lanta.Command("type=history", "feed=Gain", "symbol=HGZ20", "interval=5");
                 string[] lines = HistoryLines(peer.WaitFor(5000, "Feed=Gain|Symbol=HGZ20|Interval=5|Filename="));
+                Assert.Null(peer.WaitFor(1000, "Symbol=XXZ99|Interval=5|Filename="));
                 Assert.True(lines.Length >= 3);
                 Assert.StartsWith("3.1|3.1|3.1|3.1|2|", lines[0]);
                 Assert.StartsWith("3.2|3.2|3.2|3.2|4|", lines[1]);

@@ -296,8 +296,13 @@ namespace LantaNo.Gain
                     _client.Subscriptions.Bars.Subscribe(_contract.ID, _duration, _description);
                 }
             }
-            catch 
-            { 
+            catch (Exception e)
+            {
+                // No contract for the symbol, or no request made: no bars will come, so the file
+                // is closed and the handler detached, or this refresh would take the next one's.
+                _log.Exception(Name + ".Execute", e);
+                _streamWriter?.Close();
+                _client.Subscriptions.Bars.BarsReceived -= Bars_BarsReceived;
             }
         }
     }
