@@ -91,10 +91,12 @@ namespace LantaNo.IG
             // _url becomes the push server address for the streaming connection. Any environment
             // value other than LIVE, after trimming and upper-casing, selects the second address.
             // The stream_url and login_url fields, when given, stand in for the fixed addresses.
-            _url = (env == "LIVE") ? "https://api.ig.com/gateway/deal/session" : "https://demo-apd.marketdatasystems.com";
+            _url = (env == "LIVE") ? "https://apd.marketdatasystems.com" : "https://demo-apd.marketdatasystems.com";
             string stream = SSLibrary.GetValue("stream_url", AList).Trim();
             if (stream.Length > 0) _url = stream;
             _loginUrl = SSLibrary.GetValue("login_url", AList).Trim();
+            // LIVE signs in at the live REST address; any other environment at the demo one.
+            if (_loginUrl.Length == 0 && env == "LIVE") _loginUrl = "https://api.ig.com/gateway/deal/session";
 
             _apiKey     = SSLibrary.GetValue("api_key", AList);
             _userId     = SSLibrary.GetValue("user_id", AList);
