@@ -62,6 +62,7 @@ namespace Tests.LantaNo
                 Assert.Equal(1, _server.Streams);
                 Disconnect("IG");
                 Assert.NotNull(peer.WaitFor(3000, "Feed=IG|Type=Log|Message=Disconnected"));
+                Assert.Contains("Message=Ready", peer.Packets.Last(p => p.Contains("Feed=IG|Type=State")));
             }
         }
 

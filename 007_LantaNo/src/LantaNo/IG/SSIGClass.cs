@@ -114,8 +114,10 @@ namespace LantaNo.IG
         public void Disconnect()
         {
             LogIt("SSIGClass::Disconnect", "Disconnecting");
-            // This closes only the streaming connection and leaves _state unchanged.
+            // This closes the streaming connection and makes the state Ready, so a later Connect
+            // signs in again.
             _client.CloseConnection();
+            _state.Set(SSEnums.ConnectionState.Ready);
             LogIt("SSIGClass::Disconnect", "Disconnected");
         }
         public string Status()
