@@ -95,8 +95,9 @@ namespace LantaNo.IG
             string stream = SSLibrary.GetValue("stream_url", AList).Trim();
             if (stream.Length > 0) _url = stream;
             _loginUrl = SSLibrary.GetValue("login_url", AList).Trim();
-            // LIVE signs in at the live REST address; any other environment at the demo one.
-            if (_loginUrl.Length == 0 && env == "LIVE") _loginUrl = "https://api.ig.com/gateway/deal/session";
+            // Left out, LIVE signs in at the live REST address and any other environment at the
+            // demo one.
+            if (_loginUrl.Length == 0) _loginUrl = (env == "LIVE") ? "https://api.ig.com/gateway/deal/session" : "https://demo-api.ig.com/gateway/deal/session";
 
             _apiKey     = SSLibrary.GetValue("api_key", AList);
             _userId     = SSLibrary.GetValue("user_id", AList);
@@ -246,7 +247,7 @@ namespace LantaNo.IG
         #region ConnectToIG
         async Task InitializeConnection()
         {
-            string url = _loginUrl.Length > 0 ? _loginUrl : "https://demo-api.ig.com/gateway/deal/session";
+            string url = _loginUrl;
             LogIt("IGFeed::InitializeConnection", "Initializing Connection: Start");
 
             _cst = string.Empty;
